@@ -38,7 +38,7 @@ namespace MG400
         public static string _CurrentLan = string.Empty;
         public static List<LinkStruct> LinkList = new List<LinkStruct>();
         public static string HTTPDir = Application.StartupPath.ToString() + "\\DataFile\\MyHTTP.xml";
-        public static string UserHTTPDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TK500Driver\\MyHTTP.xml";
+        public static string UserHTTPDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SM681Driver\\MyHTTP.xml";
         public static void InitFile()
         {
             MyXML mx = new MyXML();

@@ -7,17 +7,8 @@ using System.Management;
 using MG400BLL;
 using Color = System.Drawing.Color;
 using Rectangle = System.Drawing.Rectangle;
-using MG400.Mouse;
-using MG400.Light;
-using MG400.KeyFunction;
-using MG400.Lighting;
-using MG400.Profile;
 using MG400.Properties;
-using MG400.LoadLogin;
 using Microsoft.Win32;
-using MG400.Calibration;
-using MG400.Versions;
-using LMScrollBar;
 
 namespace MG400
 {
@@ -303,8 +294,8 @@ namespace MG400
         {
             if (e.Button == MouseButtons.Left)
             {
-                CommonClass.ReleaseCapture();
-                CommonClass.SendMessage(_handle, 0x0112, 0xf011, 0);
+                MyUpdateCommon.ReleaseCapture();
+                MyUpdateCommon.SendMessage(_handle, 0x0112, 0xf011, 0);
             }
             if (_KeyFunForm != null)
             {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using KangCtrl;
 using Common;
 using System.Threading;
-using MG400.BLL;
 using System.Collections;
 using MG400.Properties;
 using System.IO;

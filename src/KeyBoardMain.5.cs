@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Common;
 using CyUSB;
 using MG400.Properties;
-using LMScrollBar;
 using MG400BLL;
 using System.Management.Instrumentation;
 

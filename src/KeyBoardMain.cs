@@ -837,7 +837,7 @@ namespace MG400
                     break;
                 case 255:
                     // The macro name is found by the macro number held in UsingData.
-                    MacroNameStruct myMacroNameStruct = MacroNameList.myMacroName.Find(i => i.ID == entity.UsingData);
+                    MacroNameStruct myMacroNameStruct = MacroNameList.myMacroName.Find(i => i.MacroID == entity.UsingData);
                     Text = myMacroNameStruct.Name;
                     break;
                 case 254:

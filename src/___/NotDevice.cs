@@ -61,10 +61,10 @@ namespace MG400.主界面
         {
             if (e.Button == MouseButtons.Left)
             {
-                CommonClass.ReleaseCapture();
+                MyUpdateCommon.ReleaseCapture();
                 // After ReleaseCapture, this WM_SYSCOMMAND move request lets a left-drag anywhere
                 // on the control move the window.
-                CommonClass.SendMessage(_handle, 0x112, 0xF012, 0);
+                MyUpdateCommon.SendMessage(_handle, 0x112, 0xF012, 0);
             }
         }
         /// <summary>

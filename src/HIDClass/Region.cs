@@ -1,0 +1,5 @@
+namespace HIDClass.Entity
+{
+    public enum ProvinceCode { }
+    public enum CityCode { }
+}

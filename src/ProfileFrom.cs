@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace MG400
+{
+    public class ProfileFrom : Form
+    {
+
+        public void SetListBoxSelectindex() { }
+    }
+}

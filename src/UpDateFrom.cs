@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace MG400
+{
+    public class UpDateFrom : Form
+    {
+
+
+    }
+}
