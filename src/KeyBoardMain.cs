@@ -291,6 +291,8 @@ namespace MG400
             DeviceInfo._findHidBll._myHid.KeyRead_event -= new HIDCommonClass.KeyBordRead(LoadKey);
             // Removing first means repeated calls leave LoadKey subscribed only once.
             DeviceInfo._findHidBll._myHid.KeyRead_event += new HIDCommonClass.KeyBordRead(LoadKey);
+            DeviceInfo._findHidBll._myHid.MacroData_event -= new HIDCommonClass.KeyBordRead(SendOrNot);
+            DeviceInfo._findHidBll._myHid.MacroData_event += new HIDCommonClass.KeyBordRead(SendOrNot);
         }
       
         #region FunctionItem
@@ -722,12 +724,12 @@ namespace MG400
             if (Index >= 256 && Index < 384)
             {
                 CommonEntity entity = new CommonEntity();
-                entity._myKeyBoardCmd.ID = Data.buff1;
+                entity.UsingID = Data.buff1;
                 if (entity.UsingID < 129)
                 {
                     entity.UsingData = Data.buff2;
                 }
-                if (entity._myKeyBoardCmd.ID == 255)
+                if (entity.UsingID == 255)
                 {
 
                     entity._myKeyBoardCmd.MacroID = Data.buff2;
@@ -1020,6 +1022,12 @@ namespace MG400
             // runs once per subscription when the event fires.
             DeviceInfo._findHidBll._myHid.Mode_event += new HIDCommonClass.SetModeData(Mode);
             DeviceInfo._findHidBll.KeyMacroGetInfo((byte)2);
+            // 读出键盘里每个宏的数据，正在使用的配置文件随之保存按键表和宏
+            MacroNum = 0;
+            SaveDatalist = new List<ArrayList>();
+            loadMouseAllMacroData();
+            DeviceInfo.SaveMacroDatalist = SaveDatalist;
+            MyXML.ResetKeyborad(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, GetKeyboardData(), DeviceInfo.myprogramList);
             Invoke((EventHandler)delegate
             {
                 // The first three decimal digits of MouseVersion become the three version parts.
@@ -1029,6 +1037,7 @@ namespace MG400
                      DeviceInfo._findHidBll._myHid.MouseVersion.ToString().Substring(0, 1) + "." +
                     DeviceInfo._findHidBll._myHid.MouseVersion.ToString().Substring(1, 1) + "." +
                     DeviceInfo._findHidBll._myHid.MouseVersion.ToString().Substring(2, 1);
+                GetLightType(DeviceInfo._findHidBll._myHid.KeyboardlightType, DeviceInfo._findHidBll._myHid.KeyboardlightSpeed, DeviceInfo._findHidBll._myHid.KeyboardlightLV);
             });
         }
 

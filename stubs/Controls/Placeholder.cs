@@ -1,2 +1,0 @@
-namespace KangCtrl { public class MyComboBox : System.Windows.Forms.ComboBox { } }
-namespace CSharpWin { public class TrackBarEx : System.Windows.Forms.TrackBar { } }
