@@ -223,7 +223,7 @@ namespace CyUSB
                         Macros.Remove(report[2]);
                         for (int i = 0; i < TableSize; i += 2)
                         {
-                            if (Table[i] == 0xFF && Table[i + 1] == report[2])
+                            if ((Table[i] == 0xFF || Table[i] == 0xFB || Table[i] == 0xFC) && Table[i + 1] == report[2])
                             {
                                 Table[i] = 0;
                                 Table[i + 1] = 0;
@@ -309,7 +309,7 @@ namespace CyUSB
             byte[] data = Macros.TryGetValue(id, out body) ? body.Skip(31).ToArray() : new byte[0];
             for (int offset = 0; ; offset += 57)
             {
-                int n = Math.Min(57, data.Length - offset);
+                int n = Math.Max(0, Math.Min(57, data.Length - offset));
                 Answer(new byte[] { 0x06, 0x07, 0x01, (byte)id, (byte)(offset >> 8), (byte)offset, (byte)n }, data.Skip(offset).Take(n));
                 if (n == 0)
                 {

@@ -267,13 +267,9 @@ class Handler(BaseHTTPRequestHandler):
                 d = self.data().newest_driver(name)
                 self.send(200, driver_xml(d) if d else "", "application/xml; charset=utf-8")
             elif path == "/news":
-                text = body.decode("utf-8", "replace").strip()
-                parts = text.split(",", 1)
-                name = parts[1].strip() if len(parts) > 1 and parts[0] == "getNewTask" else ""
-                if parts[0] != "getNewTask":
-                    self.send(200, "", "application/xml; charset=utf-8")
-                    return
-                n = self.data().newest_news(name)
+                # "getNewTask,SM681Driver"；其他命令没有回答（空正文）
+                command, _, name = body.decode("utf-8", "replace").strip().partition(",")
+                n = self.data().newest_news(name.strip()) if command.strip() == "getNewTask" else None
                 self.send(200, task_xml(n) if n else "", "application/xml; charset=utf-8")
             else:
                 self.send(404, "not found\n")

@@ -1,0 +1,3286 @@
+namespace MG400
+{
+    partial class KeyBoardMain
+    {
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.btnClose = new Common.PictureBoxEx();
+            this.btnMin = new Common.PictureBoxEx();
+            this.BtnUpadte = new Common.ImageButton();
+            this.BtnVison = new System.Windows.Forms.LinkLabel();
+            this.labFW = new System.Windows.Forms.Label();
+            this.labVer = new System.Windows.Forms.Label();
+            this.picMain = new System.Windows.Forms.PictureBox();
+            this.BtnKeySetting = new Common.ImageButton();
+            this.BtnProfile = new Common.ImageButton();
+            this.BtnLight = new Common.ImageButton();
+            this.btnESC = new Common.ImageButton();
+            this.btnF1 = new Common.ImageButton();
+            this.btnF2 = new Common.ImageButton();
+            this.btnF3 = new Common.ImageButton();
+            this.btnF4 = new Common.ImageButton();
+            this.btnF5 = new Common.ImageButton();
+            this.btnF6 = new Common.ImageButton();
+            this.btnF7 = new Common.ImageButton();
+            this.btnF8 = new Common.ImageButton();
+            this.btnF9 = new Common.ImageButton();
+            this.btnF10 = new Common.ImageButton();
+            this.btnF11 = new Common.ImageButton();
+            this.btnF12 = new Common.ImageButton();
+            this.btnPsc = new Common.ImageButton();
+            this.btnScroll = new Common.ImageButton();
+            this.btnPause = new Common.ImageButton();
+            this.btnUpdot = new Common.ImageButton();
+            this.btn1 = new Common.ImageButton();
+            this.btn2 = new Common.ImageButton();
+            this.btn3 = new Common.ImageButton();
+            this.btn4 = new Common.ImageButton();
+            this.btn5 = new Common.ImageButton();
+            this.btn6 = new Common.ImageButton();
+            this.btn7 = new Common.ImageButton();
+            this.btn8 = new Common.ImageButton();
+            this.btn9 = new Common.ImageButton();
+            this.btn0 = new Common.ImageButton();
+            this.btn11 = new Common.ImageButton();
+            this.btn12 = new Common.ImageButton();
+            this.btnBack = new Common.ImageButton();
+            this.btnIns = new Common.ImageButton();
+            this.btnHome = new Common.ImageButton();
+            this.btnUp = new Common.ImageButton();
+            this.btnTab = new Common.ImageButton();
+            this.btnQ = new Common.ImageButton();
+            this.btnW = new Common.ImageButton();
+            this.btnE = new Common.ImageButton();
+            this.btnR = new Common.ImageButton();
+            this.btnT = new Common.ImageButton();
+            this.btnY = new Common.ImageButton();
+            this.btnU = new Common.ImageButton();
+            this.btnI = new Common.ImageButton();
+            this.btnO = new Common.ImageButton();
+            this.btnP = new Common.ImageButton();
+            this.btnBracketL = new Common.ImageButton();
+            this.btnAn = new Common.ImageButton();
+            this.btnSlashR = new Common.ImageButton();
+            this.btnDelete = new Common.ImageButton();
+            this.btnEnd = new Common.ImageButton();
+            this.btnPgDn = new Common.ImageButton();
+            this.btnCaps = new Common.ImageButton();
+            this.btnA = new Common.ImageButton();
+            this.btnS = new Common.ImageButton();
+            this.btnD = new Common.ImageButton();
+            this.btnF = new Common.ImageButton();
+            this.btnG = new Common.ImageButton();
+            this.btnH = new Common.ImageButton();
+            this.btnJ = new Common.ImageButton();
+            this.btnK = new Common.ImageButton();
+            this.btnL = new Common.ImageButton();
+            this.btnSemicolon = new Common.ImageButton();
+            this.btntopdot = new Common.ImageButton();
+            this.btnReturn = new Common.ImageButton();
+            this.btnShiftL = new Common.ImageButton();
+            this.btnZ = new Common.ImageButton();
+            this.btnX = new Common.ImageButton();
+            this.btnC = new Common.ImageButton();
+            this.btnV = new Common.ImageButton();
+            this.btnB = new Common.ImageButton();
+            this.btnN = new Common.ImageButton();
+            this.btnM = new Common.ImageButton();
+            this.btnComma = new Common.ImageButton();
+            this.btndowndot = new Common.ImageButton();
+            this.btnQI = new Common.ImageButton();
+            this.btnShiftR = new Common.ImageButton();
+            this.btndadUp = new Common.ImageButton();
+            this.btnCtrlL = new Common.ImageButton();
+            this.btnWinL = new Common.ImageButton();
+            this.btnLAlt = new Common.ImageButton();
+            this.btnSpace = new Common.ImageButton();
+            this.btnAltR = new Common.ImageButton();
+            this.btnApp = new Common.ImageButton();
+            this.btnCtrlR = new Common.ImageButton();
+            this.btnLeft = new Common.ImageButton();
+            this.btnDown = new Common.ImageButton();
+            this.btnRight = new Common.ImageButton();
+            this.label2 = new System.Windows.Forms.Label();
+            this.BtnkeyText = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.myComTypeBox = new KangCtrl.MyComboBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.myFunctoinBox = new KangCtrl.MyComboBox();
+            this.myHookTypeBox = new KangCtrl.MyComboBox();
+            this.BtnSendDate = new Common.ImageButton();
+            this.linkLabelSend = new System.Windows.Forms.LinkLabel();
+            this.labelMacro = new System.Windows.Forms.Label();
+            this.btnKeyboardHook = new Common.ImageButton();
+            this.label5 = new System.Windows.Forms.Label();
+            this.myComboBoxColorType = new KangCtrl.MyComboBox();
+            this.labelLightLV = new System.Windows.Forms.Label();
+            this.panelLightLv = new System.Windows.Forms.Panel();
+            this.BtnLight1 = new Common.ImageButton();
+            this.BtnLight2 = new Common.ImageButton();
+            this.BtnLight3 = new Common.ImageButton();
+            this.BtnLight4 = new Common.ImageButton();
+            this.labelSpeedLV = new System.Windows.Forms.Label();
+            this.panelSpeedLv = new System.Windows.Forms.Panel();
+            this.BtnSpeed1 = new Common.ImageButton();
+            this.BtnSpeed2 = new Common.ImageButton();
+            this.BtnSpeed3 = new Common.ImageButton();
+            this.BtnSpeed4 = new Common.ImageButton();
+            this.label9 = new System.Windows.Forms.Label();
+            this.panelsepu = new System.Windows.Forms.Panel();
+            this.panelMycolor = new System.Windows.Forms.Panel();
+            this.label6 = new System.Windows.Forms.Label();
+            this.trackBarRed = new CSharpWin.TrackBarEx();
+            this.labeRed = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.trackBarGreen = new CSharpWin.TrackBarEx();
+            this.labelGreen = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.trackBarBlue = new CSharpWin.TrackBarEx();
+            this.labelBlue = new System.Windows.Forms.Label();
+            this.btnProflieOut = new Common.ImageButton();
+            this.btnProflieIn = new Common.ImageButton();
+            this.linkLabelReset = new System.Windows.Forms.LinkLabel();
+            this.BtnReset = new Common.ImageButton();
+            this.BTNOK = new Common.ImageButton();
+            this.label1 = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.btnClose)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnMin)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnUpadte)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picMain)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnKeySetting)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnProfile)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnESC)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPsc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnScroll)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPause)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnUpdot)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn0)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnBack)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnIns)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnHome)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnUp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnTab)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnQ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnW)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnE)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnR)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnT)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnU)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnI)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnO)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnP)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnBracketL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnAn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSlashR)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnDelete)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnEnd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPgDn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCaps)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnA)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnS)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnD)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnG)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnH)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnJ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnK)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSemicolon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btntopdot)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnReturn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnShiftL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnZ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnX)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnC)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnV)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnB)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnN)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnM)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnComma)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btndowndot)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnQI)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnShiftR)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btndadUp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCtrlL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnWinL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnLAlt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSpace)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnAltR)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnApp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCtrlR)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnLeft)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnRight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSendDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnKeyboardHook)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSpeed1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSpeed2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSpeed3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSpeed4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarRed)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarGreen)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarBlue)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnProflieOut)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnProflieIn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnReset)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BTNOK)).BeginInit();
+            this.panelLightLv.SuspendLayout();
+            this.panelSpeedLv.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btnClose
+            // 
+            this.btnClose.BackColor = System.Drawing.Color.Transparent;
+            this.btnClose.DownImage = null;
+            this.btnClose.HoverBackColor = System.Drawing.Color.Empty;
+            this.btnClose.HoverImage = global::MG400.Properties.Resources.btn_close_hover;
+            this.btnClose.Image = global::MG400.Properties.Resources.btn_close;
+            this.btnClose.IsSmall = false;
+            this.btnClose.LeaveBackColor = System.Drawing.Color.Empty;
+            this.btnClose.Location = new System.Drawing.Point(1042, 14);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.NormalImage = global::MG400.Properties.Resources.btn_close;
+            this.btnClose.Size = new System.Drawing.Size(22, 21);
+            this.btnClose.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnClose.TabIndex = 0;
+            this.btnClose.TabStop = false;
+            this.btnClose.ToolTipText = null;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // btnMin
+            // 
+            this.btnMin.BackColor = System.Drawing.Color.Transparent;
+            this.btnMin.DownImage = global::MG400.Properties.Resources.KG610MinDown;
+            this.btnMin.HoverBackColor = System.Drawing.Color.Empty;
+            this.btnMin.HoverImage = global::MG400.Properties.Resources.btn_min_hover;
+            this.btnMin.Image = global::MG400.Properties.Resources.btn_min;
+            this.btnMin.IsSmall = false;
+            this.btnMin.LeaveBackColor = System.Drawing.Color.Empty;
+            this.btnMin.Location = new System.Drawing.Point(1014, 14);
+            this.btnMin.Name = "btnMin";
+            this.btnMin.NormalImage = global::MG400.Properties.Resources.btn_min;
+            this.btnMin.Size = new System.Drawing.Size(22, 21);
+            this.btnMin.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnMin.TabIndex = 1;
+            this.btnMin.TabStop = false;
+            this.btnMin.ToolTipText = null;
+            this.btnMin.Click += new System.EventHandler(this.btnMin_Click);
+            // 
+            // BtnUpadte
+            // 
+            this.BtnUpadte.BackColor = System.Drawing.Color.Transparent;
+            this.BtnUpadte.DownImage = null;
+            this.BtnUpadte.ForeColor = System.Drawing.Color.White;
+            this.BtnUpadte.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnUpadte.HoverImage = global::MG400.Properties.Resources.btn_update_hover;
+            this.BtnUpadte.id = 0;
+            this.BtnUpadte.Image = global::MG400.Properties.Resources.btn_update;
+            this.BtnUpadte.IsSmall = false;
+            this.BtnUpadte.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnUpadte.Location = new System.Drawing.Point(986, 14);
+            this.BtnUpadte.Name = "BtnUpadte";
+            this.BtnUpadte.NormalImage = global::MG400.Properties.Resources.btn_update;
+            this.BtnUpadte.Size = new System.Drawing.Size(22, 21);
+            this.BtnUpadte.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.BtnUpadte.TabIndex = 2;
+            this.BtnUpadte.TabStop = false;
+            this.BtnUpadte.Text = "";
+            this.BtnUpadte.ToolTipText = "固件升级";
+            this.BtnUpadte.value = 0;
+            this.BtnUpadte.Click += new System.EventHandler(this.BtnUpadte_Click);
+            // 
+            // BtnVison
+            // 
+            this.BtnVison.ActiveLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(188)))), ((int)(((byte)(0)))));
+            this.BtnVison.AutoSize = true;
+            this.BtnVison.BackColor = System.Drawing.Color.Transparent;
+            this.BtnVison.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BtnVison.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+            this.BtnVison.LinkColor = System.Drawing.Color.Silver;
+            this.BtnVison.Location = new System.Drawing.Point(900, 17);
+            this.BtnVison.Name = "BtnVison";
+            this.BtnVison.Size = new System.Drawing.Size(70, 17);
+            this.BtnVison.TabIndex = 3;
+            this.BtnVison.TabStop = true;
+            this.BtnVison.Text = "V1.0.0";
+            this.BtnVison.Click += new System.EventHandler(this.BtnVison_Click);
+            // 
+            // labFW
+            // 
+            this.labFW.BackColor = System.Drawing.Color.Transparent;
+            this.labFW.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labFW.ForeColor = System.Drawing.Color.Silver;
+            this.labFW.Location = new System.Drawing.Point(790, 17);
+            this.labFW.Name = "labFW";
+            this.labFW.Size = new System.Drawing.Size(100, 17);
+            this.labFW.TabIndex = 4;
+            this.labFW.Text = "F/W";
+            this.labFW.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // labVer
+            // 
+            this.labVer.AutoSize = true;
+            this.labVer.BackColor = System.Drawing.Color.Transparent;
+            this.labVer.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labVer.ForeColor = System.Drawing.Color.White;
+            this.labVer.Location = new System.Drawing.Point(16, 13);
+            this.labVer.Name = "labVer";
+            this.labVer.Size = new System.Drawing.Size(300, 24);
+            this.labVer.TabIndex = 5;
+            this.labVer.Text = "MG400 Gaming Keyboard";
+            // 
+            // picMain
+            // 
+            this.picMain.BackColor = System.Drawing.Color.Transparent;
+            this.picMain.Location = new System.Drawing.Point(0, 0);
+            this.picMain.Margin = new System.Windows.Forms.Padding(0);
+            this.picMain.Name = "picMain";
+            this.picMain.Size = new System.Drawing.Size(1080, 50);
+            this.picMain.TabIndex = 6;
+            this.picMain.TabStop = false;
+            this.picMain.Click += new System.EventHandler(this.picMain_Click);
+            this.picMain.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picMain_MouseDown);
+            // 
+            // BtnKeySetting
+            // 
+            this.BtnKeySetting.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(64)))), ((int)(((byte)(72)))));
+            this.BtnKeySetting.DownImage = null;
+            this.BtnKeySetting.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BtnKeySetting.ForeColor = System.Drawing.Color.White;
+            this.BtnKeySetting.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
+            this.BtnKeySetting.HoverImage = null;
+            this.BtnKeySetting.id = 0;
+            this.BtnKeySetting.IsSmall = false;
+            this.BtnKeySetting.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(64)))), ((int)(((byte)(72)))));
+            this.BtnKeySetting.Location = new System.Drawing.Point(24, 62);
+            this.BtnKeySetting.Name = "BtnKeySetting";
+            this.BtnKeySetting.NormalImage = null;
+            this.BtnKeySetting.Size = new System.Drawing.Size(100, 30);
+            this.BtnKeySetting.TabIndex = 7;
+            this.BtnKeySetting.TabStop = false;
+            this.BtnKeySetting.Text = "按键设置";
+            this.BtnKeySetting.value = 0;
+            this.BtnKeySetting.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnKeySetting_MouseDown);
+            // 
+            // BtnProfile
+            // 
+            this.BtnProfile.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(64)))), ((int)(((byte)(72)))));
+            this.BtnProfile.DownImage = null;
+            this.BtnProfile.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BtnProfile.ForeColor = System.Drawing.Color.White;
+            this.BtnProfile.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
+            this.BtnProfile.HoverImage = null;
+            this.BtnProfile.id = 0;
+            this.BtnProfile.IsSmall = false;
+            this.BtnProfile.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(64)))), ((int)(((byte)(72)))));
+            this.BtnProfile.Location = new System.Drawing.Point(130, 62);
+            this.BtnProfile.Name = "BtnProfile";
+            this.BtnProfile.NormalImage = null;
+            this.BtnProfile.Size = new System.Drawing.Size(100, 30);
+            this.BtnProfile.TabIndex = 8;
+            this.BtnProfile.TabStop = false;
+            this.BtnProfile.Text = "配置文件";
+            this.BtnProfile.value = 0;
+            this.BtnProfile.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnProfile_MouseDown);
+            // 
+            // BtnLight
+            // 
+            this.BtnLight.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(64)))), ((int)(((byte)(72)))));
+            this.BtnLight.DownImage = null;
+            this.BtnLight.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BtnLight.ForeColor = System.Drawing.Color.White;
+            this.BtnLight.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
+            this.BtnLight.HoverImage = null;
+            this.BtnLight.id = 0;
+            this.BtnLight.IsSmall = false;
+            this.BtnLight.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(64)))), ((int)(((byte)(72)))));
+            this.BtnLight.Location = new System.Drawing.Point(236, 62);
+            this.BtnLight.Name = "BtnLight";
+            this.BtnLight.NormalImage = null;
+            this.BtnLight.Size = new System.Drawing.Size(100, 30);
+            this.BtnLight.TabIndex = 9;
+            this.BtnLight.TabStop = false;
+            this.BtnLight.Text = "灯光设置";
+            this.BtnLight.value = 0;
+            this.BtnLight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnLight_MouseDown);
+            // 
+            // btnESC
+            // 
+            this.btnESC.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnESC.DownImage = null;
+            this.btnESC.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnESC.ForeColor = System.Drawing.Color.White;
+            this.btnESC.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnESC.HoverImage = null;
+            this.btnESC.id = 0;
+            this.btnESC.IsSmall = true;
+            this.btnESC.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnESC.Location = new System.Drawing.Point(24, 126);
+            this.btnESC.Name = "btnESC";
+            this.btnESC.NormalImage = null;
+            this.btnESC.Size = new System.Drawing.Size(40, 40);
+            this.btnESC.TabIndex = 10;
+            this.btnESC.TabStop = false;
+            this.btnESC.Tag = "41";
+            this.btnESC.Text = "Esc";
+            this.btnESC.value = 0x29;
+            this.btnESC.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF1
+            // 
+            this.btnF1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF1.DownImage = null;
+            this.btnF1.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF1.ForeColor = System.Drawing.Color.White;
+            this.btnF1.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF1.HoverImage = null;
+            this.btnF1.id = 0;
+            this.btnF1.IsSmall = true;
+            this.btnF1.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF1.Location = new System.Drawing.Point(106, 126);
+            this.btnF1.Name = "btnF1";
+            this.btnF1.NormalImage = null;
+            this.btnF1.Size = new System.Drawing.Size(40, 40);
+            this.btnF1.TabIndex = 11;
+            this.btnF1.TabStop = false;
+            this.btnF1.Tag = "58";
+            this.btnF1.Text = "F1";
+            this.btnF1.value = 0x3A;
+            this.btnF1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF2
+            // 
+            this.btnF2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF2.DownImage = null;
+            this.btnF2.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF2.ForeColor = System.Drawing.Color.White;
+            this.btnF2.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF2.HoverImage = null;
+            this.btnF2.id = 0;
+            this.btnF2.IsSmall = true;
+            this.btnF2.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF2.Location = new System.Drawing.Point(150, 126);
+            this.btnF2.Name = "btnF2";
+            this.btnF2.NormalImage = null;
+            this.btnF2.Size = new System.Drawing.Size(40, 40);
+            this.btnF2.TabIndex = 12;
+            this.btnF2.TabStop = false;
+            this.btnF2.Tag = "59";
+            this.btnF2.Text = "F2";
+            this.btnF2.value = 0x3B;
+            this.btnF2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF3
+            // 
+            this.btnF3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF3.DownImage = null;
+            this.btnF3.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF3.ForeColor = System.Drawing.Color.White;
+            this.btnF3.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF3.HoverImage = null;
+            this.btnF3.id = 0;
+            this.btnF3.IsSmall = true;
+            this.btnF3.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF3.Location = new System.Drawing.Point(194, 126);
+            this.btnF3.Name = "btnF3";
+            this.btnF3.NormalImage = null;
+            this.btnF3.Size = new System.Drawing.Size(40, 40);
+            this.btnF3.TabIndex = 13;
+            this.btnF3.TabStop = false;
+            this.btnF3.Tag = "60";
+            this.btnF3.Text = "F3";
+            this.btnF3.value = 0x3C;
+            this.btnF3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF4
+            // 
+            this.btnF4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF4.DownImage = null;
+            this.btnF4.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF4.ForeColor = System.Drawing.Color.White;
+            this.btnF4.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF4.HoverImage = null;
+            this.btnF4.id = 0;
+            this.btnF4.IsSmall = true;
+            this.btnF4.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF4.Location = new System.Drawing.Point(238, 126);
+            this.btnF4.Name = "btnF4";
+            this.btnF4.NormalImage = null;
+            this.btnF4.Size = new System.Drawing.Size(40, 40);
+            this.btnF4.TabIndex = 14;
+            this.btnF4.TabStop = false;
+            this.btnF4.Tag = "61";
+            this.btnF4.Text = "F4";
+            this.btnF4.value = 0x3D;
+            this.btnF4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF5
+            // 
+            this.btnF5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF5.DownImage = null;
+            this.btnF5.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF5.ForeColor = System.Drawing.Color.White;
+            this.btnF5.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF5.HoverImage = null;
+            this.btnF5.id = 0;
+            this.btnF5.IsSmall = true;
+            this.btnF5.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF5.Location = new System.Drawing.Point(304, 126);
+            this.btnF5.Name = "btnF5";
+            this.btnF5.NormalImage = null;
+            this.btnF5.Size = new System.Drawing.Size(40, 40);
+            this.btnF5.TabIndex = 15;
+            this.btnF5.TabStop = false;
+            this.btnF5.Tag = "62";
+            this.btnF5.Text = "F5";
+            this.btnF5.value = 0x3E;
+            this.btnF5.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF6
+            // 
+            this.btnF6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF6.DownImage = null;
+            this.btnF6.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF6.ForeColor = System.Drawing.Color.White;
+            this.btnF6.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF6.HoverImage = null;
+            this.btnF6.id = 0;
+            this.btnF6.IsSmall = true;
+            this.btnF6.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF6.Location = new System.Drawing.Point(348, 126);
+            this.btnF6.Name = "btnF6";
+            this.btnF6.NormalImage = null;
+            this.btnF6.Size = new System.Drawing.Size(40, 40);
+            this.btnF6.TabIndex = 16;
+            this.btnF6.TabStop = false;
+            this.btnF6.Tag = "63";
+            this.btnF6.Text = "F6";
+            this.btnF6.value = 0x3F;
+            this.btnF6.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF7
+            // 
+            this.btnF7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF7.DownImage = null;
+            this.btnF7.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF7.ForeColor = System.Drawing.Color.White;
+            this.btnF7.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF7.HoverImage = null;
+            this.btnF7.id = 0;
+            this.btnF7.IsSmall = true;
+            this.btnF7.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF7.Location = new System.Drawing.Point(392, 126);
+            this.btnF7.Name = "btnF7";
+            this.btnF7.NormalImage = null;
+            this.btnF7.Size = new System.Drawing.Size(40, 40);
+            this.btnF7.TabIndex = 17;
+            this.btnF7.TabStop = false;
+            this.btnF7.Tag = "64";
+            this.btnF7.Text = "F7";
+            this.btnF7.value = 0x40;
+            this.btnF7.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF8
+            // 
+            this.btnF8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF8.DownImage = null;
+            this.btnF8.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF8.ForeColor = System.Drawing.Color.White;
+            this.btnF8.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF8.HoverImage = null;
+            this.btnF8.id = 0;
+            this.btnF8.IsSmall = true;
+            this.btnF8.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF8.Location = new System.Drawing.Point(436, 126);
+            this.btnF8.Name = "btnF8";
+            this.btnF8.NormalImage = null;
+            this.btnF8.Size = new System.Drawing.Size(40, 40);
+            this.btnF8.TabIndex = 18;
+            this.btnF8.TabStop = false;
+            this.btnF8.Tag = "65";
+            this.btnF8.Text = "F8";
+            this.btnF8.value = 0x41;
+            this.btnF8.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF9
+            // 
+            this.btnF9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF9.DownImage = null;
+            this.btnF9.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF9.ForeColor = System.Drawing.Color.White;
+            this.btnF9.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF9.HoverImage = null;
+            this.btnF9.id = 0;
+            this.btnF9.IsSmall = true;
+            this.btnF9.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF9.Location = new System.Drawing.Point(502, 126);
+            this.btnF9.Name = "btnF9";
+            this.btnF9.NormalImage = null;
+            this.btnF9.Size = new System.Drawing.Size(40, 40);
+            this.btnF9.TabIndex = 19;
+            this.btnF9.TabStop = false;
+            this.btnF9.Tag = "66";
+            this.btnF9.Text = "F9";
+            this.btnF9.value = 0x42;
+            this.btnF9.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF10
+            // 
+            this.btnF10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF10.DownImage = null;
+            this.btnF10.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF10.ForeColor = System.Drawing.Color.White;
+            this.btnF10.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF10.HoverImage = null;
+            this.btnF10.id = 0;
+            this.btnF10.IsSmall = true;
+            this.btnF10.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF10.Location = new System.Drawing.Point(546, 126);
+            this.btnF10.Name = "btnF10";
+            this.btnF10.NormalImage = null;
+            this.btnF10.Size = new System.Drawing.Size(40, 40);
+            this.btnF10.TabIndex = 20;
+            this.btnF10.TabStop = false;
+            this.btnF10.Tag = "67";
+            this.btnF10.Text = "F10";
+            this.btnF10.value = 0x43;
+            this.btnF10.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF11
+            // 
+            this.btnF11.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF11.DownImage = null;
+            this.btnF11.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF11.ForeColor = System.Drawing.Color.White;
+            this.btnF11.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF11.HoverImage = null;
+            this.btnF11.id = 0;
+            this.btnF11.IsSmall = true;
+            this.btnF11.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF11.Location = new System.Drawing.Point(590, 126);
+            this.btnF11.Name = "btnF11";
+            this.btnF11.NormalImage = null;
+            this.btnF11.Size = new System.Drawing.Size(40, 40);
+            this.btnF11.TabIndex = 21;
+            this.btnF11.TabStop = false;
+            this.btnF11.Tag = "68";
+            this.btnF11.Text = "F11";
+            this.btnF11.value = 0x44;
+            this.btnF11.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF12
+            // 
+            this.btnF12.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF12.DownImage = null;
+            this.btnF12.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF12.ForeColor = System.Drawing.Color.White;
+            this.btnF12.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF12.HoverImage = null;
+            this.btnF12.id = 0;
+            this.btnF12.IsSmall = true;
+            this.btnF12.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF12.Location = new System.Drawing.Point(634, 126);
+            this.btnF12.Name = "btnF12";
+            this.btnF12.NormalImage = null;
+            this.btnF12.Size = new System.Drawing.Size(40, 40);
+            this.btnF12.TabIndex = 22;
+            this.btnF12.TabStop = false;
+            this.btnF12.Tag = "69";
+            this.btnF12.Text = "F12";
+            this.btnF12.value = 0x45;
+            this.btnF12.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnPsc
+            // 
+            this.btnPsc.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnPsc.DownImage = null;
+            this.btnPsc.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnPsc.ForeColor = System.Drawing.Color.White;
+            this.btnPsc.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnPsc.HoverImage = null;
+            this.btnPsc.id = 0;
+            this.btnPsc.IsSmall = true;
+            this.btnPsc.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnPsc.Location = new System.Drawing.Point(696, 126);
+            this.btnPsc.Name = "btnPsc";
+            this.btnPsc.NormalImage = null;
+            this.btnPsc.Size = new System.Drawing.Size(40, 40);
+            this.btnPsc.TabIndex = 23;
+            this.btnPsc.TabStop = false;
+            this.btnPsc.Tag = "70";
+            this.btnPsc.Text = "PrtSc";
+            this.btnPsc.value = 0x46;
+            this.btnPsc.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnScroll
+            // 
+            this.btnScroll.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnScroll.DownImage = null;
+            this.btnScroll.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnScroll.ForeColor = System.Drawing.Color.White;
+            this.btnScroll.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnScroll.HoverImage = null;
+            this.btnScroll.id = 0;
+            this.btnScroll.IsSmall = true;
+            this.btnScroll.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnScroll.Location = new System.Drawing.Point(740, 126);
+            this.btnScroll.Name = "btnScroll";
+            this.btnScroll.NormalImage = null;
+            this.btnScroll.Size = new System.Drawing.Size(40, 40);
+            this.btnScroll.TabIndex = 24;
+            this.btnScroll.TabStop = false;
+            this.btnScroll.Tag = "71";
+            this.btnScroll.Text = "Scroll";
+            this.btnScroll.value = 0x47;
+            this.btnScroll.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnPause
+            // 
+            this.btnPause.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnPause.DownImage = null;
+            this.btnPause.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnPause.ForeColor = System.Drawing.Color.White;
+            this.btnPause.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnPause.HoverImage = null;
+            this.btnPause.id = 0;
+            this.btnPause.IsSmall = true;
+            this.btnPause.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnPause.Location = new System.Drawing.Point(784, 126);
+            this.btnPause.Name = "btnPause";
+            this.btnPause.NormalImage = null;
+            this.btnPause.Size = new System.Drawing.Size(40, 40);
+            this.btnPause.TabIndex = 25;
+            this.btnPause.TabStop = false;
+            this.btnPause.Tag = "72";
+            this.btnPause.Text = "Pause";
+            this.btnPause.value = 0x48;
+            this.btnPause.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnUpdot
+            // 
+            this.btnUpdot.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnUpdot.DownImage = null;
+            this.btnUpdot.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnUpdot.ForeColor = System.Drawing.Color.White;
+            this.btnUpdot.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnUpdot.HoverImage = null;
+            this.btnUpdot.id = 0;
+            this.btnUpdot.IsSmall = true;
+            this.btnUpdot.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnUpdot.Location = new System.Drawing.Point(24, 182);
+            this.btnUpdot.Name = "btnUpdot";
+            this.btnUpdot.NormalImage = null;
+            this.btnUpdot.Size = new System.Drawing.Size(40, 40);
+            this.btnUpdot.TabIndex = 26;
+            this.btnUpdot.TabStop = false;
+            this.btnUpdot.Tag = "53";
+            this.btnUpdot.Text = "`";
+            this.btnUpdot.value = 0x35;
+            this.btnUpdot.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn1
+            // 
+            this.btn1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn1.DownImage = null;
+            this.btn1.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn1.ForeColor = System.Drawing.Color.White;
+            this.btn1.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn1.HoverImage = null;
+            this.btn1.id = 0;
+            this.btn1.IsSmall = true;
+            this.btn1.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn1.Location = new System.Drawing.Point(68, 182);
+            this.btn1.Name = "btn1";
+            this.btn1.NormalImage = null;
+            this.btn1.Size = new System.Drawing.Size(40, 40);
+            this.btn1.TabIndex = 27;
+            this.btn1.TabStop = false;
+            this.btn1.Tag = "30";
+            this.btn1.Text = "1";
+            this.btn1.value = 0x1E;
+            this.btn1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn2
+            // 
+            this.btn2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn2.DownImage = null;
+            this.btn2.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn2.ForeColor = System.Drawing.Color.White;
+            this.btn2.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn2.HoverImage = null;
+            this.btn2.id = 0;
+            this.btn2.IsSmall = true;
+            this.btn2.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn2.Location = new System.Drawing.Point(112, 182);
+            this.btn2.Name = "btn2";
+            this.btn2.NormalImage = null;
+            this.btn2.Size = new System.Drawing.Size(40, 40);
+            this.btn2.TabIndex = 28;
+            this.btn2.TabStop = false;
+            this.btn2.Tag = "31";
+            this.btn2.Text = "2";
+            this.btn2.value = 0x1F;
+            this.btn2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn3
+            // 
+            this.btn3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn3.DownImage = null;
+            this.btn3.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn3.ForeColor = System.Drawing.Color.White;
+            this.btn3.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn3.HoverImage = null;
+            this.btn3.id = 0;
+            this.btn3.IsSmall = true;
+            this.btn3.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn3.Location = new System.Drawing.Point(156, 182);
+            this.btn3.Name = "btn3";
+            this.btn3.NormalImage = null;
+            this.btn3.Size = new System.Drawing.Size(40, 40);
+            this.btn3.TabIndex = 29;
+            this.btn3.TabStop = false;
+            this.btn3.Tag = "32";
+            this.btn3.Text = "3";
+            this.btn3.value = 0x20;
+            this.btn3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn4
+            // 
+            this.btn4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn4.DownImage = null;
+            this.btn4.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn4.ForeColor = System.Drawing.Color.White;
+            this.btn4.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn4.HoverImage = null;
+            this.btn4.id = 0;
+            this.btn4.IsSmall = true;
+            this.btn4.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn4.Location = new System.Drawing.Point(200, 182);
+            this.btn4.Name = "btn4";
+            this.btn4.NormalImage = null;
+            this.btn4.Size = new System.Drawing.Size(40, 40);
+            this.btn4.TabIndex = 30;
+            this.btn4.TabStop = false;
+            this.btn4.Tag = "33";
+            this.btn4.Text = "4";
+            this.btn4.value = 0x21;
+            this.btn4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn5
+            // 
+            this.btn5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn5.DownImage = null;
+            this.btn5.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn5.ForeColor = System.Drawing.Color.White;
+            this.btn5.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn5.HoverImage = null;
+            this.btn5.id = 0;
+            this.btn5.IsSmall = true;
+            this.btn5.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn5.Location = new System.Drawing.Point(244, 182);
+            this.btn5.Name = "btn5";
+            this.btn5.NormalImage = null;
+            this.btn5.Size = new System.Drawing.Size(40, 40);
+            this.btn5.TabIndex = 31;
+            this.btn5.TabStop = false;
+            this.btn5.Tag = "34";
+            this.btn5.Text = "5";
+            this.btn5.value = 0x22;
+            this.btn5.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn6
+            // 
+            this.btn6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn6.DownImage = null;
+            this.btn6.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn6.ForeColor = System.Drawing.Color.White;
+            this.btn6.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn6.HoverImage = null;
+            this.btn6.id = 0;
+            this.btn6.IsSmall = true;
+            this.btn6.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn6.Location = new System.Drawing.Point(288, 182);
+            this.btn6.Name = "btn6";
+            this.btn6.NormalImage = null;
+            this.btn6.Size = new System.Drawing.Size(40, 40);
+            this.btn6.TabIndex = 32;
+            this.btn6.TabStop = false;
+            this.btn6.Tag = "35";
+            this.btn6.Text = "6";
+            this.btn6.value = 0x23;
+            this.btn6.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn7
+            // 
+            this.btn7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn7.DownImage = null;
+            this.btn7.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn7.ForeColor = System.Drawing.Color.White;
+            this.btn7.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn7.HoverImage = null;
+            this.btn7.id = 0;
+            this.btn7.IsSmall = true;
+            this.btn7.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn7.Location = new System.Drawing.Point(332, 182);
+            this.btn7.Name = "btn7";
+            this.btn7.NormalImage = null;
+            this.btn7.Size = new System.Drawing.Size(40, 40);
+            this.btn7.TabIndex = 33;
+            this.btn7.TabStop = false;
+            this.btn7.Tag = "36";
+            this.btn7.Text = "7";
+            this.btn7.value = 0x24;
+            this.btn7.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn8
+            // 
+            this.btn8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn8.DownImage = null;
+            this.btn8.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn8.ForeColor = System.Drawing.Color.White;
+            this.btn8.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn8.HoverImage = null;
+            this.btn8.id = 0;
+            this.btn8.IsSmall = true;
+            this.btn8.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn8.Location = new System.Drawing.Point(376, 182);
+            this.btn8.Name = "btn8";
+            this.btn8.NormalImage = null;
+            this.btn8.Size = new System.Drawing.Size(40, 40);
+            this.btn8.TabIndex = 34;
+            this.btn8.TabStop = false;
+            this.btn8.Tag = "37";
+            this.btn8.Text = "8";
+            this.btn8.value = 0x25;
+            this.btn8.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn9
+            // 
+            this.btn9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn9.DownImage = null;
+            this.btn9.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn9.ForeColor = System.Drawing.Color.White;
+            this.btn9.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn9.HoverImage = null;
+            this.btn9.id = 0;
+            this.btn9.IsSmall = true;
+            this.btn9.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn9.Location = new System.Drawing.Point(420, 182);
+            this.btn9.Name = "btn9";
+            this.btn9.NormalImage = null;
+            this.btn9.Size = new System.Drawing.Size(40, 40);
+            this.btn9.TabIndex = 35;
+            this.btn9.TabStop = false;
+            this.btn9.Tag = "38";
+            this.btn9.Text = "9";
+            this.btn9.value = 0x26;
+            this.btn9.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn0
+            // 
+            this.btn0.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn0.DownImage = null;
+            this.btn0.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn0.ForeColor = System.Drawing.Color.White;
+            this.btn0.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn0.HoverImage = null;
+            this.btn0.id = 0;
+            this.btn0.IsSmall = true;
+            this.btn0.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn0.Location = new System.Drawing.Point(464, 182);
+            this.btn0.Name = "btn0";
+            this.btn0.NormalImage = null;
+            this.btn0.Size = new System.Drawing.Size(40, 40);
+            this.btn0.TabIndex = 36;
+            this.btn0.TabStop = false;
+            this.btn0.Tag = "39";
+            this.btn0.Text = "0";
+            this.btn0.value = 0x27;
+            this.btn0.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn11
+            // 
+            this.btn11.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn11.DownImage = null;
+            this.btn11.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn11.ForeColor = System.Drawing.Color.White;
+            this.btn11.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn11.HoverImage = null;
+            this.btn11.id = 0;
+            this.btn11.IsSmall = true;
+            this.btn11.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn11.Location = new System.Drawing.Point(508, 182);
+            this.btn11.Name = "btn11";
+            this.btn11.NormalImage = null;
+            this.btn11.Size = new System.Drawing.Size(40, 40);
+            this.btn11.TabIndex = 37;
+            this.btn11.TabStop = false;
+            this.btn11.Tag = "45";
+            this.btn11.Text = "-";
+            this.btn11.value = 0x2D;
+            this.btn11.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btn12
+            // 
+            this.btn12.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn12.DownImage = null;
+            this.btn12.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn12.ForeColor = System.Drawing.Color.White;
+            this.btn12.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btn12.HoverImage = null;
+            this.btn12.id = 0;
+            this.btn12.IsSmall = true;
+            this.btn12.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btn12.Location = new System.Drawing.Point(552, 182);
+            this.btn12.Name = "btn12";
+            this.btn12.NormalImage = null;
+            this.btn12.Size = new System.Drawing.Size(40, 40);
+            this.btn12.TabIndex = 38;
+            this.btn12.TabStop = false;
+            this.btn12.Tag = "46";
+            this.btn12.Text = "=";
+            this.btn12.value = 0x2E;
+            this.btn12.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnBack
+            // 
+            this.btnBack.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnBack.DownImage = null;
+            this.btnBack.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnBack.ForeColor = System.Drawing.Color.White;
+            this.btnBack.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnBack.HoverImage = null;
+            this.btnBack.id = 0;
+            this.btnBack.IsSmall = false;
+            this.btnBack.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnBack.Location = new System.Drawing.Point(596, 182);
+            this.btnBack.Name = "btnBack";
+            this.btnBack.NormalImage = null;
+            this.btnBack.Size = new System.Drawing.Size(78, 40);
+            this.btnBack.TabIndex = 39;
+            this.btnBack.TabStop = false;
+            this.btnBack.Tag = "42";
+            this.btnBack.Text = "Back";
+            this.btnBack.value = 0x2A;
+            this.btnBack.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnIns
+            // 
+            this.btnIns.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnIns.DownImage = null;
+            this.btnIns.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnIns.ForeColor = System.Drawing.Color.White;
+            this.btnIns.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnIns.HoverImage = null;
+            this.btnIns.id = 0;
+            this.btnIns.IsSmall = true;
+            this.btnIns.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnIns.Location = new System.Drawing.Point(696, 182);
+            this.btnIns.Name = "btnIns";
+            this.btnIns.NormalImage = null;
+            this.btnIns.Size = new System.Drawing.Size(40, 40);
+            this.btnIns.TabIndex = 40;
+            this.btnIns.TabStop = false;
+            this.btnIns.Tag = "73";
+            this.btnIns.Text = "Ins";
+            this.btnIns.value = 0x49;
+            this.btnIns.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnHome
+            // 
+            this.btnHome.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnHome.DownImage = null;
+            this.btnHome.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnHome.ForeColor = System.Drawing.Color.White;
+            this.btnHome.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnHome.HoverImage = null;
+            this.btnHome.id = 0;
+            this.btnHome.IsSmall = true;
+            this.btnHome.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnHome.Location = new System.Drawing.Point(740, 182);
+            this.btnHome.Name = "btnHome";
+            this.btnHome.NormalImage = null;
+            this.btnHome.Size = new System.Drawing.Size(40, 40);
+            this.btnHome.TabIndex = 41;
+            this.btnHome.TabStop = false;
+            this.btnHome.Tag = "74";
+            this.btnHome.Text = "Home";
+            this.btnHome.value = 0x4A;
+            this.btnHome.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnUp
+            // 
+            this.btnUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnUp.DownImage = null;
+            this.btnUp.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnUp.ForeColor = System.Drawing.Color.White;
+            this.btnUp.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnUp.HoverImage = null;
+            this.btnUp.id = 0;
+            this.btnUp.IsSmall = true;
+            this.btnUp.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnUp.Location = new System.Drawing.Point(784, 182);
+            this.btnUp.Name = "btnUp";
+            this.btnUp.NormalImage = null;
+            this.btnUp.Size = new System.Drawing.Size(40, 40);
+            this.btnUp.TabIndex = 42;
+            this.btnUp.TabStop = false;
+            this.btnUp.Tag = "75";
+            this.btnUp.Text = "PgUp";
+            this.btnUp.value = 0x4B;
+            this.btnUp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnTab
+            // 
+            this.btnTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnTab.DownImage = null;
+            this.btnTab.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnTab.ForeColor = System.Drawing.Color.White;
+            this.btnTab.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnTab.HoverImage = null;
+            this.btnTab.id = 0;
+            this.btnTab.IsSmall = false;
+            this.btnTab.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnTab.Location = new System.Drawing.Point(24, 226);
+            this.btnTab.Name = "btnTab";
+            this.btnTab.NormalImage = null;
+            this.btnTab.Size = new System.Drawing.Size(60, 40);
+            this.btnTab.TabIndex = 43;
+            this.btnTab.TabStop = false;
+            this.btnTab.Tag = "43";
+            this.btnTab.Text = "Tab";
+            this.btnTab.value = 0x2B;
+            this.btnTab.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTab_MouseDown);
+            // 
+            // btnQ
+            // 
+            this.btnQ.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnQ.DownImage = null;
+            this.btnQ.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnQ.ForeColor = System.Drawing.Color.White;
+            this.btnQ.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnQ.HoverImage = null;
+            this.btnQ.id = 0;
+            this.btnQ.IsSmall = true;
+            this.btnQ.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnQ.Location = new System.Drawing.Point(88, 226);
+            this.btnQ.Name = "btnQ";
+            this.btnQ.NormalImage = null;
+            this.btnQ.Size = new System.Drawing.Size(40, 40);
+            this.btnQ.TabIndex = 44;
+            this.btnQ.TabStop = false;
+            this.btnQ.Tag = "20";
+            this.btnQ.Text = "Q";
+            this.btnQ.value = 0x14;
+            this.btnQ.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnW
+            // 
+            this.btnW.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnW.DownImage = null;
+            this.btnW.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnW.ForeColor = System.Drawing.Color.White;
+            this.btnW.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnW.HoverImage = null;
+            this.btnW.id = 0;
+            this.btnW.IsSmall = true;
+            this.btnW.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnW.Location = new System.Drawing.Point(132, 226);
+            this.btnW.Name = "btnW";
+            this.btnW.NormalImage = null;
+            this.btnW.Size = new System.Drawing.Size(40, 40);
+            this.btnW.TabIndex = 45;
+            this.btnW.TabStop = false;
+            this.btnW.Tag = "26";
+            this.btnW.Text = "W";
+            this.btnW.value = 0x1A;
+            this.btnW.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnE
+            // 
+            this.btnE.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnE.DownImage = null;
+            this.btnE.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnE.ForeColor = System.Drawing.Color.White;
+            this.btnE.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnE.HoverImage = null;
+            this.btnE.id = 0;
+            this.btnE.IsSmall = true;
+            this.btnE.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnE.Location = new System.Drawing.Point(176, 226);
+            this.btnE.Name = "btnE";
+            this.btnE.NormalImage = null;
+            this.btnE.Size = new System.Drawing.Size(40, 40);
+            this.btnE.TabIndex = 46;
+            this.btnE.TabStop = false;
+            this.btnE.Tag = "8";
+            this.btnE.Text = "E";
+            this.btnE.value = 0x08;
+            this.btnE.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnR
+            // 
+            this.btnR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnR.DownImage = null;
+            this.btnR.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnR.ForeColor = System.Drawing.Color.White;
+            this.btnR.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnR.HoverImage = null;
+            this.btnR.id = 0;
+            this.btnR.IsSmall = true;
+            this.btnR.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnR.Location = new System.Drawing.Point(220, 226);
+            this.btnR.Name = "btnR";
+            this.btnR.NormalImage = null;
+            this.btnR.Size = new System.Drawing.Size(40, 40);
+            this.btnR.TabIndex = 47;
+            this.btnR.TabStop = false;
+            this.btnR.Tag = "21";
+            this.btnR.Text = "R";
+            this.btnR.value = 0x15;
+            this.btnR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnT
+            // 
+            this.btnT.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnT.DownImage = null;
+            this.btnT.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnT.ForeColor = System.Drawing.Color.White;
+            this.btnT.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnT.HoverImage = null;
+            this.btnT.id = 0;
+            this.btnT.IsSmall = true;
+            this.btnT.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnT.Location = new System.Drawing.Point(264, 226);
+            this.btnT.Name = "btnT";
+            this.btnT.NormalImage = null;
+            this.btnT.Size = new System.Drawing.Size(40, 40);
+            this.btnT.TabIndex = 48;
+            this.btnT.TabStop = false;
+            this.btnT.Tag = "23";
+            this.btnT.Text = "T";
+            this.btnT.value = 0x17;
+            this.btnT.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnY
+            // 
+            this.btnY.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnY.DownImage = null;
+            this.btnY.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnY.ForeColor = System.Drawing.Color.White;
+            this.btnY.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnY.HoverImage = null;
+            this.btnY.id = 0;
+            this.btnY.IsSmall = true;
+            this.btnY.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnY.Location = new System.Drawing.Point(308, 226);
+            this.btnY.Name = "btnY";
+            this.btnY.NormalImage = null;
+            this.btnY.Size = new System.Drawing.Size(40, 40);
+            this.btnY.TabIndex = 49;
+            this.btnY.TabStop = false;
+            this.btnY.Tag = "28";
+            this.btnY.Text = "Y";
+            this.btnY.value = 0x1C;
+            this.btnY.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnU
+            // 
+            this.btnU.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnU.DownImage = null;
+            this.btnU.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnU.ForeColor = System.Drawing.Color.White;
+            this.btnU.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnU.HoverImage = null;
+            this.btnU.id = 0;
+            this.btnU.IsSmall = true;
+            this.btnU.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnU.Location = new System.Drawing.Point(352, 226);
+            this.btnU.Name = "btnU";
+            this.btnU.NormalImage = null;
+            this.btnU.Size = new System.Drawing.Size(40, 40);
+            this.btnU.TabIndex = 50;
+            this.btnU.TabStop = false;
+            this.btnU.Tag = "24";
+            this.btnU.Text = "U";
+            this.btnU.value = 0x18;
+            this.btnU.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnI
+            // 
+            this.btnI.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnI.DownImage = null;
+            this.btnI.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnI.ForeColor = System.Drawing.Color.White;
+            this.btnI.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnI.HoverImage = null;
+            this.btnI.id = 0;
+            this.btnI.IsSmall = true;
+            this.btnI.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnI.Location = new System.Drawing.Point(396, 226);
+            this.btnI.Name = "btnI";
+            this.btnI.NormalImage = null;
+            this.btnI.Size = new System.Drawing.Size(40, 40);
+            this.btnI.TabIndex = 51;
+            this.btnI.TabStop = false;
+            this.btnI.Tag = "12";
+            this.btnI.Text = "I";
+            this.btnI.value = 0x0C;
+            this.btnI.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnO
+            // 
+            this.btnO.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnO.DownImage = null;
+            this.btnO.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnO.ForeColor = System.Drawing.Color.White;
+            this.btnO.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnO.HoverImage = null;
+            this.btnO.id = 0;
+            this.btnO.IsSmall = true;
+            this.btnO.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnO.Location = new System.Drawing.Point(440, 226);
+            this.btnO.Name = "btnO";
+            this.btnO.NormalImage = null;
+            this.btnO.Size = new System.Drawing.Size(40, 40);
+            this.btnO.TabIndex = 52;
+            this.btnO.TabStop = false;
+            this.btnO.Tag = "18";
+            this.btnO.Text = "O";
+            this.btnO.value = 0x12;
+            this.btnO.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnP
+            // 
+            this.btnP.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnP.DownImage = null;
+            this.btnP.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnP.ForeColor = System.Drawing.Color.White;
+            this.btnP.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnP.HoverImage = null;
+            this.btnP.id = 0;
+            this.btnP.IsSmall = true;
+            this.btnP.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnP.Location = new System.Drawing.Point(484, 226);
+            this.btnP.Name = "btnP";
+            this.btnP.NormalImage = null;
+            this.btnP.Size = new System.Drawing.Size(40, 40);
+            this.btnP.TabIndex = 53;
+            this.btnP.TabStop = false;
+            this.btnP.Tag = "19";
+            this.btnP.Text = "P";
+            this.btnP.value = 0x13;
+            this.btnP.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnBracketL
+            // 
+            this.btnBracketL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnBracketL.DownImage = null;
+            this.btnBracketL.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnBracketL.ForeColor = System.Drawing.Color.White;
+            this.btnBracketL.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnBracketL.HoverImage = null;
+            this.btnBracketL.id = 0;
+            this.btnBracketL.IsSmall = true;
+            this.btnBracketL.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnBracketL.Location = new System.Drawing.Point(528, 226);
+            this.btnBracketL.Name = "btnBracketL";
+            this.btnBracketL.NormalImage = null;
+            this.btnBracketL.Size = new System.Drawing.Size(40, 40);
+            this.btnBracketL.TabIndex = 54;
+            this.btnBracketL.TabStop = false;
+            this.btnBracketL.Tag = "47";
+            this.btnBracketL.Text = "[";
+            this.btnBracketL.value = 0x2F;
+            this.btnBracketL.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnAn
+            // 
+            this.btnAn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnAn.DownImage = null;
+            this.btnAn.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnAn.ForeColor = System.Drawing.Color.White;
+            this.btnAn.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnAn.HoverImage = null;
+            this.btnAn.id = 0;
+            this.btnAn.IsSmall = true;
+            this.btnAn.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnAn.Location = new System.Drawing.Point(572, 226);
+            this.btnAn.Name = "btnAn";
+            this.btnAn.NormalImage = null;
+            this.btnAn.Size = new System.Drawing.Size(40, 40);
+            this.btnAn.TabIndex = 55;
+            this.btnAn.TabStop = false;
+            this.btnAn.Tag = "48";
+            this.btnAn.Text = "]";
+            this.btnAn.value = 0x30;
+            this.btnAn.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnSlashR
+            // 
+            this.btnSlashR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnSlashR.DownImage = null;
+            this.btnSlashR.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnSlashR.ForeColor = System.Drawing.Color.White;
+            this.btnSlashR.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnSlashR.HoverImage = null;
+            this.btnSlashR.id = 0;
+            this.btnSlashR.IsSmall = false;
+            this.btnSlashR.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnSlashR.Location = new System.Drawing.Point(616, 226);
+            this.btnSlashR.Name = "btnSlashR";
+            this.btnSlashR.NormalImage = null;
+            this.btnSlashR.Size = new System.Drawing.Size(58, 40);
+            this.btnSlashR.TabIndex = 56;
+            this.btnSlashR.TabStop = false;
+            this.btnSlashR.Tag = "49";
+            this.btnSlashR.Text = "\\";
+            this.btnSlashR.value = 0x31;
+            this.btnSlashR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnDelete.DownImage = null;
+            this.btnDelete.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnDelete.ForeColor = System.Drawing.Color.White;
+            this.btnDelete.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnDelete.HoverImage = null;
+            this.btnDelete.id = 0;
+            this.btnDelete.IsSmall = true;
+            this.btnDelete.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnDelete.Location = new System.Drawing.Point(696, 226);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.NormalImage = null;
+            this.btnDelete.Size = new System.Drawing.Size(40, 40);
+            this.btnDelete.TabIndex = 57;
+            this.btnDelete.TabStop = false;
+            this.btnDelete.Tag = "76";
+            this.btnDelete.Text = "Del";
+            this.btnDelete.value = 0x4C;
+            this.btnDelete.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnEnd
+            // 
+            this.btnEnd.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnEnd.DownImage = null;
+            this.btnEnd.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnEnd.ForeColor = System.Drawing.Color.White;
+            this.btnEnd.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnEnd.HoverImage = null;
+            this.btnEnd.id = 0;
+            this.btnEnd.IsSmall = true;
+            this.btnEnd.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnEnd.Location = new System.Drawing.Point(740, 226);
+            this.btnEnd.Name = "btnEnd";
+            this.btnEnd.NormalImage = null;
+            this.btnEnd.Size = new System.Drawing.Size(40, 40);
+            this.btnEnd.TabIndex = 58;
+            this.btnEnd.TabStop = false;
+            this.btnEnd.Tag = "77";
+            this.btnEnd.Text = "End";
+            this.btnEnd.value = 0x4D;
+            this.btnEnd.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnPgDn
+            // 
+            this.btnPgDn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnPgDn.DownImage = null;
+            this.btnPgDn.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnPgDn.ForeColor = System.Drawing.Color.White;
+            this.btnPgDn.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnPgDn.HoverImage = null;
+            this.btnPgDn.id = 0;
+            this.btnPgDn.IsSmall = true;
+            this.btnPgDn.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnPgDn.Location = new System.Drawing.Point(784, 226);
+            this.btnPgDn.Name = "btnPgDn";
+            this.btnPgDn.NormalImage = null;
+            this.btnPgDn.Size = new System.Drawing.Size(40, 40);
+            this.btnPgDn.TabIndex = 59;
+            this.btnPgDn.TabStop = false;
+            this.btnPgDn.Tag = "78";
+            this.btnPgDn.Text = "PgDn";
+            this.btnPgDn.value = 0x4E;
+            this.btnPgDn.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnCaps
+            // 
+            this.btnCaps.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnCaps.DownImage = null;
+            this.btnCaps.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnCaps.ForeColor = System.Drawing.Color.White;
+            this.btnCaps.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnCaps.HoverImage = null;
+            this.btnCaps.id = 0;
+            this.btnCaps.IsSmall = false;
+            this.btnCaps.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnCaps.Location = new System.Drawing.Point(24, 270);
+            this.btnCaps.Name = "btnCaps";
+            this.btnCaps.NormalImage = null;
+            this.btnCaps.Size = new System.Drawing.Size(70, 40);
+            this.btnCaps.TabIndex = 60;
+            this.btnCaps.TabStop = false;
+            this.btnCaps.Tag = "57";
+            this.btnCaps.Text = "Caps Lock";
+            this.btnCaps.value = 0x39;
+            this.btnCaps.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnA
+            // 
+            this.btnA.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnA.DownImage = null;
+            this.btnA.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnA.ForeColor = System.Drawing.Color.White;
+            this.btnA.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnA.HoverImage = null;
+            this.btnA.id = 0;
+            this.btnA.IsSmall = true;
+            this.btnA.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnA.Location = new System.Drawing.Point(98, 270);
+            this.btnA.Name = "btnA";
+            this.btnA.NormalImage = null;
+            this.btnA.Size = new System.Drawing.Size(40, 40);
+            this.btnA.TabIndex = 61;
+            this.btnA.TabStop = false;
+            this.btnA.Tag = "4";
+            this.btnA.Text = "A";
+            this.btnA.value = 0x04;
+            this.btnA.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnS
+            // 
+            this.btnS.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnS.DownImage = null;
+            this.btnS.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnS.ForeColor = System.Drawing.Color.White;
+            this.btnS.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnS.HoverImage = null;
+            this.btnS.id = 0;
+            this.btnS.IsSmall = true;
+            this.btnS.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnS.Location = new System.Drawing.Point(142, 270);
+            this.btnS.Name = "btnS";
+            this.btnS.NormalImage = null;
+            this.btnS.Size = new System.Drawing.Size(40, 40);
+            this.btnS.TabIndex = 62;
+            this.btnS.TabStop = false;
+            this.btnS.Tag = "22";
+            this.btnS.Text = "S";
+            this.btnS.value = 0x16;
+            this.btnS.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnD
+            // 
+            this.btnD.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnD.DownImage = null;
+            this.btnD.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnD.ForeColor = System.Drawing.Color.White;
+            this.btnD.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnD.HoverImage = null;
+            this.btnD.id = 0;
+            this.btnD.IsSmall = true;
+            this.btnD.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnD.Location = new System.Drawing.Point(186, 270);
+            this.btnD.Name = "btnD";
+            this.btnD.NormalImage = null;
+            this.btnD.Size = new System.Drawing.Size(40, 40);
+            this.btnD.TabIndex = 63;
+            this.btnD.TabStop = false;
+            this.btnD.Tag = "7";
+            this.btnD.Text = "D";
+            this.btnD.value = 0x07;
+            this.btnD.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnF
+            // 
+            this.btnF.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF.DownImage = null;
+            this.btnF.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnF.ForeColor = System.Drawing.Color.White;
+            this.btnF.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnF.HoverImage = null;
+            this.btnF.id = 0;
+            this.btnF.IsSmall = true;
+            this.btnF.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnF.Location = new System.Drawing.Point(230, 270);
+            this.btnF.Name = "btnF";
+            this.btnF.NormalImage = null;
+            this.btnF.Size = new System.Drawing.Size(40, 40);
+            this.btnF.TabIndex = 64;
+            this.btnF.TabStop = false;
+            this.btnF.Tag = "9";
+            this.btnF.Text = "F";
+            this.btnF.value = 0x09;
+            this.btnF.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnG
+            // 
+            this.btnG.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnG.DownImage = null;
+            this.btnG.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnG.ForeColor = System.Drawing.Color.White;
+            this.btnG.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnG.HoverImage = null;
+            this.btnG.id = 0;
+            this.btnG.IsSmall = true;
+            this.btnG.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnG.Location = new System.Drawing.Point(274, 270);
+            this.btnG.Name = "btnG";
+            this.btnG.NormalImage = null;
+            this.btnG.Size = new System.Drawing.Size(40, 40);
+            this.btnG.TabIndex = 65;
+            this.btnG.TabStop = false;
+            this.btnG.Tag = "10";
+            this.btnG.Text = "G";
+            this.btnG.value = 0x0A;
+            this.btnG.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnH
+            // 
+            this.btnH.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnH.DownImage = null;
+            this.btnH.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnH.ForeColor = System.Drawing.Color.White;
+            this.btnH.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnH.HoverImage = null;
+            this.btnH.id = 0;
+            this.btnH.IsSmall = true;
+            this.btnH.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnH.Location = new System.Drawing.Point(318, 270);
+            this.btnH.Name = "btnH";
+            this.btnH.NormalImage = null;
+            this.btnH.Size = new System.Drawing.Size(40, 40);
+            this.btnH.TabIndex = 66;
+            this.btnH.TabStop = false;
+            this.btnH.Tag = "11";
+            this.btnH.Text = "H";
+            this.btnH.value = 0x0B;
+            this.btnH.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnJ
+            // 
+            this.btnJ.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnJ.DownImage = null;
+            this.btnJ.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnJ.ForeColor = System.Drawing.Color.White;
+            this.btnJ.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnJ.HoverImage = null;
+            this.btnJ.id = 0;
+            this.btnJ.IsSmall = true;
+            this.btnJ.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnJ.Location = new System.Drawing.Point(362, 270);
+            this.btnJ.Name = "btnJ";
+            this.btnJ.NormalImage = null;
+            this.btnJ.Size = new System.Drawing.Size(40, 40);
+            this.btnJ.TabIndex = 67;
+            this.btnJ.TabStop = false;
+            this.btnJ.Tag = "13";
+            this.btnJ.Text = "J";
+            this.btnJ.value = 0x0D;
+            this.btnJ.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnK
+            // 
+            this.btnK.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnK.DownImage = null;
+            this.btnK.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnK.ForeColor = System.Drawing.Color.White;
+            this.btnK.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnK.HoverImage = null;
+            this.btnK.id = 0;
+            this.btnK.IsSmall = true;
+            this.btnK.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnK.Location = new System.Drawing.Point(406, 270);
+            this.btnK.Name = "btnK";
+            this.btnK.NormalImage = null;
+            this.btnK.Size = new System.Drawing.Size(40, 40);
+            this.btnK.TabIndex = 68;
+            this.btnK.TabStop = false;
+            this.btnK.Tag = "14";
+            this.btnK.Text = "K";
+            this.btnK.value = 0x0E;
+            this.btnK.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnL
+            // 
+            this.btnL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnL.DownImage = null;
+            this.btnL.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnL.ForeColor = System.Drawing.Color.White;
+            this.btnL.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnL.HoverImage = null;
+            this.btnL.id = 0;
+            this.btnL.IsSmall = true;
+            this.btnL.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnL.Location = new System.Drawing.Point(450, 270);
+            this.btnL.Name = "btnL";
+            this.btnL.NormalImage = null;
+            this.btnL.Size = new System.Drawing.Size(40, 40);
+            this.btnL.TabIndex = 69;
+            this.btnL.TabStop = false;
+            this.btnL.Tag = "15";
+            this.btnL.Text = "L";
+            this.btnL.value = 0x0F;
+            this.btnL.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnSemicolon
+            // 
+            this.btnSemicolon.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnSemicolon.DownImage = null;
+            this.btnSemicolon.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnSemicolon.ForeColor = System.Drawing.Color.White;
+            this.btnSemicolon.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnSemicolon.HoverImage = null;
+            this.btnSemicolon.id = 0;
+            this.btnSemicolon.IsSmall = true;
+            this.btnSemicolon.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnSemicolon.Location = new System.Drawing.Point(494, 270);
+            this.btnSemicolon.Name = "btnSemicolon";
+            this.btnSemicolon.NormalImage = null;
+            this.btnSemicolon.Size = new System.Drawing.Size(40, 40);
+            this.btnSemicolon.TabIndex = 70;
+            this.btnSemicolon.TabStop = false;
+            this.btnSemicolon.Tag = "51";
+            this.btnSemicolon.Text = ";";
+            this.btnSemicolon.value = 0x33;
+            this.btnSemicolon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btntopdot
+            // 
+            this.btntopdot.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btntopdot.DownImage = null;
+            this.btntopdot.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btntopdot.ForeColor = System.Drawing.Color.White;
+            this.btntopdot.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btntopdot.HoverImage = null;
+            this.btntopdot.id = 0;
+            this.btntopdot.IsSmall = true;
+            this.btntopdot.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btntopdot.Location = new System.Drawing.Point(538, 270);
+            this.btntopdot.Name = "btntopdot";
+            this.btntopdot.NormalImage = null;
+            this.btntopdot.Size = new System.Drawing.Size(40, 40);
+            this.btntopdot.TabIndex = 71;
+            this.btntopdot.TabStop = false;
+            this.btntopdot.Tag = "52";
+            this.btntopdot.Text = "'";
+            this.btntopdot.value = 0x34;
+            this.btntopdot.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnReturn
+            // 
+            this.btnReturn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnReturn.DownImage = null;
+            this.btnReturn.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnReturn.ForeColor = System.Drawing.Color.White;
+            this.btnReturn.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnReturn.HoverImage = null;
+            this.btnReturn.id = 0;
+            this.btnReturn.IsSmall = false;
+            this.btnReturn.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnReturn.Location = new System.Drawing.Point(582, 270);
+            this.btnReturn.Name = "btnReturn";
+            this.btnReturn.NormalImage = null;
+            this.btnReturn.Size = new System.Drawing.Size(92, 40);
+            this.btnReturn.TabIndex = 72;
+            this.btnReturn.TabStop = false;
+            this.btnReturn.Tag = "40";
+            this.btnReturn.Text = "Enter";
+            this.btnReturn.value = 0x28;
+            this.btnReturn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnReturn_MouseDown);
+            // 
+            // btnShiftL
+            // 
+            this.btnShiftL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnShiftL.DownImage = null;
+            this.btnShiftL.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnShiftL.ForeColor = System.Drawing.Color.White;
+            this.btnShiftL.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnShiftL.HoverImage = null;
+            this.btnShiftL.id = 0;
+            this.btnShiftL.IsSmall = false;
+            this.btnShiftL.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnShiftL.Location = new System.Drawing.Point(24, 314);
+            this.btnShiftL.Name = "btnShiftL";
+            this.btnShiftL.NormalImage = null;
+            this.btnShiftL.Size = new System.Drawing.Size(92, 40);
+            this.btnShiftL.TabIndex = 73;
+            this.btnShiftL.TabStop = false;
+            this.btnShiftL.Tag = "121";
+            this.btnShiftL.Text = "Shift";
+            this.btnShiftL.value = 0xB1;
+            this.btnShiftL.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnShiftL_MouseDown);
+            // 
+            // btnZ
+            // 
+            this.btnZ.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnZ.DownImage = null;
+            this.btnZ.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnZ.ForeColor = System.Drawing.Color.White;
+            this.btnZ.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnZ.HoverImage = null;
+            this.btnZ.id = 0;
+            this.btnZ.IsSmall = true;
+            this.btnZ.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnZ.Location = new System.Drawing.Point(120, 314);
+            this.btnZ.Name = "btnZ";
+            this.btnZ.NormalImage = null;
+            this.btnZ.Size = new System.Drawing.Size(40, 40);
+            this.btnZ.TabIndex = 74;
+            this.btnZ.TabStop = false;
+            this.btnZ.Tag = "29";
+            this.btnZ.Text = "Z";
+            this.btnZ.value = 0x1D;
+            this.btnZ.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnX
+            // 
+            this.btnX.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnX.DownImage = null;
+            this.btnX.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnX.ForeColor = System.Drawing.Color.White;
+            this.btnX.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnX.HoverImage = null;
+            this.btnX.id = 0;
+            this.btnX.IsSmall = true;
+            this.btnX.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnX.Location = new System.Drawing.Point(164, 314);
+            this.btnX.Name = "btnX";
+            this.btnX.NormalImage = null;
+            this.btnX.Size = new System.Drawing.Size(40, 40);
+            this.btnX.TabIndex = 75;
+            this.btnX.TabStop = false;
+            this.btnX.Tag = "27";
+            this.btnX.Text = "X";
+            this.btnX.value = 0x1B;
+            this.btnX.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnC
+            // 
+            this.btnC.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnC.DownImage = null;
+            this.btnC.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnC.ForeColor = System.Drawing.Color.White;
+            this.btnC.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnC.HoverImage = null;
+            this.btnC.id = 0;
+            this.btnC.IsSmall = true;
+            this.btnC.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnC.Location = new System.Drawing.Point(208, 314);
+            this.btnC.Name = "btnC";
+            this.btnC.NormalImage = null;
+            this.btnC.Size = new System.Drawing.Size(40, 40);
+            this.btnC.TabIndex = 76;
+            this.btnC.TabStop = false;
+            this.btnC.Tag = "6";
+            this.btnC.Text = "C";
+            this.btnC.value = 0x06;
+            this.btnC.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnV
+            // 
+            this.btnV.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnV.DownImage = null;
+            this.btnV.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnV.ForeColor = System.Drawing.Color.White;
+            this.btnV.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnV.HoverImage = null;
+            this.btnV.id = 0;
+            this.btnV.IsSmall = true;
+            this.btnV.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnV.Location = new System.Drawing.Point(252, 314);
+            this.btnV.Name = "btnV";
+            this.btnV.NormalImage = null;
+            this.btnV.Size = new System.Drawing.Size(40, 40);
+            this.btnV.TabIndex = 77;
+            this.btnV.TabStop = false;
+            this.btnV.Tag = "25";
+            this.btnV.Text = "V";
+            this.btnV.value = 0x19;
+            this.btnV.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnB
+            // 
+            this.btnB.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnB.DownImage = null;
+            this.btnB.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnB.ForeColor = System.Drawing.Color.White;
+            this.btnB.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnB.HoverImage = null;
+            this.btnB.id = 0;
+            this.btnB.IsSmall = true;
+            this.btnB.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnB.Location = new System.Drawing.Point(296, 314);
+            this.btnB.Name = "btnB";
+            this.btnB.NormalImage = null;
+            this.btnB.Size = new System.Drawing.Size(40, 40);
+            this.btnB.TabIndex = 78;
+            this.btnB.TabStop = false;
+            this.btnB.Tag = "5";
+            this.btnB.Text = "B";
+            this.btnB.value = 0x05;
+            this.btnB.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnN
+            // 
+            this.btnN.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnN.DownImage = null;
+            this.btnN.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnN.ForeColor = System.Drawing.Color.White;
+            this.btnN.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnN.HoverImage = null;
+            this.btnN.id = 0;
+            this.btnN.IsSmall = true;
+            this.btnN.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnN.Location = new System.Drawing.Point(340, 314);
+            this.btnN.Name = "btnN";
+            this.btnN.NormalImage = null;
+            this.btnN.Size = new System.Drawing.Size(40, 40);
+            this.btnN.TabIndex = 79;
+            this.btnN.TabStop = false;
+            this.btnN.Tag = "17";
+            this.btnN.Text = "N";
+            this.btnN.value = 0x11;
+            this.btnN.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnM
+            // 
+            this.btnM.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnM.DownImage = null;
+            this.btnM.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnM.ForeColor = System.Drawing.Color.White;
+            this.btnM.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnM.HoverImage = null;
+            this.btnM.id = 0;
+            this.btnM.IsSmall = true;
+            this.btnM.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnM.Location = new System.Drawing.Point(384, 314);
+            this.btnM.Name = "btnM";
+            this.btnM.NormalImage = null;
+            this.btnM.Size = new System.Drawing.Size(40, 40);
+            this.btnM.TabIndex = 80;
+            this.btnM.TabStop = false;
+            this.btnM.Tag = "16";
+            this.btnM.Text = "M";
+            this.btnM.value = 0x10;
+            this.btnM.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnComma
+            // 
+            this.btnComma.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnComma.DownImage = null;
+            this.btnComma.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnComma.ForeColor = System.Drawing.Color.White;
+            this.btnComma.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnComma.HoverImage = null;
+            this.btnComma.id = 0;
+            this.btnComma.IsSmall = true;
+            this.btnComma.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnComma.Location = new System.Drawing.Point(428, 314);
+            this.btnComma.Name = "btnComma";
+            this.btnComma.NormalImage = null;
+            this.btnComma.Size = new System.Drawing.Size(40, 40);
+            this.btnComma.TabIndex = 81;
+            this.btnComma.TabStop = false;
+            this.btnComma.Tag = "54";
+            this.btnComma.Text = ",";
+            this.btnComma.value = 0x36;
+            this.btnComma.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btndowndot
+            // 
+            this.btndowndot.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btndowndot.DownImage = null;
+            this.btndowndot.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btndowndot.ForeColor = System.Drawing.Color.White;
+            this.btndowndot.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btndowndot.HoverImage = null;
+            this.btndowndot.id = 0;
+            this.btndowndot.IsSmall = true;
+            this.btndowndot.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btndowndot.Location = new System.Drawing.Point(472, 314);
+            this.btndowndot.Name = "btndowndot";
+            this.btndowndot.NormalImage = null;
+            this.btndowndot.Size = new System.Drawing.Size(40, 40);
+            this.btndowndot.TabIndex = 82;
+            this.btndowndot.TabStop = false;
+            this.btndowndot.Tag = "55";
+            this.btndowndot.Text = ".";
+            this.btndowndot.value = 0x37;
+            this.btndowndot.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnQI
+            // 
+            this.btnQI.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnQI.DownImage = null;
+            this.btnQI.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnQI.ForeColor = System.Drawing.Color.White;
+            this.btnQI.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnQI.HoverImage = null;
+            this.btnQI.id = 0;
+            this.btnQI.IsSmall = true;
+            this.btnQI.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnQI.Location = new System.Drawing.Point(516, 314);
+            this.btnQI.Name = "btnQI";
+            this.btnQI.NormalImage = null;
+            this.btnQI.Size = new System.Drawing.Size(40, 40);
+            this.btnQI.TabIndex = 83;
+            this.btnQI.TabStop = false;
+            this.btnQI.Tag = "56";
+            this.btnQI.Text = "/";
+            this.btnQI.value = 0x38;
+            this.btnQI.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnShiftR
+            // 
+            this.btnShiftR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnShiftR.DownImage = null;
+            this.btnShiftR.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnShiftR.ForeColor = System.Drawing.Color.White;
+            this.btnShiftR.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnShiftR.HoverImage = null;
+            this.btnShiftR.id = 0;
+            this.btnShiftR.IsSmall = false;
+            this.btnShiftR.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnShiftR.Location = new System.Drawing.Point(560, 314);
+            this.btnShiftR.Name = "btnShiftR";
+            this.btnShiftR.NormalImage = null;
+            this.btnShiftR.Size = new System.Drawing.Size(114, 40);
+            this.btnShiftR.TabIndex = 84;
+            this.btnShiftR.TabStop = false;
+            this.btnShiftR.Tag = "125";
+            this.btnShiftR.Text = "Shift";
+            this.btnShiftR.value = 0xB5;
+            this.btnShiftR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btndadUp
+            // 
+            this.btndadUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btndadUp.DownImage = null;
+            this.btndadUp.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btndadUp.ForeColor = System.Drawing.Color.White;
+            this.btndadUp.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btndadUp.HoverImage = null;
+            this.btndadUp.id = 0;
+            this.btndadUp.IsSmall = true;
+            this.btndadUp.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btndadUp.Location = new System.Drawing.Point(740, 314);
+            this.btndadUp.Name = "btndadUp";
+            this.btndadUp.NormalImage = null;
+            this.btndadUp.Size = new System.Drawing.Size(40, 40);
+            this.btndadUp.TabIndex = 85;
+            this.btndadUp.TabStop = false;
+            this.btndadUp.Tag = "82";
+            this.btndadUp.Text = "↑";
+            this.btndadUp.value = 0x52;
+            this.btndadUp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnCtrlL
+            // 
+            this.btnCtrlL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnCtrlL.DownImage = null;
+            this.btnCtrlL.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnCtrlL.ForeColor = System.Drawing.Color.White;
+            this.btnCtrlL.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnCtrlL.HoverImage = null;
+            this.btnCtrlL.id = 0;
+            this.btnCtrlL.IsSmall = false;
+            this.btnCtrlL.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnCtrlL.Location = new System.Drawing.Point(24, 358);
+            this.btnCtrlL.Name = "btnCtrlL";
+            this.btnCtrlL.NormalImage = null;
+            this.btnCtrlL.Size = new System.Drawing.Size(62, 40);
+            this.btnCtrlL.TabIndex = 86;
+            this.btnCtrlL.TabStop = false;
+            this.btnCtrlL.Tag = "120";
+            this.btnCtrlL.Text = "Ctrl";
+            this.btnCtrlL.value = 0xB0;
+            this.btnCtrlL.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnWinL
+            // 
+            this.btnWinL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnWinL.DownImage = null;
+            this.btnWinL.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnWinL.ForeColor = System.Drawing.Color.White;
+            this.btnWinL.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnWinL.HoverImage = null;
+            this.btnWinL.id = 0;
+            this.btnWinL.IsSmall = false;
+            this.btnWinL.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnWinL.Location = new System.Drawing.Point(90, 358);
+            this.btnWinL.Name = "btnWinL";
+            this.btnWinL.NormalImage = null;
+            this.btnWinL.Size = new System.Drawing.Size(62, 40);
+            this.btnWinL.TabIndex = 87;
+            this.btnWinL.TabStop = false;
+            this.btnWinL.Tag = "123";
+            this.btnWinL.Text = "Win";
+            this.btnWinL.value = 0xB3;
+            this.btnWinL.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnLAlt
+            // 
+            this.btnLAlt.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnLAlt.DownImage = null;
+            this.btnLAlt.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnLAlt.ForeColor = System.Drawing.Color.White;
+            this.btnLAlt.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnLAlt.HoverImage = null;
+            this.btnLAlt.id = 0;
+            this.btnLAlt.IsSmall = false;
+            this.btnLAlt.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnLAlt.Location = new System.Drawing.Point(156, 358);
+            this.btnLAlt.Name = "btnLAlt";
+            this.btnLAlt.NormalImage = null;
+            this.btnLAlt.Size = new System.Drawing.Size(62, 40);
+            this.btnLAlt.TabIndex = 88;
+            this.btnLAlt.TabStop = false;
+            this.btnLAlt.Tag = "122";
+            this.btnLAlt.Text = "Alt";
+            this.btnLAlt.value = 0xB2;
+            this.btnLAlt.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnSpace
+            // 
+            this.btnSpace.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnSpace.DownImage = null;
+            this.btnSpace.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnSpace.ForeColor = System.Drawing.Color.White;
+            this.btnSpace.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnSpace.HoverImage = null;
+            this.btnSpace.id = 0;
+            this.btnSpace.IsSmall = false;
+            this.btnSpace.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnSpace.Location = new System.Drawing.Point(222, 358);
+            this.btnSpace.Name = "btnSpace";
+            this.btnSpace.NormalImage = null;
+            this.btnSpace.Size = new System.Drawing.Size(254, 40);
+            this.btnSpace.TabIndex = 89;
+            this.btnSpace.TabStop = false;
+            this.btnSpace.Tag = "44";
+            this.btnSpace.Text = "Space";
+            this.btnSpace.value = 0x2C;
+            this.btnSpace.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnSpace_MouseDown);
+            // 
+            // btnAltR
+            // 
+            this.btnAltR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnAltR.DownImage = null;
+            this.btnAltR.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnAltR.ForeColor = System.Drawing.Color.White;
+            this.btnAltR.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnAltR.HoverImage = null;
+            this.btnAltR.id = 0;
+            this.btnAltR.IsSmall = false;
+            this.btnAltR.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnAltR.Location = new System.Drawing.Point(480, 358);
+            this.btnAltR.Name = "btnAltR";
+            this.btnAltR.NormalImage = null;
+            this.btnAltR.Size = new System.Drawing.Size(62, 40);
+            this.btnAltR.TabIndex = 90;
+            this.btnAltR.TabStop = false;
+            this.btnAltR.Tag = "126";
+            this.btnAltR.Text = "Alt";
+            this.btnAltR.value = 0xB6;
+            this.btnAltR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnApp
+            // 
+            this.btnApp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnApp.DownImage = null;
+            this.btnApp.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnApp.ForeColor = System.Drawing.Color.White;
+            this.btnApp.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnApp.HoverImage = null;
+            this.btnApp.id = 0;
+            this.btnApp.IsSmall = false;
+            this.btnApp.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnApp.Location = new System.Drawing.Point(546, 358);
+            this.btnApp.Name = "btnApp";
+            this.btnApp.NormalImage = null;
+            this.btnApp.Size = new System.Drawing.Size(62, 40);
+            this.btnApp.TabIndex = 91;
+            this.btnApp.TabStop = false;
+            this.btnApp.Tag = "101";
+            this.btnApp.Text = "App";
+            this.btnApp.value = 0x65;
+            this.btnApp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnCtrlR
+            // 
+            this.btnCtrlR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnCtrlR.DownImage = null;
+            this.btnCtrlR.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnCtrlR.ForeColor = System.Drawing.Color.White;
+            this.btnCtrlR.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnCtrlR.HoverImage = null;
+            this.btnCtrlR.id = 0;
+            this.btnCtrlR.IsSmall = false;
+            this.btnCtrlR.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnCtrlR.Location = new System.Drawing.Point(612, 358);
+            this.btnCtrlR.Name = "btnCtrlR";
+            this.btnCtrlR.NormalImage = null;
+            this.btnCtrlR.Size = new System.Drawing.Size(62, 40);
+            this.btnCtrlR.TabIndex = 92;
+            this.btnCtrlR.TabStop = false;
+            this.btnCtrlR.Tag = "124";
+            this.btnCtrlR.Text = "Ctrl";
+            this.btnCtrlR.value = 0xB4;
+            this.btnCtrlR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnLeft
+            // 
+            this.btnLeft.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnLeft.DownImage = null;
+            this.btnLeft.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnLeft.ForeColor = System.Drawing.Color.White;
+            this.btnLeft.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnLeft.HoverImage = null;
+            this.btnLeft.id = 0;
+            this.btnLeft.IsSmall = true;
+            this.btnLeft.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnLeft.Location = new System.Drawing.Point(696, 358);
+            this.btnLeft.Name = "btnLeft";
+            this.btnLeft.NormalImage = null;
+            this.btnLeft.Size = new System.Drawing.Size(40, 40);
+            this.btnLeft.TabIndex = 93;
+            this.btnLeft.TabStop = false;
+            this.btnLeft.Tag = "80";
+            this.btnLeft.Text = "←";
+            this.btnLeft.value = 0x50;
+            this.btnLeft.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnDown
+            // 
+            this.btnDown.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnDown.DownImage = null;
+            this.btnDown.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnDown.ForeColor = System.Drawing.Color.White;
+            this.btnDown.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnDown.HoverImage = null;
+            this.btnDown.id = 0;
+            this.btnDown.IsSmall = true;
+            this.btnDown.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnDown.Location = new System.Drawing.Point(740, 358);
+            this.btnDown.Name = "btnDown";
+            this.btnDown.NormalImage = null;
+            this.btnDown.Size = new System.Drawing.Size(40, 40);
+            this.btnDown.TabIndex = 94;
+            this.btnDown.TabStop = false;
+            this.btnDown.Tag = "81";
+            this.btnDown.Text = "↓";
+            this.btnDown.value = 0x51;
+            this.btnDown.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnRight
+            // 
+            this.btnRight.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnRight.DownImage = null;
+            this.btnRight.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRight.ForeColor = System.Drawing.Color.White;
+            this.btnRight.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
+            this.btnRight.HoverImage = null;
+            this.btnRight.id = 0;
+            this.btnRight.IsSmall = true;
+            this.btnRight.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnRight.Location = new System.Drawing.Point(784, 358);
+            this.btnRight.Name = "btnRight";
+            this.btnRight.NormalImage = null;
+            this.btnRight.Size = new System.Drawing.Size(40, 40);
+            this.btnRight.TabIndex = 95;
+            this.btnRight.TabStop = false;
+            this.btnRight.Tag = "79";
+            this.btnRight.Text = "→";
+            this.btnRight.value = 0x4F;
+            this.btnRight.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // label2
+            // 
+            this.label2.BackColor = System.Drawing.Color.Transparent;
+            this.label2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label2.ForeColor = System.Drawing.Color.Gainsboro;
+            this.label2.Location = new System.Drawing.Point(24, 443);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(48, 20);
+            this.label2.TabIndex = 96;
+            this.label2.Text = "按键";
+            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // BtnkeyText
+            // 
+            this.BtnkeyText.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.BtnkeyText.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.BtnkeyText.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BtnkeyText.ForeColor = System.Drawing.Color.White;
+            this.BtnkeyText.Location = new System.Drawing.Point(76, 440);
+            this.BtnkeyText.Name = "BtnkeyText";
+            this.BtnkeyText.Size = new System.Drawing.Size(130, 26);
+            this.BtnkeyText.TabIndex = 97;
+            this.BtnkeyText.Text = "";
+            this.BtnkeyText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // label3
+            // 
+            this.label3.BackColor = System.Drawing.Color.Transparent;
+            this.label3.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label3.ForeColor = System.Drawing.Color.Gainsboro;
+            this.label3.Location = new System.Drawing.Point(224, 443);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(66, 20);
+            this.label3.TabIndex = 98;
+            this.label3.Text = "功能类型";
+            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // myComTypeBox
+            // 
+            this.myComTypeBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.myComTypeBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.myComTypeBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.myComTypeBox.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.myComTypeBox.ForeColor = System.Drawing.Color.White;
+            this.myComTypeBox.FormattingEnabled = true;
+            this.myComTypeBox.Location = new System.Drawing.Point(294, 440);
+            this.myComTypeBox.Name = "myComTypeBox";
+            this.myComTypeBox.Size = new System.Drawing.Size(160, 25);
+            this.myComTypeBox.TabIndex = 99;
+            this.myComTypeBox.SelectedIndexChanged += new System.EventHandler(this.myComTypeBox_SelectedIndexChanged);
+            this.myComTypeBox.DropDownClosed += new System.EventHandler(this.myComTypeBox_DropDownClosed);
+            // 
+            // label4
+            // 
+            this.label4.BackColor = System.Drawing.Color.Transparent;
+            this.label4.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label4.ForeColor = System.Drawing.Color.Gainsboro;
+            this.label4.Location = new System.Drawing.Point(472, 443);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(44, 20);
+            this.label4.TabIndex = 100;
+            this.label4.Text = "功能";
+            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // myFunctoinBox
+            // 
+            this.myFunctoinBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.myFunctoinBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.myFunctoinBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.myFunctoinBox.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.myFunctoinBox.ForeColor = System.Drawing.Color.White;
+            this.myFunctoinBox.FormattingEnabled = true;
+            this.myFunctoinBox.Location = new System.Drawing.Point(518, 440);
+            this.myFunctoinBox.Name = "myFunctoinBox";
+            this.myFunctoinBox.Size = new System.Drawing.Size(170, 25);
+            this.myFunctoinBox.TabIndex = 101;
+            this.myFunctoinBox.SelectedIndexChanged += new System.EventHandler(this.myFunctoinBox_SelectedIndexChanged);
+            this.myFunctoinBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.myFunctoinBox_MouseClick);
+            // 
+            // myHookTypeBox
+            // 
+            this.myHookTypeBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.myHookTypeBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.myHookTypeBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.myHookTypeBox.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.myHookTypeBox.ForeColor = System.Drawing.Color.White;
+            this.myHookTypeBox.FormattingEnabled = true;
+            this.myHookTypeBox.Location = new System.Drawing.Point(698, 440);
+            this.myHookTypeBox.Name = "myHookTypeBox";
+            this.myHookTypeBox.Size = new System.Drawing.Size(126, 25);
+            this.myHookTypeBox.TabIndex = 102;
+            this.myHookTypeBox.Visible = false;
+            this.myHookTypeBox.SelectedIndexChanged += new System.EventHandler(this.myHookTypeBox_SelectedIndexChanged);
+            // 
+            // BtnSendDate
+            // 
+            this.BtnSendDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
+            this.BtnSendDate.DownImage = null;
+            this.BtnSendDate.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BtnSendDate.ForeColor = System.Drawing.Color.White;
+            this.BtnSendDate.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(188)))), ((int)(((byte)(0)))));
+            this.BtnSendDate.HoverImage = null;
+            this.BtnSendDate.id = 0;
+            this.BtnSendDate.IsSmall = false;
+            this.BtnSendDate.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
+            this.BtnSendDate.Location = new System.Drawing.Point(76, 488);
+            this.BtnSendDate.Name = "BtnSendDate";
+            this.BtnSendDate.NormalImage = null;
+            this.BtnSendDate.Size = new System.Drawing.Size(90, 28);
+            this.BtnSendDate.TabIndex = 103;
+            this.BtnSendDate.TabStop = false;
+            this.BtnSendDate.Text = "发送";
+            this.BtnSendDate.value = 0;
+            this.BtnSendDate.Click += new System.EventHandler(this.BtnSendDate_Click);
+            // 
+            // linkLabelSend
+            // 
+            this.linkLabelSend.ActiveLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(188)))), ((int)(((byte)(0)))));
+            this.linkLabelSend.AutoSize = true;
+            this.linkLabelSend.BackColor = System.Drawing.Color.Transparent;
+            this.linkLabelSend.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.linkLabelSend.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+            this.linkLabelSend.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(200)))), ((int)(((byte)(0)))));
+            this.linkLabelSend.Location = new System.Drawing.Point(186, 494);
+            this.linkLabelSend.Name = "linkLabelSend";
+            this.linkLabelSend.Size = new System.Drawing.Size(64, 17);
+            this.linkLabelSend.TabIndex = 104;
+            this.linkLabelSend.TabStop = true;
+            this.linkLabelSend.Text = "应用设置";
+            this.linkLabelSend.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelSend_LinkClicked);
+            // 
+            // labelMacro
+            // 
+            this.labelMacro.BackColor = System.Drawing.Color.Transparent;
+            this.labelMacro.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labelMacro.ForeColor = System.Drawing.Color.Gainsboro;
+            this.labelMacro.Location = new System.Drawing.Point(462, 492);
+            this.labelMacro.Name = "labelMacro";
+            this.labelMacro.Size = new System.Drawing.Size(54, 20);
+            this.labelMacro.TabIndex = 105;
+            this.labelMacro.Text = "宏管理";
+            this.labelMacro.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btnKeyboardHook
+            // 
+            this.btnKeyboardHook.BackColor = System.Drawing.Color.Transparent;
+            this.btnKeyboardHook.DownImage = null;
+            this.btnKeyboardHook.ForeColor = System.Drawing.Color.White;
+            this.btnKeyboardHook.HoverBackColor = System.Drawing.Color.Empty;
+            this.btnKeyboardHook.HoverImage = null;
+            this.btnKeyboardHook.id = 0;
+            this.btnKeyboardHook.Image = global::MG400.Properties.Resources.NEWbtn_mini;
+            this.btnKeyboardHook.IsSmall = false;
+            this.btnKeyboardHook.LeaveBackColor = System.Drawing.Color.Empty;
+            this.btnKeyboardHook.Location = new System.Drawing.Point(518, 488);
+            this.btnKeyboardHook.Name = "btnKeyboardHook";
+            this.btnKeyboardHook.NormalImage = global::MG400.Properties.Resources.NEWbtn_mini;
+            this.btnKeyboardHook.Size = new System.Drawing.Size(90, 28);
+            this.btnKeyboardHook.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.btnKeyboardHook.TabIndex = 106;
+            this.btnKeyboardHook.TabStop = false;
+            this.btnKeyboardHook.Text = "配置";
+            this.btnKeyboardHook.value = 0;
+            this.btnKeyboardHook.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnKeyboardHook_MouseClick);
+            // 
+            // label5
+            // 
+            this.label5.BackColor = System.Drawing.Color.Transparent;
+            this.label5.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label5.ForeColor = System.Drawing.Color.Gainsboro;
+            this.label5.Location = new System.Drawing.Point(846, 66);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(100, 20);
+            this.label5.TabIndex = 107;
+            this.label5.Text = "灯光效果";
+            this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // myComboBoxColorType
+            // 
+            this.myComboBoxColorType.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.myComboBoxColorType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.myComboBoxColorType.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.myComboBoxColorType.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.myComboBoxColorType.ForeColor = System.Drawing.Color.White;
+            this.myComboBoxColorType.FormattingEnabled = true;
+            this.myComboBoxColorType.Location = new System.Drawing.Point(846, 90);
+            this.myComboBoxColorType.Name = "myComboBoxColorType";
+            this.myComboBoxColorType.Size = new System.Drawing.Size(214, 25);
+            this.myComboBoxColorType.TabIndex = 108;
+            this.myComboBoxColorType.SelectedIndexChanged += new System.EventHandler(this.myComboBoxColorType_SelectedIndexChanged);
+            // 
+            // labelLightLV
+            // 
+            this.labelLightLV.BackColor = System.Drawing.Color.Transparent;
+            this.labelLightLV.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labelLightLV.ForeColor = System.Drawing.Color.Gainsboro;
+            this.labelLightLV.Location = new System.Drawing.Point(846, 128);
+            this.labelLightLV.Name = "labelLightLV";
+            this.labelLightLV.Size = new System.Drawing.Size(50, 20);
+            this.labelLightLV.TabIndex = 109;
+            this.labelLightLV.Text = "亮度";
+            this.labelLightLV.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // panelLightLv
+            // 
+            this.panelLightLv.Controls.Add(this.BtnLight4);
+            this.panelLightLv.Controls.Add(this.BtnLight3);
+            this.panelLightLv.Controls.Add(this.BtnLight2);
+            this.panelLightLv.Controls.Add(this.BtnLight1);
+            this.panelLightLv.BackColor = System.Drawing.Color.Transparent;
+            this.panelLightLv.Location = new System.Drawing.Point(900, 126);
+            this.panelLightLv.Name = "panelLightLv";
+            this.panelLightLv.Size = new System.Drawing.Size(160, 24);
+            this.panelLightLv.TabIndex = 137;
+            // 
+            // BtnLight1
+            // 
+            this.BtnLight1.BackColor = System.Drawing.Color.Transparent;
+            this.BtnLight1.DownImage = null;
+            this.BtnLight1.ForeColor = System.Drawing.Color.White;
+            this.BtnLight1.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnLight1.HoverImage = null;
+            this.BtnLight1.id = 0;
+            this.BtnLight1.Image = global::MG400.Properties.Resources.light_btn_re;
+            this.BtnLight1.IsSmall = false;
+            this.BtnLight1.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnLight1.Location = new System.Drawing.Point(2, 6);
+            this.BtnLight1.Name = "BtnLight1";
+            this.BtnLight1.NormalImage = global::MG400.Properties.Resources.light_btn_re;
+            this.BtnLight1.Size = new System.Drawing.Size(36, 12);
+            this.BtnLight1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.BtnLight1.TabIndex = 110;
+            this.BtnLight1.TabStop = false;
+            this.BtnLight1.Tag = "0";
+            this.BtnLight1.Text = "";
+            this.BtnLight1.value = 0;
+            this.BtnLight1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnLightLV_MouseDown);
+            // 
+            // BtnLight2
+            // 
+            this.BtnLight2.BackColor = System.Drawing.Color.Transparent;
+            this.BtnLight2.DownImage = null;
+            this.BtnLight2.ForeColor = System.Drawing.Color.White;
+            this.BtnLight2.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnLight2.HoverImage = null;
+            this.BtnLight2.id = 0;
+            this.BtnLight2.Image = global::MG400.Properties.Resources.light_btn_re;
+            this.BtnLight2.IsSmall = false;
+            this.BtnLight2.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnLight2.Location = new System.Drawing.Point(42, 6);
+            this.BtnLight2.Name = "BtnLight2";
+            this.BtnLight2.NormalImage = global::MG400.Properties.Resources.light_btn_re;
+            this.BtnLight2.Size = new System.Drawing.Size(36, 12);
+            this.BtnLight2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.BtnLight2.TabIndex = 111;
+            this.BtnLight2.TabStop = false;
+            this.BtnLight2.Tag = "1";
+            this.BtnLight2.Text = "";
+            this.BtnLight2.value = 0;
+            this.BtnLight2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnLightLV_MouseDown);
+            // 
+            // BtnLight3
+            // 
+            this.BtnLight3.BackColor = System.Drawing.Color.Transparent;
+            this.BtnLight3.DownImage = null;
+            this.BtnLight3.ForeColor = System.Drawing.Color.White;
+            this.BtnLight3.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnLight3.HoverImage = null;
+            this.BtnLight3.id = 0;
+            this.BtnLight3.Image = global::MG400.Properties.Resources.light_btn_re;
+            this.BtnLight3.IsSmall = false;
+            this.BtnLight3.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnLight3.Location = new System.Drawing.Point(82, 6);
+            this.BtnLight3.Name = "BtnLight3";
+            this.BtnLight3.NormalImage = global::MG400.Properties.Resources.light_btn_re;
+            this.BtnLight3.Size = new System.Drawing.Size(36, 12);
+            this.BtnLight3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.BtnLight3.TabIndex = 112;
+            this.BtnLight3.TabStop = false;
+            this.BtnLight3.Tag = "2";
+            this.BtnLight3.Text = "";
+            this.BtnLight3.value = 0;
+            this.BtnLight3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnLightLV_MouseDown);
+            // 
+            // BtnLight4
+            // 
+            this.BtnLight4.BackColor = System.Drawing.Color.Transparent;
+            this.BtnLight4.DownImage = null;
+            this.BtnLight4.ForeColor = System.Drawing.Color.White;
+            this.BtnLight4.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnLight4.HoverImage = null;
+            this.BtnLight4.id = 0;
+            this.BtnLight4.Image = global::MG400.Properties.Resources.light_btn_re;
+            this.BtnLight4.IsSmall = false;
+            this.BtnLight4.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnLight4.Location = new System.Drawing.Point(122, 6);
+            this.BtnLight4.Name = "BtnLight4";
+            this.BtnLight4.NormalImage = global::MG400.Properties.Resources.light_btn_re;
+            this.BtnLight4.Size = new System.Drawing.Size(36, 12);
+            this.BtnLight4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.BtnLight4.TabIndex = 113;
+            this.BtnLight4.TabStop = false;
+            this.BtnLight4.Tag = "3";
+            this.BtnLight4.Text = "";
+            this.BtnLight4.value = 0;
+            this.BtnLight4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnLightLV_MouseDown);
+            // 
+            // labelSpeedLV
+            // 
+            this.labelSpeedLV.BackColor = System.Drawing.Color.Transparent;
+            this.labelSpeedLV.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labelSpeedLV.ForeColor = System.Drawing.Color.Gainsboro;
+            this.labelSpeedLV.Location = new System.Drawing.Point(846, 162);
+            this.labelSpeedLV.Name = "labelSpeedLV";
+            this.labelSpeedLV.Size = new System.Drawing.Size(50, 20);
+            this.labelSpeedLV.TabIndex = 114;
+            this.labelSpeedLV.Text = "速度";
+            this.labelSpeedLV.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // panelSpeedLv
+            // 
+            this.panelSpeedLv.Controls.Add(this.BtnSpeed4);
+            this.panelSpeedLv.Controls.Add(this.BtnSpeed3);
+            this.panelSpeedLv.Controls.Add(this.BtnSpeed2);
+            this.panelSpeedLv.Controls.Add(this.BtnSpeed1);
+            this.panelSpeedLv.BackColor = System.Drawing.Color.Transparent;
+            this.panelSpeedLv.Location = new System.Drawing.Point(900, 160);
+            this.panelSpeedLv.Name = "panelSpeedLv";
+            this.panelSpeedLv.Size = new System.Drawing.Size(160, 24);
+            this.panelSpeedLv.TabIndex = 138;
+            // 
+            // BtnSpeed1
+            // 
+            this.BtnSpeed1.BackColor = System.Drawing.Color.Transparent;
+            this.BtnSpeed1.DownImage = null;
+            this.BtnSpeed1.ForeColor = System.Drawing.Color.White;
+            this.BtnSpeed1.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnSpeed1.HoverImage = null;
+            this.BtnSpeed1.id = 0;
+            this.BtnSpeed1.Image = global::MG400.Properties.Resources.speed_btn_re;
+            this.BtnSpeed1.IsSmall = false;
+            this.BtnSpeed1.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnSpeed1.Location = new System.Drawing.Point(2, 6);
+            this.BtnSpeed1.Name = "BtnSpeed1";
+            this.BtnSpeed1.NormalImage = global::MG400.Properties.Resources.speed_btn_re;
+            this.BtnSpeed1.Size = new System.Drawing.Size(36, 12);
+            this.BtnSpeed1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.BtnSpeed1.TabIndex = 115;
+            this.BtnSpeed1.TabStop = false;
+            this.BtnSpeed1.Tag = "0";
+            this.BtnSpeed1.Text = "";
+            this.BtnSpeed1.value = 0;
+            this.BtnSpeed1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnSpeed_MouseDown);
+            // 
+            // BtnSpeed2
+            // 
+            this.BtnSpeed2.BackColor = System.Drawing.Color.Transparent;
+            this.BtnSpeed2.DownImage = null;
+            this.BtnSpeed2.ForeColor = System.Drawing.Color.White;
+            this.BtnSpeed2.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnSpeed2.HoverImage = null;
+            this.BtnSpeed2.id = 0;
+            this.BtnSpeed2.Image = global::MG400.Properties.Resources.speed_btn_re;
+            this.BtnSpeed2.IsSmall = false;
+            this.BtnSpeed2.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnSpeed2.Location = new System.Drawing.Point(42, 6);
+            this.BtnSpeed2.Name = "BtnSpeed2";
+            this.BtnSpeed2.NormalImage = global::MG400.Properties.Resources.speed_btn_re;
+            this.BtnSpeed2.Size = new System.Drawing.Size(36, 12);
+            this.BtnSpeed2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.BtnSpeed2.TabIndex = 116;
+            this.BtnSpeed2.TabStop = false;
+            this.BtnSpeed2.Tag = "1";
+            this.BtnSpeed2.Text = "";
+            this.BtnSpeed2.value = 0;
+            this.BtnSpeed2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnSpeed_MouseDown);
+            // 
+            // BtnSpeed3
+            // 
+            this.BtnSpeed3.BackColor = System.Drawing.Color.Transparent;
+            this.BtnSpeed3.DownImage = null;
+            this.BtnSpeed3.ForeColor = System.Drawing.Color.White;
+            this.BtnSpeed3.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnSpeed3.HoverImage = null;
+            this.BtnSpeed3.id = 0;
+            this.BtnSpeed3.Image = global::MG400.Properties.Resources.speed_btn_re;
+            this.BtnSpeed3.IsSmall = false;
+            this.BtnSpeed3.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnSpeed3.Location = new System.Drawing.Point(82, 6);
+            this.BtnSpeed3.Name = "BtnSpeed3";
+            this.BtnSpeed3.NormalImage = global::MG400.Properties.Resources.speed_btn_re;
+            this.BtnSpeed3.Size = new System.Drawing.Size(36, 12);
+            this.BtnSpeed3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.BtnSpeed3.TabIndex = 117;
+            this.BtnSpeed3.TabStop = false;
+            this.BtnSpeed3.Tag = "2";
+            this.BtnSpeed3.Text = "";
+            this.BtnSpeed3.value = 0;
+            this.BtnSpeed3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnSpeed_MouseDown);
+            // 
+            // BtnSpeed4
+            // 
+            this.BtnSpeed4.BackColor = System.Drawing.Color.Transparent;
+            this.BtnSpeed4.DownImage = null;
+            this.BtnSpeed4.ForeColor = System.Drawing.Color.White;
+            this.BtnSpeed4.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnSpeed4.HoverImage = null;
+            this.BtnSpeed4.id = 0;
+            this.BtnSpeed4.Image = global::MG400.Properties.Resources.speed_btn_re;
+            this.BtnSpeed4.IsSmall = false;
+            this.BtnSpeed4.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnSpeed4.Location = new System.Drawing.Point(122, 6);
+            this.BtnSpeed4.Name = "BtnSpeed4";
+            this.BtnSpeed4.NormalImage = global::MG400.Properties.Resources.speed_btn_re;
+            this.BtnSpeed4.Size = new System.Drawing.Size(36, 12);
+            this.BtnSpeed4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.BtnSpeed4.TabIndex = 118;
+            this.BtnSpeed4.TabStop = false;
+            this.BtnSpeed4.Tag = "3";
+            this.BtnSpeed4.Text = "";
+            this.BtnSpeed4.value = 0;
+            this.BtnSpeed4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnSpeed_MouseDown);
+            // 
+            // label9
+            // 
+            this.label9.BackColor = System.Drawing.Color.Transparent;
+            this.label9.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label9.ForeColor = System.Drawing.Color.Gainsboro;
+            this.label9.Location = new System.Drawing.Point(846, 198);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(100, 20);
+            this.label9.TabIndex = 119;
+            this.label9.Text = "自定义颜色";
+            this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // panelsepu
+            // 
+            this.panelsepu.BackColor = System.Drawing.Color.Transparent;
+            this.panelsepu.BackgroundImage = global::MG400.Properties.Resources.sepu;
+            this.panelsepu.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.panelsepu.Cursor = System.Windows.Forms.Cursors.Cross;
+            this.panelsepu.Location = new System.Drawing.Point(846, 222);
+            this.panelsepu.Name = "panelsepu";
+            this.panelsepu.Size = new System.Drawing.Size(150, 150);
+            this.panelsepu.TabIndex = 120;
+            this.panelsepu.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panelsepu_MouseClick);
+            this.panelsepu.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelsepu_MouseDown);
+            this.panelsepu.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panelsepu_MouseMove);
+            this.panelsepu.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelsepu_MouseUp);
+            // 
+            // panelMycolor
+            // 
+            this.panelMycolor.BackColor = System.Drawing.Color.Red;
+            this.panelMycolor.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelMycolor.Location = new System.Drawing.Point(1006, 222);
+            this.panelMycolor.Name = "panelMycolor";
+            this.panelMycolor.Size = new System.Drawing.Size(54, 54);
+            this.panelMycolor.TabIndex = 121;
+            // 
+            // label6
+            // 
+            this.label6.BackColor = System.Drawing.Color.Transparent;
+            this.label6.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label6.ForeColor = System.Drawing.Color.Gainsboro;
+            this.label6.Location = new System.Drawing.Point(846, 392);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(20, 20);
+            this.label6.TabIndex = 122;
+            this.label6.Text = "R";
+            this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // trackBarRed
+            // 
+            this.trackBarRed.AutoSize = false;
+            this.trackBarRed.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(36)))), ((int)(((byte)(42)))));
+            this.trackBarRed.LargeChange = 16;
+            this.trackBarRed.Location = new System.Drawing.Point(868, 388);
+            this.trackBarRed.Maximum = 255;
+            this.trackBarRed.Name = "trackBarRed";
+            this.trackBarRed.Size = new System.Drawing.Size(150, 28);
+            this.trackBarRed.TabIndex = 123;
+            this.trackBarRed.Tag = "1";
+            this.trackBarRed.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarRed.ValueChanged += new System.EventHandler(this.trackBarBlue_ValueChanged);
+            // 
+            // labeRed
+            // 
+            this.labeRed.BackColor = System.Drawing.Color.Transparent;
+            this.labeRed.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labeRed.ForeColor = System.Drawing.Color.White;
+            this.labeRed.Location = new System.Drawing.Point(1022, 392);
+            this.labeRed.Name = "labeRed";
+            this.labeRed.Size = new System.Drawing.Size(38, 20);
+            this.labeRed.TabIndex = 124;
+            this.labeRed.Text = "0";
+            this.labeRed.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // label7
+            // 
+            this.label7.BackColor = System.Drawing.Color.Transparent;
+            this.label7.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label7.ForeColor = System.Drawing.Color.Gainsboro;
+            this.label7.Location = new System.Drawing.Point(846, 428);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(20, 20);
+            this.label7.TabIndex = 125;
+            this.label7.Text = "G";
+            this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // trackBarGreen
+            // 
+            this.trackBarGreen.AutoSize = false;
+            this.trackBarGreen.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(36)))), ((int)(((byte)(42)))));
+            this.trackBarGreen.LargeChange = 16;
+            this.trackBarGreen.Location = new System.Drawing.Point(868, 424);
+            this.trackBarGreen.Maximum = 255;
+            this.trackBarGreen.Name = "trackBarGreen";
+            this.trackBarGreen.Size = new System.Drawing.Size(150, 28);
+            this.trackBarGreen.TabIndex = 126;
+            this.trackBarGreen.Tag = "2";
+            this.trackBarGreen.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarGreen.ValueChanged += new System.EventHandler(this.trackBarBlue_ValueChanged);
+            // 
+            // labelGreen
+            // 
+            this.labelGreen.BackColor = System.Drawing.Color.Transparent;
+            this.labelGreen.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labelGreen.ForeColor = System.Drawing.Color.White;
+            this.labelGreen.Location = new System.Drawing.Point(1022, 428);
+            this.labelGreen.Name = "labelGreen";
+            this.labelGreen.Size = new System.Drawing.Size(38, 20);
+            this.labelGreen.TabIndex = 127;
+            this.labelGreen.Text = "0";
+            this.labelGreen.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // label8
+            // 
+            this.label8.BackColor = System.Drawing.Color.Transparent;
+            this.label8.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label8.ForeColor = System.Drawing.Color.Gainsboro;
+            this.label8.Location = new System.Drawing.Point(846, 464);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(20, 20);
+            this.label8.TabIndex = 128;
+            this.label8.Text = "B";
+            this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // trackBarBlue
+            // 
+            this.trackBarBlue.AutoSize = false;
+            this.trackBarBlue.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(36)))), ((int)(((byte)(42)))));
+            this.trackBarBlue.LargeChange = 16;
+            this.trackBarBlue.Location = new System.Drawing.Point(868, 460);
+            this.trackBarBlue.Maximum = 255;
+            this.trackBarBlue.Name = "trackBarBlue";
+            this.trackBarBlue.Size = new System.Drawing.Size(150, 28);
+            this.trackBarBlue.TabIndex = 129;
+            this.trackBarBlue.Tag = "3";
+            this.trackBarBlue.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarBlue.ValueChanged += new System.EventHandler(this.trackBarBlue_ValueChanged);
+            // 
+            // labelBlue
+            // 
+            this.labelBlue.BackColor = System.Drawing.Color.Transparent;
+            this.labelBlue.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labelBlue.ForeColor = System.Drawing.Color.White;
+            this.labelBlue.Location = new System.Drawing.Point(1022, 464);
+            this.labelBlue.Name = "labelBlue";
+            this.labelBlue.Size = new System.Drawing.Size(38, 20);
+            this.labelBlue.TabIndex = 130;
+            this.labelBlue.Text = "0";
+            this.labelBlue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // btnProflieOut
+            // 
+            this.btnProflieOut.BackColor = System.Drawing.Color.Transparent;
+            this.btnProflieOut.DownImage = null;
+            this.btnProflieOut.ForeColor = System.Drawing.Color.White;
+            this.btnProflieOut.HoverBackColor = System.Drawing.Color.Empty;
+            this.btnProflieOut.HoverImage = null;
+            this.btnProflieOut.id = 0;
+            this.btnProflieOut.Image = global::MG400.Properties.Resources.NEWbtn_mini;
+            this.btnProflieOut.IsSmall = false;
+            this.btnProflieOut.LeaveBackColor = System.Drawing.Color.Empty;
+            this.btnProflieOut.Location = new System.Drawing.Point(24, 640);
+            this.btnProflieOut.Name = "btnProflieOut";
+            this.btnProflieOut.NormalImage = global::MG400.Properties.Resources.NEWbtn_mini;
+            this.btnProflieOut.Size = new System.Drawing.Size(90, 28);
+            this.btnProflieOut.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.btnProflieOut.TabIndex = 131;
+            this.btnProflieOut.TabStop = false;
+            this.btnProflieOut.Text = "导出配置";
+            this.btnProflieOut.value = 0;
+            this.btnProflieOut.Click += new System.EventHandler(this.btnProflieOut_Click);
+            // 
+            // btnProflieIn
+            // 
+            this.btnProflieIn.BackColor = System.Drawing.Color.Transparent;
+            this.btnProflieIn.DownImage = null;
+            this.btnProflieIn.ForeColor = System.Drawing.Color.White;
+            this.btnProflieIn.HoverBackColor = System.Drawing.Color.Empty;
+            this.btnProflieIn.HoverImage = null;
+            this.btnProflieIn.id = 0;
+            this.btnProflieIn.Image = global::MG400.Properties.Resources.NEWbtn_mini;
+            this.btnProflieIn.IsSmall = false;
+            this.btnProflieIn.LeaveBackColor = System.Drawing.Color.Empty;
+            this.btnProflieIn.Location = new System.Drawing.Point(124, 640);
+            this.btnProflieIn.Name = "btnProflieIn";
+            this.btnProflieIn.NormalImage = global::MG400.Properties.Resources.NEWbtn_mini;
+            this.btnProflieIn.Size = new System.Drawing.Size(90, 28);
+            this.btnProflieIn.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.btnProflieIn.TabIndex = 132;
+            this.btnProflieIn.TabStop = false;
+            this.btnProflieIn.Text = "导入配置";
+            this.btnProflieIn.value = 0;
+            this.btnProflieIn.Click += new System.EventHandler(this.btnProflieIn_Click);
+            // 
+            // linkLabelReset
+            // 
+            this.linkLabelReset.ActiveLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(188)))), ((int)(((byte)(0)))));
+            this.linkLabelReset.AutoSize = true;
+            this.linkLabelReset.BackColor = System.Drawing.Color.Transparent;
+            this.linkLabelReset.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.linkLabelReset.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+            this.linkLabelReset.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(200)))), ((int)(((byte)(0)))));
+            this.linkLabelReset.Location = new System.Drawing.Point(234, 646);
+            this.linkLabelReset.Name = "linkLabelReset";
+            this.linkLabelReset.Size = new System.Drawing.Size(64, 17);
+            this.linkLabelReset.TabIndex = 133;
+            this.linkLabelReset.TabStop = true;
+            this.linkLabelReset.Text = "恢复默认";
+            this.linkLabelReset.Click += new System.EventHandler(this.linkLabel1_Click);
+            // 
+            // BtnReset
+            // 
+            this.BtnReset.BackColor = System.Drawing.Color.Transparent;
+            this.BtnReset.DownImage = null;
+            this.BtnReset.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BtnReset.ForeColor = System.Drawing.Color.White;
+            this.BtnReset.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnReset.HoverImage = null;
+            this.BtnReset.id = 0;
+            this.BtnReset.IsSmall = false;
+            this.BtnReset.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnReset.Location = new System.Drawing.Point(330, 640);
+            this.BtnReset.Name = "BtnReset";
+            this.BtnReset.NormalImage = null;
+            this.BtnReset.Size = new System.Drawing.Size(90, 28);
+            this.BtnReset.TabIndex = 134;
+            this.BtnReset.TabStop = false;
+            this.BtnReset.Text = "重置";
+            this.BtnReset.value = 0;
+            this.BtnReset.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.BtnReset.Click += new System.EventHandler(this.ReSet_Click);
+            this.BtnReset.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BtnReset_MouseDown);
+            this.BtnReset.MouseEnter += new System.EventHandler(this.BtnReset_MouseEnter);
+            this.BtnReset.MouseLeave += new System.EventHandler(this.BtnReset_MouseLeave);
+            this.BtnReset.MouseUp += new System.Windows.Forms.MouseEventHandler(this.BtnReset_MouseUp);
+            // 
+            // BTNOK
+            // 
+            this.BTNOK.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
+            this.BTNOK.DownImage = null;
+            this.BTNOK.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BTNOK.ForeColor = System.Drawing.Color.White;
+            this.BTNOK.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(188)))), ((int)(((byte)(0)))));
+            this.BTNOK.HoverImage = null;
+            this.BTNOK.id = 0;
+            this.BTNOK.IsSmall = false;
+            this.BTNOK.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
+            this.BTNOK.Location = new System.Drawing.Point(960, 636);
+            this.BTNOK.Name = "BTNOK";
+            this.BTNOK.NormalImage = null;
+            this.BTNOK.Size = new System.Drawing.Size(100, 32);
+            this.BTNOK.TabIndex = 135;
+            this.BTNOK.TabStop = false;
+            this.BTNOK.Text = "确定";
+            this.BTNOK.value = 0;
+            this.BTNOK.Click += new System.EventHandler(this.BTNOK_Click);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = false;
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label1.ForeColor = System.Drawing.Color.Gainsboro;
+            this.label1.Location = new System.Drawing.Point(1064, 688);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(8, 8);
+            this.label1.TabIndex = 136;
+            this.label1.Text = "";
+            // 
+            // KeyBoardMain
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(36)))), ((int)(((byte)(42)))));
+            this.BackgroundImage = global::MG400.Properties.Resources.KeyBoardMain_bg;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnMin);
+            this.Controls.Add(this.BtnUpadte);
+            this.Controls.Add(this.BtnVison);
+            this.Controls.Add(this.labFW);
+            this.Controls.Add(this.labVer);
+            this.Controls.Add(this.BtnKeySetting);
+            this.Controls.Add(this.BtnProfile);
+            this.Controls.Add(this.BtnLight);
+            this.Controls.Add(this.btnESC);
+            this.Controls.Add(this.btnF1);
+            this.Controls.Add(this.btnF2);
+            this.Controls.Add(this.btnF3);
+            this.Controls.Add(this.btnF4);
+            this.Controls.Add(this.btnF5);
+            this.Controls.Add(this.btnF6);
+            this.Controls.Add(this.btnF7);
+            this.Controls.Add(this.btnF8);
+            this.Controls.Add(this.btnF9);
+            this.Controls.Add(this.btnF10);
+            this.Controls.Add(this.btnF11);
+            this.Controls.Add(this.btnF12);
+            this.Controls.Add(this.btnPsc);
+            this.Controls.Add(this.btnScroll);
+            this.Controls.Add(this.btnPause);
+            this.Controls.Add(this.btnUpdot);
+            this.Controls.Add(this.btn1);
+            this.Controls.Add(this.btn2);
+            this.Controls.Add(this.btn3);
+            this.Controls.Add(this.btn4);
+            this.Controls.Add(this.btn5);
+            this.Controls.Add(this.btn6);
+            this.Controls.Add(this.btn7);
+            this.Controls.Add(this.btn8);
+            this.Controls.Add(this.btn9);
+            this.Controls.Add(this.btn0);
+            this.Controls.Add(this.btn11);
+            this.Controls.Add(this.btn12);
+            this.Controls.Add(this.btnBack);
+            this.Controls.Add(this.btnIns);
+            this.Controls.Add(this.btnHome);
+            this.Controls.Add(this.btnUp);
+            this.Controls.Add(this.btnTab);
+            this.Controls.Add(this.btnQ);
+            this.Controls.Add(this.btnW);
+            this.Controls.Add(this.btnE);
+            this.Controls.Add(this.btnR);
+            this.Controls.Add(this.btnT);
+            this.Controls.Add(this.btnY);
+            this.Controls.Add(this.btnU);
+            this.Controls.Add(this.btnI);
+            this.Controls.Add(this.btnO);
+            this.Controls.Add(this.btnP);
+            this.Controls.Add(this.btnBracketL);
+            this.Controls.Add(this.btnAn);
+            this.Controls.Add(this.btnSlashR);
+            this.Controls.Add(this.btnDelete);
+            this.Controls.Add(this.btnEnd);
+            this.Controls.Add(this.btnPgDn);
+            this.Controls.Add(this.btnCaps);
+            this.Controls.Add(this.btnA);
+            this.Controls.Add(this.btnS);
+            this.Controls.Add(this.btnD);
+            this.Controls.Add(this.btnF);
+            this.Controls.Add(this.btnG);
+            this.Controls.Add(this.btnH);
+            this.Controls.Add(this.btnJ);
+            this.Controls.Add(this.btnK);
+            this.Controls.Add(this.btnL);
+            this.Controls.Add(this.btnSemicolon);
+            this.Controls.Add(this.btntopdot);
+            this.Controls.Add(this.btnReturn);
+            this.Controls.Add(this.btnShiftL);
+            this.Controls.Add(this.btnZ);
+            this.Controls.Add(this.btnX);
+            this.Controls.Add(this.btnC);
+            this.Controls.Add(this.btnV);
+            this.Controls.Add(this.btnB);
+            this.Controls.Add(this.btnN);
+            this.Controls.Add(this.btnM);
+            this.Controls.Add(this.btnComma);
+            this.Controls.Add(this.btndowndot);
+            this.Controls.Add(this.btnQI);
+            this.Controls.Add(this.btnShiftR);
+            this.Controls.Add(this.btndadUp);
+            this.Controls.Add(this.btnCtrlL);
+            this.Controls.Add(this.btnWinL);
+            this.Controls.Add(this.btnLAlt);
+            this.Controls.Add(this.btnSpace);
+            this.Controls.Add(this.btnAltR);
+            this.Controls.Add(this.btnApp);
+            this.Controls.Add(this.btnCtrlR);
+            this.Controls.Add(this.btnLeft);
+            this.Controls.Add(this.btnDown);
+            this.Controls.Add(this.btnRight);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.BtnkeyText);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.myComTypeBox);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.myFunctoinBox);
+            this.Controls.Add(this.myHookTypeBox);
+            this.Controls.Add(this.BtnSendDate);
+            this.Controls.Add(this.linkLabelSend);
+            this.Controls.Add(this.labelMacro);
+            this.Controls.Add(this.btnKeyboardHook);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.myComboBoxColorType);
+            this.Controls.Add(this.labelLightLV);
+            this.Controls.Add(this.panelLightLv);
+            this.Controls.Add(this.labelSpeedLV);
+            this.Controls.Add(this.panelSpeedLv);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.panelsepu);
+            this.Controls.Add(this.panelMycolor);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.trackBarRed);
+            this.Controls.Add(this.labeRed);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.trackBarGreen);
+            this.Controls.Add(this.labelGreen);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.trackBarBlue);
+            this.Controls.Add(this.labelBlue);
+            this.Controls.Add(this.btnProflieOut);
+            this.Controls.Add(this.btnProflieIn);
+            this.Controls.Add(this.linkLabelReset);
+            this.Controls.Add(this.BtnReset);
+            this.Controls.Add(this.BTNOK);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.picMain);
+            this.DoubleBuffered = true;
+            this.Name = "KeyBoardMain";
+            this.Size = new System.Drawing.Size(1080, 705);
+            this.Load += new System.EventHandler(this.KeyBoardMain_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.btnClose)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnMin)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnUpadte)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picMain)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnKeySetting)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnProfile)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnESC)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF11)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF12)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPsc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnScroll)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPause)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnUpdot)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn0)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn11)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn12)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnBack)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnIns)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnHome)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnUp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnTab)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnQ)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnW)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnE)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnR)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnT)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnY)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnU)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnI)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnO)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnP)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnBracketL)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnAn)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSlashR)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnDelete)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnEnd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPgDn)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCaps)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnA)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnS)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnD)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnG)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnH)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnJ)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnK)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnL)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSemicolon)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btntopdot)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnReturn)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnShiftL)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnZ)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnX)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnC)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnV)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnB)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnN)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnM)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnComma)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btndowndot)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnQI)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnShiftR)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btndadUp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCtrlL)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnWinL)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnLAlt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSpace)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnAltR)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnApp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCtrlR)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnLeft)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnDown)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnRight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSendDate)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnKeyboardHook)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSpeed1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSpeed2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSpeed3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSpeed4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarRed)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarGreen)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarBlue)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnProflieOut)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnProflieIn)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnReset)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BTNOK)).EndInit();
+            this.panelLightLv.ResumeLayout(false);
+            this.panelSpeedLv.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

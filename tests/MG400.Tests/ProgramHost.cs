@@ -1,0 +1,163 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CyUSB;
+
+namespace MG400.Tests
+{
+    /// <summary>
+    /// Starts the program as Program.Main joins it (InitFile, LoadLinkList, MainForm) on a UI thread
+    /// of its own, with a fresh user folder and a fresh stand-in keyboard, and answers its message
+    /// boxes and file dialogs.
+    /// </summary>
+    public class ProgramHost : IDisposable
+    {
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "mg400-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+        public MainForm Form;
+        public DialogResult Answer = DialogResult.OK;
+        public string FileName;
+        /// <summary>What the test does with another dialog once it is open (called once).</summary>
+        public Action<Form> OnDialog;
+
+        static ProgramHost()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
+            Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_STATE", Path.Combine(Root, "state.txt"));
+            Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_RECORD", Path.Combine(Root, "reports.log"));
+        }
+
+        public static string Profile { get { return DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie; } }
+
+        public static string[] Reports { get { return File.ReadAllLines(Path.Combine(Root, "reports.log")); } }
+
+        public ProgramHost(bool plugged = true, string mode = null, bool fresh = true)
+        {
+            if (fresh && Directory.Exists(Root))
+            {
+                Directory.Delete(Root, true);
+            }
+            Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_UNPLUGGED", plugged ? null : "1");
+            Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_MODE", mode);
+            StandInKeyboard.Unplug();
+            ManualResetEvent shown = new ManualResetEvent(false);
+            Thread ui = new Thread(() =>
+            {
+                DeviceInfo.LinkList.Clear();
+                DeviceInfo.InitFile();
+                DeviceInfo.LoadLinkList();
+                Form = new MainForm();
+                Form.Shown += (s, e) => shown.Set();
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
+                answer.Tick += (s, e) => AnswerDialogs();
+                answer.Start();
+                Application.Run(Form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            shown.WaitOne(20000);
+            if (plugged)
+            {
+                WaitFor(() => Form.keyBoardPage.Get<Label>("labFW").Text.StartsWith("F/W") && File.Exists(Profile));
+            }
+        }
+
+        /// <summary>Clicks OK (or Answer) on the program's message boxes, and types FileName into a file dialog.</summary>
+        private void AnswerDialogs()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (open is Common.Msgtitle)
+                {
+                    open.DialogResult = Answer;
+                }
+                else if (open.GetType().Name.Contains("FileDialog") && FileName != null)
+                {
+                    Control box = All(open).First(c => c is ComboBox && c.Visible);
+                    box.Text = FileName;
+                    FileName = null;
+                    All(open).OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
+                }
+                else if (open.Modal && OnDialog != null && !(open is MainForm))
+                {
+                    Action<Form> act = OnDialog;
+                    OnDialog = null;
+                    act(open);
+                }
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        public T Ui<T>(Func<T> f)
+        {
+            return (T)Form.Invoke(f);
+        }
+
+        public void Ui(Action a)
+        {
+            Form.Invoke(a);
+        }
+
+        public static void WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Safe(condition))
+            {
+                if (DateTime.Now > end) throw new TimeoutException("condition not met");
+                Thread.Sleep(50);
+            }
+        }
+
+        private static bool Safe(Func<bool> condition)
+        {
+            try { return condition(); } catch (Exception) { return false; }
+        }
+
+        public void Dispose()
+        {
+            try { Ui(() => Form.Close()); } catch (Exception) { }
+        }
+    }
+
+    public static class ControlExtensions
+    {
+        /// <summary>Whether the page's DrawUsing ("already set") marker paints on this key.</summary>
+        public static bool Marked(this Control key)
+        {
+            FieldInfo field = typeof(Control).GetField("PaintEvent", BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Control).GetField("EventPaint", BindingFlags.Static | BindingFlags.NonPublic);
+            System.ComponentModel.EventHandlerList events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(key);
+            Delegate paint = events[field.GetValue(null)];
+            return paint != null && paint.GetInvocationList().Any(d => d.Method.Name == "DrawUsing");
+        }
+
+        public static T Get<T>(this object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Raises a control's event the way a user's action does.</summary>
+        public static void Raise(this Control control, string onMethod, EventArgs e)
+        {
+            control.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        public static void UserClick(this Control control)
+        {
+            control.Raise("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            control.Raise("OnClick", EventArgs.Empty);
+            control.Raise("OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            control.Raise("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+    }
+}
