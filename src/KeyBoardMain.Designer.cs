@@ -442,21 +442,10 @@ namespace MG400
             // btnESC
             // 
             this.btnESC.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnESC.DownImage = null;
-            this.btnESC.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnESC.ForeColor = System.Drawing.Color.White;
-            this.btnESC.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnESC.HoverImage = null;
-            this.btnESC.id = 0;
-            this.btnESC.IsSmall = true;
-            this.btnESC.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnESC.Location = new System.Drawing.Point(24, 126);
             this.btnESC.Name = "btnESC";
-            this.btnESC.NormalImage = null;
             this.btnESC.Size = new System.Drawing.Size(40, 40);
             this.btnESC.TabIndex = 10;
-            this.btnESC.TabStop = false;
-            this.btnESC.Tag = "41";
             this.btnESC.Text = "Esc";
             this.btnESC.value = 0x29;
             this.btnESC.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -464,21 +453,10 @@ namespace MG400
             // btnF1
             // 
             this.btnF1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF1.DownImage = null;
-            this.btnF1.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF1.ForeColor = System.Drawing.Color.White;
-            this.btnF1.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF1.HoverImage = null;
-            this.btnF1.id = 0;
-            this.btnF1.IsSmall = true;
-            this.btnF1.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF1.Location = new System.Drawing.Point(106, 126);
             this.btnF1.Name = "btnF1";
-            this.btnF1.NormalImage = null;
             this.btnF1.Size = new System.Drawing.Size(40, 40);
             this.btnF1.TabIndex = 11;
-            this.btnF1.TabStop = false;
-            this.btnF1.Tag = "58";
             this.btnF1.Text = "F1";
             this.btnF1.value = 0x3A;
             this.btnF1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -486,21 +464,10 @@ namespace MG400
             // btnF2
             // 
             this.btnF2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF2.DownImage = null;
-            this.btnF2.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF2.ForeColor = System.Drawing.Color.White;
-            this.btnF2.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF2.HoverImage = null;
-            this.btnF2.id = 0;
-            this.btnF2.IsSmall = true;
-            this.btnF2.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF2.Location = new System.Drawing.Point(150, 126);
             this.btnF2.Name = "btnF2";
-            this.btnF2.NormalImage = null;
             this.btnF2.Size = new System.Drawing.Size(40, 40);
             this.btnF2.TabIndex = 12;
-            this.btnF2.TabStop = false;
-            this.btnF2.Tag = "59";
             this.btnF2.Text = "F2";
             this.btnF2.value = 0x3B;
             this.btnF2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -508,21 +475,10 @@ namespace MG400
             // btnF3
             // 
             this.btnF3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF3.DownImage = null;
-            this.btnF3.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF3.ForeColor = System.Drawing.Color.White;
-            this.btnF3.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF3.HoverImage = null;
-            this.btnF3.id = 0;
-            this.btnF3.IsSmall = true;
-            this.btnF3.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF3.Location = new System.Drawing.Point(194, 126);
             this.btnF3.Name = "btnF3";
-            this.btnF3.NormalImage = null;
             this.btnF3.Size = new System.Drawing.Size(40, 40);
             this.btnF3.TabIndex = 13;
-            this.btnF3.TabStop = false;
-            this.btnF3.Tag = "60";
             this.btnF3.Text = "F3";
             this.btnF3.value = 0x3C;
             this.btnF3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -530,21 +486,10 @@ namespace MG400
             // btnF4
             // 
             this.btnF4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF4.DownImage = null;
-            this.btnF4.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF4.ForeColor = System.Drawing.Color.White;
-            this.btnF4.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF4.HoverImage = null;
-            this.btnF4.id = 0;
-            this.btnF4.IsSmall = true;
-            this.btnF4.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF4.Location = new System.Drawing.Point(238, 126);
             this.btnF4.Name = "btnF4";
-            this.btnF4.NormalImage = null;
             this.btnF4.Size = new System.Drawing.Size(40, 40);
             this.btnF4.TabIndex = 14;
-            this.btnF4.TabStop = false;
-            this.btnF4.Tag = "61";
             this.btnF4.Text = "F4";
             this.btnF4.value = 0x3D;
             this.btnF4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -552,21 +497,10 @@ namespace MG400
             // btnF5
             // 
             this.btnF5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF5.DownImage = null;
-            this.btnF5.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF5.ForeColor = System.Drawing.Color.White;
-            this.btnF5.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF5.HoverImage = null;
-            this.btnF5.id = 0;
-            this.btnF5.IsSmall = true;
-            this.btnF5.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF5.Location = new System.Drawing.Point(304, 126);
             this.btnF5.Name = "btnF5";
-            this.btnF5.NormalImage = null;
             this.btnF5.Size = new System.Drawing.Size(40, 40);
             this.btnF5.TabIndex = 15;
-            this.btnF5.TabStop = false;
-            this.btnF5.Tag = "62";
             this.btnF5.Text = "F5";
             this.btnF5.value = 0x3E;
             this.btnF5.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -574,21 +508,10 @@ namespace MG400
             // btnF6
             // 
             this.btnF6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF6.DownImage = null;
-            this.btnF6.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF6.ForeColor = System.Drawing.Color.White;
-            this.btnF6.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF6.HoverImage = null;
-            this.btnF6.id = 0;
-            this.btnF6.IsSmall = true;
-            this.btnF6.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF6.Location = new System.Drawing.Point(348, 126);
             this.btnF6.Name = "btnF6";
-            this.btnF6.NormalImage = null;
             this.btnF6.Size = new System.Drawing.Size(40, 40);
             this.btnF6.TabIndex = 16;
-            this.btnF6.TabStop = false;
-            this.btnF6.Tag = "63";
             this.btnF6.Text = "F6";
             this.btnF6.value = 0x3F;
             this.btnF6.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -596,21 +519,10 @@ namespace MG400
             // btnF7
             // 
             this.btnF7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF7.DownImage = null;
-            this.btnF7.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF7.ForeColor = System.Drawing.Color.White;
-            this.btnF7.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF7.HoverImage = null;
-            this.btnF7.id = 0;
-            this.btnF7.IsSmall = true;
-            this.btnF7.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF7.Location = new System.Drawing.Point(392, 126);
             this.btnF7.Name = "btnF7";
-            this.btnF7.NormalImage = null;
             this.btnF7.Size = new System.Drawing.Size(40, 40);
             this.btnF7.TabIndex = 17;
-            this.btnF7.TabStop = false;
-            this.btnF7.Tag = "64";
             this.btnF7.Text = "F7";
             this.btnF7.value = 0x40;
             this.btnF7.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -618,21 +530,10 @@ namespace MG400
             // btnF8
             // 
             this.btnF8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF8.DownImage = null;
-            this.btnF8.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF8.ForeColor = System.Drawing.Color.White;
-            this.btnF8.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF8.HoverImage = null;
-            this.btnF8.id = 0;
-            this.btnF8.IsSmall = true;
-            this.btnF8.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF8.Location = new System.Drawing.Point(436, 126);
             this.btnF8.Name = "btnF8";
-            this.btnF8.NormalImage = null;
             this.btnF8.Size = new System.Drawing.Size(40, 40);
             this.btnF8.TabIndex = 18;
-            this.btnF8.TabStop = false;
-            this.btnF8.Tag = "65";
             this.btnF8.Text = "F8";
             this.btnF8.value = 0x41;
             this.btnF8.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -640,21 +541,10 @@ namespace MG400
             // btnF9
             // 
             this.btnF9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF9.DownImage = null;
-            this.btnF9.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF9.ForeColor = System.Drawing.Color.White;
-            this.btnF9.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF9.HoverImage = null;
-            this.btnF9.id = 0;
-            this.btnF9.IsSmall = true;
-            this.btnF9.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF9.Location = new System.Drawing.Point(502, 126);
             this.btnF9.Name = "btnF9";
-            this.btnF9.NormalImage = null;
             this.btnF9.Size = new System.Drawing.Size(40, 40);
             this.btnF9.TabIndex = 19;
-            this.btnF9.TabStop = false;
-            this.btnF9.Tag = "66";
             this.btnF9.Text = "F9";
             this.btnF9.value = 0x42;
             this.btnF9.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -662,21 +552,10 @@ namespace MG400
             // btnF10
             // 
             this.btnF10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF10.DownImage = null;
-            this.btnF10.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF10.ForeColor = System.Drawing.Color.White;
-            this.btnF10.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF10.HoverImage = null;
-            this.btnF10.id = 0;
-            this.btnF10.IsSmall = true;
-            this.btnF10.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF10.Location = new System.Drawing.Point(546, 126);
             this.btnF10.Name = "btnF10";
-            this.btnF10.NormalImage = null;
             this.btnF10.Size = new System.Drawing.Size(40, 40);
             this.btnF10.TabIndex = 20;
-            this.btnF10.TabStop = false;
-            this.btnF10.Tag = "67";
             this.btnF10.Text = "F10";
             this.btnF10.value = 0x43;
             this.btnF10.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -684,21 +563,10 @@ namespace MG400
             // btnF11
             // 
             this.btnF11.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF11.DownImage = null;
-            this.btnF11.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF11.ForeColor = System.Drawing.Color.White;
-            this.btnF11.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF11.HoverImage = null;
-            this.btnF11.id = 0;
-            this.btnF11.IsSmall = true;
-            this.btnF11.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF11.Location = new System.Drawing.Point(590, 126);
             this.btnF11.Name = "btnF11";
-            this.btnF11.NormalImage = null;
             this.btnF11.Size = new System.Drawing.Size(40, 40);
             this.btnF11.TabIndex = 21;
-            this.btnF11.TabStop = false;
-            this.btnF11.Tag = "68";
             this.btnF11.Text = "F11";
             this.btnF11.value = 0x44;
             this.btnF11.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -706,21 +574,10 @@ namespace MG400
             // btnF12
             // 
             this.btnF12.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF12.DownImage = null;
-            this.btnF12.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF12.ForeColor = System.Drawing.Color.White;
-            this.btnF12.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF12.HoverImage = null;
-            this.btnF12.id = 0;
-            this.btnF12.IsSmall = true;
-            this.btnF12.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF12.Location = new System.Drawing.Point(634, 126);
             this.btnF12.Name = "btnF12";
-            this.btnF12.NormalImage = null;
             this.btnF12.Size = new System.Drawing.Size(40, 40);
             this.btnF12.TabIndex = 22;
-            this.btnF12.TabStop = false;
-            this.btnF12.Tag = "69";
             this.btnF12.Text = "F12";
             this.btnF12.value = 0x45;
             this.btnF12.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -728,21 +585,10 @@ namespace MG400
             // btnPsc
             // 
             this.btnPsc.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnPsc.DownImage = null;
-            this.btnPsc.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnPsc.ForeColor = System.Drawing.Color.White;
-            this.btnPsc.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnPsc.HoverImage = null;
-            this.btnPsc.id = 0;
-            this.btnPsc.IsSmall = true;
-            this.btnPsc.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnPsc.Location = new System.Drawing.Point(696, 126);
             this.btnPsc.Name = "btnPsc";
-            this.btnPsc.NormalImage = null;
             this.btnPsc.Size = new System.Drawing.Size(40, 40);
             this.btnPsc.TabIndex = 23;
-            this.btnPsc.TabStop = false;
-            this.btnPsc.Tag = "70";
             this.btnPsc.Text = "PrtSc";
             this.btnPsc.value = 0x46;
             this.btnPsc.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -750,21 +596,10 @@ namespace MG400
             // btnScroll
             // 
             this.btnScroll.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnScroll.DownImage = null;
-            this.btnScroll.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnScroll.ForeColor = System.Drawing.Color.White;
-            this.btnScroll.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnScroll.HoverImage = null;
-            this.btnScroll.id = 0;
-            this.btnScroll.IsSmall = true;
-            this.btnScroll.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnScroll.Location = new System.Drawing.Point(740, 126);
             this.btnScroll.Name = "btnScroll";
-            this.btnScroll.NormalImage = null;
             this.btnScroll.Size = new System.Drawing.Size(40, 40);
             this.btnScroll.TabIndex = 24;
-            this.btnScroll.TabStop = false;
-            this.btnScroll.Tag = "71";
             this.btnScroll.Text = "Scroll";
             this.btnScroll.value = 0x47;
             this.btnScroll.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -772,21 +607,10 @@ namespace MG400
             // btnPause
             // 
             this.btnPause.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnPause.DownImage = null;
-            this.btnPause.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnPause.ForeColor = System.Drawing.Color.White;
-            this.btnPause.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnPause.HoverImage = null;
-            this.btnPause.id = 0;
-            this.btnPause.IsSmall = true;
-            this.btnPause.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnPause.Location = new System.Drawing.Point(784, 126);
             this.btnPause.Name = "btnPause";
-            this.btnPause.NormalImage = null;
             this.btnPause.Size = new System.Drawing.Size(40, 40);
             this.btnPause.TabIndex = 25;
-            this.btnPause.TabStop = false;
-            this.btnPause.Tag = "72";
             this.btnPause.Text = "Pause";
             this.btnPause.value = 0x48;
             this.btnPause.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -794,21 +618,10 @@ namespace MG400
             // btnUpdot
             // 
             this.btnUpdot.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnUpdot.DownImage = null;
-            this.btnUpdot.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnUpdot.ForeColor = System.Drawing.Color.White;
-            this.btnUpdot.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnUpdot.HoverImage = null;
-            this.btnUpdot.id = 0;
-            this.btnUpdot.IsSmall = true;
-            this.btnUpdot.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnUpdot.Location = new System.Drawing.Point(24, 182);
             this.btnUpdot.Name = "btnUpdot";
-            this.btnUpdot.NormalImage = null;
             this.btnUpdot.Size = new System.Drawing.Size(40, 40);
             this.btnUpdot.TabIndex = 26;
-            this.btnUpdot.TabStop = false;
-            this.btnUpdot.Tag = "53";
             this.btnUpdot.Text = "`";
             this.btnUpdot.value = 0x35;
             this.btnUpdot.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -816,21 +629,10 @@ namespace MG400
             // btn1
             // 
             this.btn1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn1.DownImage = null;
-            this.btn1.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn1.ForeColor = System.Drawing.Color.White;
-            this.btn1.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn1.HoverImage = null;
-            this.btn1.id = 0;
-            this.btn1.IsSmall = true;
-            this.btn1.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn1.Location = new System.Drawing.Point(68, 182);
             this.btn1.Name = "btn1";
-            this.btn1.NormalImage = null;
             this.btn1.Size = new System.Drawing.Size(40, 40);
             this.btn1.TabIndex = 27;
-            this.btn1.TabStop = false;
-            this.btn1.Tag = "30";
             this.btn1.Text = "1";
             this.btn1.value = 0x1E;
             this.btn1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -838,21 +640,10 @@ namespace MG400
             // btn2
             // 
             this.btn2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn2.DownImage = null;
-            this.btn2.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn2.ForeColor = System.Drawing.Color.White;
-            this.btn2.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn2.HoverImage = null;
-            this.btn2.id = 0;
-            this.btn2.IsSmall = true;
-            this.btn2.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn2.Location = new System.Drawing.Point(112, 182);
             this.btn2.Name = "btn2";
-            this.btn2.NormalImage = null;
             this.btn2.Size = new System.Drawing.Size(40, 40);
             this.btn2.TabIndex = 28;
-            this.btn2.TabStop = false;
-            this.btn2.Tag = "31";
             this.btn2.Text = "2";
             this.btn2.value = 0x1F;
             this.btn2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -860,21 +651,10 @@ namespace MG400
             // btn3
             // 
             this.btn3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn3.DownImage = null;
-            this.btn3.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn3.ForeColor = System.Drawing.Color.White;
-            this.btn3.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn3.HoverImage = null;
-            this.btn3.id = 0;
-            this.btn3.IsSmall = true;
-            this.btn3.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn3.Location = new System.Drawing.Point(156, 182);
             this.btn3.Name = "btn3";
-            this.btn3.NormalImage = null;
             this.btn3.Size = new System.Drawing.Size(40, 40);
             this.btn3.TabIndex = 29;
-            this.btn3.TabStop = false;
-            this.btn3.Tag = "32";
             this.btn3.Text = "3";
             this.btn3.value = 0x20;
             this.btn3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -882,21 +662,10 @@ namespace MG400
             // btn4
             // 
             this.btn4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn4.DownImage = null;
-            this.btn4.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn4.ForeColor = System.Drawing.Color.White;
-            this.btn4.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn4.HoverImage = null;
-            this.btn4.id = 0;
-            this.btn4.IsSmall = true;
-            this.btn4.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn4.Location = new System.Drawing.Point(200, 182);
             this.btn4.Name = "btn4";
-            this.btn4.NormalImage = null;
             this.btn4.Size = new System.Drawing.Size(40, 40);
             this.btn4.TabIndex = 30;
-            this.btn4.TabStop = false;
-            this.btn4.Tag = "33";
             this.btn4.Text = "4";
             this.btn4.value = 0x21;
             this.btn4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -904,21 +673,10 @@ namespace MG400
             // btn5
             // 
             this.btn5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn5.DownImage = null;
-            this.btn5.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn5.ForeColor = System.Drawing.Color.White;
-            this.btn5.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn5.HoverImage = null;
-            this.btn5.id = 0;
-            this.btn5.IsSmall = true;
-            this.btn5.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn5.Location = new System.Drawing.Point(244, 182);
             this.btn5.Name = "btn5";
-            this.btn5.NormalImage = null;
             this.btn5.Size = new System.Drawing.Size(40, 40);
             this.btn5.TabIndex = 31;
-            this.btn5.TabStop = false;
-            this.btn5.Tag = "34";
             this.btn5.Text = "5";
             this.btn5.value = 0x22;
             this.btn5.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -926,21 +684,10 @@ namespace MG400
             // btn6
             // 
             this.btn6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn6.DownImage = null;
-            this.btn6.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn6.ForeColor = System.Drawing.Color.White;
-            this.btn6.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn6.HoverImage = null;
-            this.btn6.id = 0;
-            this.btn6.IsSmall = true;
-            this.btn6.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn6.Location = new System.Drawing.Point(288, 182);
             this.btn6.Name = "btn6";
-            this.btn6.NormalImage = null;
             this.btn6.Size = new System.Drawing.Size(40, 40);
             this.btn6.TabIndex = 32;
-            this.btn6.TabStop = false;
-            this.btn6.Tag = "35";
             this.btn6.Text = "6";
             this.btn6.value = 0x23;
             this.btn6.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -948,21 +695,10 @@ namespace MG400
             // btn7
             // 
             this.btn7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn7.DownImage = null;
-            this.btn7.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn7.ForeColor = System.Drawing.Color.White;
-            this.btn7.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn7.HoverImage = null;
-            this.btn7.id = 0;
-            this.btn7.IsSmall = true;
-            this.btn7.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn7.Location = new System.Drawing.Point(332, 182);
             this.btn7.Name = "btn7";
-            this.btn7.NormalImage = null;
             this.btn7.Size = new System.Drawing.Size(40, 40);
             this.btn7.TabIndex = 33;
-            this.btn7.TabStop = false;
-            this.btn7.Tag = "36";
             this.btn7.Text = "7";
             this.btn7.value = 0x24;
             this.btn7.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -970,21 +706,10 @@ namespace MG400
             // btn8
             // 
             this.btn8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn8.DownImage = null;
-            this.btn8.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn8.ForeColor = System.Drawing.Color.White;
-            this.btn8.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn8.HoverImage = null;
-            this.btn8.id = 0;
-            this.btn8.IsSmall = true;
-            this.btn8.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn8.Location = new System.Drawing.Point(376, 182);
             this.btn8.Name = "btn8";
-            this.btn8.NormalImage = null;
             this.btn8.Size = new System.Drawing.Size(40, 40);
             this.btn8.TabIndex = 34;
-            this.btn8.TabStop = false;
-            this.btn8.Tag = "37";
             this.btn8.Text = "8";
             this.btn8.value = 0x25;
             this.btn8.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -992,21 +717,10 @@ namespace MG400
             // btn9
             // 
             this.btn9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn9.DownImage = null;
-            this.btn9.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn9.ForeColor = System.Drawing.Color.White;
-            this.btn9.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn9.HoverImage = null;
-            this.btn9.id = 0;
-            this.btn9.IsSmall = true;
-            this.btn9.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn9.Location = new System.Drawing.Point(420, 182);
             this.btn9.Name = "btn9";
-            this.btn9.NormalImage = null;
             this.btn9.Size = new System.Drawing.Size(40, 40);
             this.btn9.TabIndex = 35;
-            this.btn9.TabStop = false;
-            this.btn9.Tag = "38";
             this.btn9.Text = "9";
             this.btn9.value = 0x26;
             this.btn9.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1014,21 +728,10 @@ namespace MG400
             // btn0
             // 
             this.btn0.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn0.DownImage = null;
-            this.btn0.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn0.ForeColor = System.Drawing.Color.White;
-            this.btn0.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn0.HoverImage = null;
-            this.btn0.id = 0;
-            this.btn0.IsSmall = true;
-            this.btn0.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn0.Location = new System.Drawing.Point(464, 182);
             this.btn0.Name = "btn0";
-            this.btn0.NormalImage = null;
             this.btn0.Size = new System.Drawing.Size(40, 40);
             this.btn0.TabIndex = 36;
-            this.btn0.TabStop = false;
-            this.btn0.Tag = "39";
             this.btn0.Text = "0";
             this.btn0.value = 0x27;
             this.btn0.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1036,21 +739,10 @@ namespace MG400
             // btn11
             // 
             this.btn11.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn11.DownImage = null;
-            this.btn11.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn11.ForeColor = System.Drawing.Color.White;
-            this.btn11.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn11.HoverImage = null;
-            this.btn11.id = 0;
-            this.btn11.IsSmall = true;
-            this.btn11.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn11.Location = new System.Drawing.Point(508, 182);
             this.btn11.Name = "btn11";
-            this.btn11.NormalImage = null;
             this.btn11.Size = new System.Drawing.Size(40, 40);
             this.btn11.TabIndex = 37;
-            this.btn11.TabStop = false;
-            this.btn11.Tag = "45";
             this.btn11.Text = "-";
             this.btn11.value = 0x2D;
             this.btn11.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1058,21 +750,10 @@ namespace MG400
             // btn12
             // 
             this.btn12.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btn12.DownImage = null;
-            this.btn12.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn12.ForeColor = System.Drawing.Color.White;
-            this.btn12.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btn12.HoverImage = null;
-            this.btn12.id = 0;
-            this.btn12.IsSmall = true;
-            this.btn12.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btn12.Location = new System.Drawing.Point(552, 182);
             this.btn12.Name = "btn12";
-            this.btn12.NormalImage = null;
             this.btn12.Size = new System.Drawing.Size(40, 40);
             this.btn12.TabIndex = 38;
-            this.btn12.TabStop = false;
-            this.btn12.Tag = "46";
             this.btn12.Text = "=";
             this.btn12.value = 0x2E;
             this.btn12.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1080,21 +761,10 @@ namespace MG400
             // btnBack
             // 
             this.btnBack.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnBack.DownImage = null;
-            this.btnBack.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnBack.ForeColor = System.Drawing.Color.White;
-            this.btnBack.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnBack.HoverImage = null;
-            this.btnBack.id = 0;
-            this.btnBack.IsSmall = false;
-            this.btnBack.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnBack.Location = new System.Drawing.Point(596, 182);
             this.btnBack.Name = "btnBack";
-            this.btnBack.NormalImage = null;
             this.btnBack.Size = new System.Drawing.Size(78, 40);
             this.btnBack.TabIndex = 39;
-            this.btnBack.TabStop = false;
-            this.btnBack.Tag = "42";
             this.btnBack.Text = "Back";
             this.btnBack.value = 0x2A;
             this.btnBack.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1102,21 +772,10 @@ namespace MG400
             // btnIns
             // 
             this.btnIns.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnIns.DownImage = null;
-            this.btnIns.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnIns.ForeColor = System.Drawing.Color.White;
-            this.btnIns.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnIns.HoverImage = null;
-            this.btnIns.id = 0;
-            this.btnIns.IsSmall = true;
-            this.btnIns.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnIns.Location = new System.Drawing.Point(696, 182);
             this.btnIns.Name = "btnIns";
-            this.btnIns.NormalImage = null;
             this.btnIns.Size = new System.Drawing.Size(40, 40);
             this.btnIns.TabIndex = 40;
-            this.btnIns.TabStop = false;
-            this.btnIns.Tag = "73";
             this.btnIns.Text = "Ins";
             this.btnIns.value = 0x49;
             this.btnIns.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1124,21 +783,10 @@ namespace MG400
             // btnHome
             // 
             this.btnHome.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnHome.DownImage = null;
-            this.btnHome.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnHome.ForeColor = System.Drawing.Color.White;
-            this.btnHome.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnHome.HoverImage = null;
-            this.btnHome.id = 0;
-            this.btnHome.IsSmall = true;
-            this.btnHome.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnHome.Location = new System.Drawing.Point(740, 182);
             this.btnHome.Name = "btnHome";
-            this.btnHome.NormalImage = null;
             this.btnHome.Size = new System.Drawing.Size(40, 40);
             this.btnHome.TabIndex = 41;
-            this.btnHome.TabStop = false;
-            this.btnHome.Tag = "74";
             this.btnHome.Text = "Home";
             this.btnHome.value = 0x4A;
             this.btnHome.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1146,21 +794,10 @@ namespace MG400
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnUp.DownImage = null;
-            this.btnUp.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnUp.ForeColor = System.Drawing.Color.White;
-            this.btnUp.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnUp.HoverImage = null;
-            this.btnUp.id = 0;
-            this.btnUp.IsSmall = true;
-            this.btnUp.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnUp.Location = new System.Drawing.Point(784, 182);
             this.btnUp.Name = "btnUp";
-            this.btnUp.NormalImage = null;
             this.btnUp.Size = new System.Drawing.Size(40, 40);
             this.btnUp.TabIndex = 42;
-            this.btnUp.TabStop = false;
-            this.btnUp.Tag = "75";
             this.btnUp.Text = "PgUp";
             this.btnUp.value = 0x4B;
             this.btnUp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1168,21 +805,10 @@ namespace MG400
             // btnTab
             // 
             this.btnTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnTab.DownImage = null;
-            this.btnTab.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnTab.ForeColor = System.Drawing.Color.White;
-            this.btnTab.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnTab.HoverImage = null;
-            this.btnTab.id = 0;
-            this.btnTab.IsSmall = false;
-            this.btnTab.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnTab.Location = new System.Drawing.Point(24, 226);
             this.btnTab.Name = "btnTab";
-            this.btnTab.NormalImage = null;
             this.btnTab.Size = new System.Drawing.Size(60, 40);
             this.btnTab.TabIndex = 43;
-            this.btnTab.TabStop = false;
-            this.btnTab.Tag = "43";
             this.btnTab.Text = "Tab";
             this.btnTab.value = 0x2B;
             this.btnTab.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTab_MouseDown);
@@ -1190,21 +816,10 @@ namespace MG400
             // btnQ
             // 
             this.btnQ.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnQ.DownImage = null;
-            this.btnQ.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnQ.ForeColor = System.Drawing.Color.White;
-            this.btnQ.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnQ.HoverImage = null;
-            this.btnQ.id = 0;
-            this.btnQ.IsSmall = true;
-            this.btnQ.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnQ.Location = new System.Drawing.Point(88, 226);
             this.btnQ.Name = "btnQ";
-            this.btnQ.NormalImage = null;
             this.btnQ.Size = new System.Drawing.Size(40, 40);
             this.btnQ.TabIndex = 44;
-            this.btnQ.TabStop = false;
-            this.btnQ.Tag = "20";
             this.btnQ.Text = "Q";
             this.btnQ.value = 0x14;
             this.btnQ.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1212,21 +827,10 @@ namespace MG400
             // btnW
             // 
             this.btnW.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnW.DownImage = null;
-            this.btnW.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnW.ForeColor = System.Drawing.Color.White;
-            this.btnW.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnW.HoverImage = null;
-            this.btnW.id = 0;
-            this.btnW.IsSmall = true;
-            this.btnW.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnW.Location = new System.Drawing.Point(132, 226);
             this.btnW.Name = "btnW";
-            this.btnW.NormalImage = null;
             this.btnW.Size = new System.Drawing.Size(40, 40);
             this.btnW.TabIndex = 45;
-            this.btnW.TabStop = false;
-            this.btnW.Tag = "26";
             this.btnW.Text = "W";
             this.btnW.value = 0x1A;
             this.btnW.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1234,21 +838,10 @@ namespace MG400
             // btnE
             // 
             this.btnE.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnE.DownImage = null;
-            this.btnE.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnE.ForeColor = System.Drawing.Color.White;
-            this.btnE.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnE.HoverImage = null;
-            this.btnE.id = 0;
-            this.btnE.IsSmall = true;
-            this.btnE.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnE.Location = new System.Drawing.Point(176, 226);
             this.btnE.Name = "btnE";
-            this.btnE.NormalImage = null;
             this.btnE.Size = new System.Drawing.Size(40, 40);
             this.btnE.TabIndex = 46;
-            this.btnE.TabStop = false;
-            this.btnE.Tag = "8";
             this.btnE.Text = "E";
             this.btnE.value = 0x08;
             this.btnE.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1256,21 +849,10 @@ namespace MG400
             // btnR
             // 
             this.btnR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnR.DownImage = null;
-            this.btnR.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnR.ForeColor = System.Drawing.Color.White;
-            this.btnR.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnR.HoverImage = null;
-            this.btnR.id = 0;
-            this.btnR.IsSmall = true;
-            this.btnR.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnR.Location = new System.Drawing.Point(220, 226);
             this.btnR.Name = "btnR";
-            this.btnR.NormalImage = null;
             this.btnR.Size = new System.Drawing.Size(40, 40);
             this.btnR.TabIndex = 47;
-            this.btnR.TabStop = false;
-            this.btnR.Tag = "21";
             this.btnR.Text = "R";
             this.btnR.value = 0x15;
             this.btnR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1278,21 +860,10 @@ namespace MG400
             // btnT
             // 
             this.btnT.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnT.DownImage = null;
-            this.btnT.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnT.ForeColor = System.Drawing.Color.White;
-            this.btnT.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnT.HoverImage = null;
-            this.btnT.id = 0;
-            this.btnT.IsSmall = true;
-            this.btnT.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnT.Location = new System.Drawing.Point(264, 226);
             this.btnT.Name = "btnT";
-            this.btnT.NormalImage = null;
             this.btnT.Size = new System.Drawing.Size(40, 40);
             this.btnT.TabIndex = 48;
-            this.btnT.TabStop = false;
-            this.btnT.Tag = "23";
             this.btnT.Text = "T";
             this.btnT.value = 0x17;
             this.btnT.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1300,21 +871,10 @@ namespace MG400
             // btnY
             // 
             this.btnY.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnY.DownImage = null;
-            this.btnY.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnY.ForeColor = System.Drawing.Color.White;
-            this.btnY.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnY.HoverImage = null;
-            this.btnY.id = 0;
-            this.btnY.IsSmall = true;
-            this.btnY.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnY.Location = new System.Drawing.Point(308, 226);
             this.btnY.Name = "btnY";
-            this.btnY.NormalImage = null;
             this.btnY.Size = new System.Drawing.Size(40, 40);
             this.btnY.TabIndex = 49;
-            this.btnY.TabStop = false;
-            this.btnY.Tag = "28";
             this.btnY.Text = "Y";
             this.btnY.value = 0x1C;
             this.btnY.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1322,21 +882,10 @@ namespace MG400
             // btnU
             // 
             this.btnU.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnU.DownImage = null;
-            this.btnU.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnU.ForeColor = System.Drawing.Color.White;
-            this.btnU.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnU.HoverImage = null;
-            this.btnU.id = 0;
-            this.btnU.IsSmall = true;
-            this.btnU.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnU.Location = new System.Drawing.Point(352, 226);
             this.btnU.Name = "btnU";
-            this.btnU.NormalImage = null;
             this.btnU.Size = new System.Drawing.Size(40, 40);
             this.btnU.TabIndex = 50;
-            this.btnU.TabStop = false;
-            this.btnU.Tag = "24";
             this.btnU.Text = "U";
             this.btnU.value = 0x18;
             this.btnU.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1344,21 +893,10 @@ namespace MG400
             // btnI
             // 
             this.btnI.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnI.DownImage = null;
-            this.btnI.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnI.ForeColor = System.Drawing.Color.White;
-            this.btnI.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnI.HoverImage = null;
-            this.btnI.id = 0;
-            this.btnI.IsSmall = true;
-            this.btnI.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnI.Location = new System.Drawing.Point(396, 226);
             this.btnI.Name = "btnI";
-            this.btnI.NormalImage = null;
             this.btnI.Size = new System.Drawing.Size(40, 40);
             this.btnI.TabIndex = 51;
-            this.btnI.TabStop = false;
-            this.btnI.Tag = "12";
             this.btnI.Text = "I";
             this.btnI.value = 0x0C;
             this.btnI.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1366,21 +904,10 @@ namespace MG400
             // btnO
             // 
             this.btnO.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnO.DownImage = null;
-            this.btnO.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnO.ForeColor = System.Drawing.Color.White;
-            this.btnO.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnO.HoverImage = null;
-            this.btnO.id = 0;
-            this.btnO.IsSmall = true;
-            this.btnO.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnO.Location = new System.Drawing.Point(440, 226);
             this.btnO.Name = "btnO";
-            this.btnO.NormalImage = null;
             this.btnO.Size = new System.Drawing.Size(40, 40);
             this.btnO.TabIndex = 52;
-            this.btnO.TabStop = false;
-            this.btnO.Tag = "18";
             this.btnO.Text = "O";
             this.btnO.value = 0x12;
             this.btnO.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1388,21 +915,10 @@ namespace MG400
             // btnP
             // 
             this.btnP.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnP.DownImage = null;
-            this.btnP.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnP.ForeColor = System.Drawing.Color.White;
-            this.btnP.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnP.HoverImage = null;
-            this.btnP.id = 0;
-            this.btnP.IsSmall = true;
-            this.btnP.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnP.Location = new System.Drawing.Point(484, 226);
             this.btnP.Name = "btnP";
-            this.btnP.NormalImage = null;
             this.btnP.Size = new System.Drawing.Size(40, 40);
             this.btnP.TabIndex = 53;
-            this.btnP.TabStop = false;
-            this.btnP.Tag = "19";
             this.btnP.Text = "P";
             this.btnP.value = 0x13;
             this.btnP.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1410,21 +926,10 @@ namespace MG400
             // btnBracketL
             // 
             this.btnBracketL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnBracketL.DownImage = null;
-            this.btnBracketL.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnBracketL.ForeColor = System.Drawing.Color.White;
-            this.btnBracketL.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnBracketL.HoverImage = null;
-            this.btnBracketL.id = 0;
-            this.btnBracketL.IsSmall = true;
-            this.btnBracketL.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnBracketL.Location = new System.Drawing.Point(528, 226);
             this.btnBracketL.Name = "btnBracketL";
-            this.btnBracketL.NormalImage = null;
             this.btnBracketL.Size = new System.Drawing.Size(40, 40);
             this.btnBracketL.TabIndex = 54;
-            this.btnBracketL.TabStop = false;
-            this.btnBracketL.Tag = "47";
             this.btnBracketL.Text = "[";
             this.btnBracketL.value = 0x2F;
             this.btnBracketL.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1432,21 +937,10 @@ namespace MG400
             // btnAn
             // 
             this.btnAn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnAn.DownImage = null;
-            this.btnAn.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnAn.ForeColor = System.Drawing.Color.White;
-            this.btnAn.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnAn.HoverImage = null;
-            this.btnAn.id = 0;
-            this.btnAn.IsSmall = true;
-            this.btnAn.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnAn.Location = new System.Drawing.Point(572, 226);
             this.btnAn.Name = "btnAn";
-            this.btnAn.NormalImage = null;
             this.btnAn.Size = new System.Drawing.Size(40, 40);
             this.btnAn.TabIndex = 55;
-            this.btnAn.TabStop = false;
-            this.btnAn.Tag = "48";
             this.btnAn.Text = "]";
             this.btnAn.value = 0x30;
             this.btnAn.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1454,21 +948,10 @@ namespace MG400
             // btnSlashR
             // 
             this.btnSlashR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnSlashR.DownImage = null;
-            this.btnSlashR.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnSlashR.ForeColor = System.Drawing.Color.White;
-            this.btnSlashR.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnSlashR.HoverImage = null;
-            this.btnSlashR.id = 0;
-            this.btnSlashR.IsSmall = false;
-            this.btnSlashR.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnSlashR.Location = new System.Drawing.Point(616, 226);
             this.btnSlashR.Name = "btnSlashR";
-            this.btnSlashR.NormalImage = null;
             this.btnSlashR.Size = new System.Drawing.Size(58, 40);
             this.btnSlashR.TabIndex = 56;
-            this.btnSlashR.TabStop = false;
-            this.btnSlashR.Tag = "49";
             this.btnSlashR.Text = "\\";
             this.btnSlashR.value = 0x31;
             this.btnSlashR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1476,21 +959,10 @@ namespace MG400
             // btnDelete
             // 
             this.btnDelete.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnDelete.DownImage = null;
-            this.btnDelete.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnDelete.ForeColor = System.Drawing.Color.White;
-            this.btnDelete.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnDelete.HoverImage = null;
-            this.btnDelete.id = 0;
-            this.btnDelete.IsSmall = true;
-            this.btnDelete.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnDelete.Location = new System.Drawing.Point(696, 226);
             this.btnDelete.Name = "btnDelete";
-            this.btnDelete.NormalImage = null;
             this.btnDelete.Size = new System.Drawing.Size(40, 40);
             this.btnDelete.TabIndex = 57;
-            this.btnDelete.TabStop = false;
-            this.btnDelete.Tag = "76";
             this.btnDelete.Text = "Del";
             this.btnDelete.value = 0x4C;
             this.btnDelete.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1498,21 +970,10 @@ namespace MG400
             // btnEnd
             // 
             this.btnEnd.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnEnd.DownImage = null;
-            this.btnEnd.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnEnd.ForeColor = System.Drawing.Color.White;
-            this.btnEnd.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnEnd.HoverImage = null;
-            this.btnEnd.id = 0;
-            this.btnEnd.IsSmall = true;
-            this.btnEnd.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnEnd.Location = new System.Drawing.Point(740, 226);
             this.btnEnd.Name = "btnEnd";
-            this.btnEnd.NormalImage = null;
             this.btnEnd.Size = new System.Drawing.Size(40, 40);
             this.btnEnd.TabIndex = 58;
-            this.btnEnd.TabStop = false;
-            this.btnEnd.Tag = "77";
             this.btnEnd.Text = "End";
             this.btnEnd.value = 0x4D;
             this.btnEnd.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1520,21 +981,10 @@ namespace MG400
             // btnPgDn
             // 
             this.btnPgDn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnPgDn.DownImage = null;
-            this.btnPgDn.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnPgDn.ForeColor = System.Drawing.Color.White;
-            this.btnPgDn.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnPgDn.HoverImage = null;
-            this.btnPgDn.id = 0;
-            this.btnPgDn.IsSmall = true;
-            this.btnPgDn.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnPgDn.Location = new System.Drawing.Point(784, 226);
             this.btnPgDn.Name = "btnPgDn";
-            this.btnPgDn.NormalImage = null;
             this.btnPgDn.Size = new System.Drawing.Size(40, 40);
             this.btnPgDn.TabIndex = 59;
-            this.btnPgDn.TabStop = false;
-            this.btnPgDn.Tag = "78";
             this.btnPgDn.Text = "PgDn";
             this.btnPgDn.value = 0x4E;
             this.btnPgDn.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1542,21 +992,10 @@ namespace MG400
             // btnCaps
             // 
             this.btnCaps.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnCaps.DownImage = null;
-            this.btnCaps.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnCaps.ForeColor = System.Drawing.Color.White;
-            this.btnCaps.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnCaps.HoverImage = null;
-            this.btnCaps.id = 0;
-            this.btnCaps.IsSmall = false;
-            this.btnCaps.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnCaps.Location = new System.Drawing.Point(24, 270);
             this.btnCaps.Name = "btnCaps";
-            this.btnCaps.NormalImage = null;
             this.btnCaps.Size = new System.Drawing.Size(70, 40);
             this.btnCaps.TabIndex = 60;
-            this.btnCaps.TabStop = false;
-            this.btnCaps.Tag = "57";
             this.btnCaps.Text = "Caps Lock";
             this.btnCaps.value = 0x39;
             this.btnCaps.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1564,21 +1003,10 @@ namespace MG400
             // btnA
             // 
             this.btnA.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnA.DownImage = null;
-            this.btnA.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnA.ForeColor = System.Drawing.Color.White;
-            this.btnA.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnA.HoverImage = null;
-            this.btnA.id = 0;
-            this.btnA.IsSmall = true;
-            this.btnA.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnA.Location = new System.Drawing.Point(98, 270);
             this.btnA.Name = "btnA";
-            this.btnA.NormalImage = null;
             this.btnA.Size = new System.Drawing.Size(40, 40);
             this.btnA.TabIndex = 61;
-            this.btnA.TabStop = false;
-            this.btnA.Tag = "4";
             this.btnA.Text = "A";
             this.btnA.value = 0x04;
             this.btnA.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1586,21 +1014,10 @@ namespace MG400
             // btnS
             // 
             this.btnS.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnS.DownImage = null;
-            this.btnS.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnS.ForeColor = System.Drawing.Color.White;
-            this.btnS.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnS.HoverImage = null;
-            this.btnS.id = 0;
-            this.btnS.IsSmall = true;
-            this.btnS.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnS.Location = new System.Drawing.Point(142, 270);
             this.btnS.Name = "btnS";
-            this.btnS.NormalImage = null;
             this.btnS.Size = new System.Drawing.Size(40, 40);
             this.btnS.TabIndex = 62;
-            this.btnS.TabStop = false;
-            this.btnS.Tag = "22";
             this.btnS.Text = "S";
             this.btnS.value = 0x16;
             this.btnS.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1608,21 +1025,10 @@ namespace MG400
             // btnD
             // 
             this.btnD.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnD.DownImage = null;
-            this.btnD.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnD.ForeColor = System.Drawing.Color.White;
-            this.btnD.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnD.HoverImage = null;
-            this.btnD.id = 0;
-            this.btnD.IsSmall = true;
-            this.btnD.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnD.Location = new System.Drawing.Point(186, 270);
             this.btnD.Name = "btnD";
-            this.btnD.NormalImage = null;
             this.btnD.Size = new System.Drawing.Size(40, 40);
             this.btnD.TabIndex = 63;
-            this.btnD.TabStop = false;
-            this.btnD.Tag = "7";
             this.btnD.Text = "D";
             this.btnD.value = 0x07;
             this.btnD.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1630,21 +1036,10 @@ namespace MG400
             // btnF
             // 
             this.btnF.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnF.DownImage = null;
-            this.btnF.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnF.ForeColor = System.Drawing.Color.White;
-            this.btnF.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnF.HoverImage = null;
-            this.btnF.id = 0;
-            this.btnF.IsSmall = true;
-            this.btnF.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnF.Location = new System.Drawing.Point(230, 270);
             this.btnF.Name = "btnF";
-            this.btnF.NormalImage = null;
             this.btnF.Size = new System.Drawing.Size(40, 40);
             this.btnF.TabIndex = 64;
-            this.btnF.TabStop = false;
-            this.btnF.Tag = "9";
             this.btnF.Text = "F";
             this.btnF.value = 0x09;
             this.btnF.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1652,21 +1047,10 @@ namespace MG400
             // btnG
             // 
             this.btnG.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnG.DownImage = null;
-            this.btnG.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnG.ForeColor = System.Drawing.Color.White;
-            this.btnG.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnG.HoverImage = null;
-            this.btnG.id = 0;
-            this.btnG.IsSmall = true;
-            this.btnG.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnG.Location = new System.Drawing.Point(274, 270);
             this.btnG.Name = "btnG";
-            this.btnG.NormalImage = null;
             this.btnG.Size = new System.Drawing.Size(40, 40);
             this.btnG.TabIndex = 65;
-            this.btnG.TabStop = false;
-            this.btnG.Tag = "10";
             this.btnG.Text = "G";
             this.btnG.value = 0x0A;
             this.btnG.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1674,21 +1058,10 @@ namespace MG400
             // btnH
             // 
             this.btnH.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnH.DownImage = null;
-            this.btnH.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnH.ForeColor = System.Drawing.Color.White;
-            this.btnH.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnH.HoverImage = null;
-            this.btnH.id = 0;
-            this.btnH.IsSmall = true;
-            this.btnH.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnH.Location = new System.Drawing.Point(318, 270);
             this.btnH.Name = "btnH";
-            this.btnH.NormalImage = null;
             this.btnH.Size = new System.Drawing.Size(40, 40);
             this.btnH.TabIndex = 66;
-            this.btnH.TabStop = false;
-            this.btnH.Tag = "11";
             this.btnH.Text = "H";
             this.btnH.value = 0x0B;
             this.btnH.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1696,21 +1069,10 @@ namespace MG400
             // btnJ
             // 
             this.btnJ.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnJ.DownImage = null;
-            this.btnJ.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnJ.ForeColor = System.Drawing.Color.White;
-            this.btnJ.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnJ.HoverImage = null;
-            this.btnJ.id = 0;
-            this.btnJ.IsSmall = true;
-            this.btnJ.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnJ.Location = new System.Drawing.Point(362, 270);
             this.btnJ.Name = "btnJ";
-            this.btnJ.NormalImage = null;
             this.btnJ.Size = new System.Drawing.Size(40, 40);
             this.btnJ.TabIndex = 67;
-            this.btnJ.TabStop = false;
-            this.btnJ.Tag = "13";
             this.btnJ.Text = "J";
             this.btnJ.value = 0x0D;
             this.btnJ.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1718,21 +1080,10 @@ namespace MG400
             // btnK
             // 
             this.btnK.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnK.DownImage = null;
-            this.btnK.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnK.ForeColor = System.Drawing.Color.White;
-            this.btnK.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnK.HoverImage = null;
-            this.btnK.id = 0;
-            this.btnK.IsSmall = true;
-            this.btnK.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnK.Location = new System.Drawing.Point(406, 270);
             this.btnK.Name = "btnK";
-            this.btnK.NormalImage = null;
             this.btnK.Size = new System.Drawing.Size(40, 40);
             this.btnK.TabIndex = 68;
-            this.btnK.TabStop = false;
-            this.btnK.Tag = "14";
             this.btnK.Text = "K";
             this.btnK.value = 0x0E;
             this.btnK.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1740,21 +1091,10 @@ namespace MG400
             // btnL
             // 
             this.btnL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnL.DownImage = null;
-            this.btnL.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnL.ForeColor = System.Drawing.Color.White;
-            this.btnL.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnL.HoverImage = null;
-            this.btnL.id = 0;
-            this.btnL.IsSmall = true;
-            this.btnL.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnL.Location = new System.Drawing.Point(450, 270);
             this.btnL.Name = "btnL";
-            this.btnL.NormalImage = null;
             this.btnL.Size = new System.Drawing.Size(40, 40);
             this.btnL.TabIndex = 69;
-            this.btnL.TabStop = false;
-            this.btnL.Tag = "15";
             this.btnL.Text = "L";
             this.btnL.value = 0x0F;
             this.btnL.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1762,21 +1102,10 @@ namespace MG400
             // btnSemicolon
             // 
             this.btnSemicolon.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnSemicolon.DownImage = null;
-            this.btnSemicolon.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnSemicolon.ForeColor = System.Drawing.Color.White;
-            this.btnSemicolon.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnSemicolon.HoverImage = null;
-            this.btnSemicolon.id = 0;
-            this.btnSemicolon.IsSmall = true;
-            this.btnSemicolon.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnSemicolon.Location = new System.Drawing.Point(494, 270);
             this.btnSemicolon.Name = "btnSemicolon";
-            this.btnSemicolon.NormalImage = null;
             this.btnSemicolon.Size = new System.Drawing.Size(40, 40);
             this.btnSemicolon.TabIndex = 70;
-            this.btnSemicolon.TabStop = false;
-            this.btnSemicolon.Tag = "51";
             this.btnSemicolon.Text = ";";
             this.btnSemicolon.value = 0x33;
             this.btnSemicolon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1784,21 +1113,10 @@ namespace MG400
             // btntopdot
             // 
             this.btntopdot.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btntopdot.DownImage = null;
-            this.btntopdot.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btntopdot.ForeColor = System.Drawing.Color.White;
-            this.btntopdot.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btntopdot.HoverImage = null;
-            this.btntopdot.id = 0;
-            this.btntopdot.IsSmall = true;
-            this.btntopdot.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btntopdot.Location = new System.Drawing.Point(538, 270);
             this.btntopdot.Name = "btntopdot";
-            this.btntopdot.NormalImage = null;
             this.btntopdot.Size = new System.Drawing.Size(40, 40);
             this.btntopdot.TabIndex = 71;
-            this.btntopdot.TabStop = false;
-            this.btntopdot.Tag = "52";
             this.btntopdot.Text = "'";
             this.btntopdot.value = 0x34;
             this.btntopdot.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1806,21 +1124,10 @@ namespace MG400
             // btnReturn
             // 
             this.btnReturn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnReturn.DownImage = null;
-            this.btnReturn.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnReturn.ForeColor = System.Drawing.Color.White;
-            this.btnReturn.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnReturn.HoverImage = null;
-            this.btnReturn.id = 0;
-            this.btnReturn.IsSmall = false;
-            this.btnReturn.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnReturn.Location = new System.Drawing.Point(582, 270);
             this.btnReturn.Name = "btnReturn";
-            this.btnReturn.NormalImage = null;
             this.btnReturn.Size = new System.Drawing.Size(92, 40);
             this.btnReturn.TabIndex = 72;
-            this.btnReturn.TabStop = false;
-            this.btnReturn.Tag = "40";
             this.btnReturn.Text = "Enter";
             this.btnReturn.value = 0x28;
             this.btnReturn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnReturn_MouseDown);
@@ -1828,21 +1135,10 @@ namespace MG400
             // btnShiftL
             // 
             this.btnShiftL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnShiftL.DownImage = null;
-            this.btnShiftL.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnShiftL.ForeColor = System.Drawing.Color.White;
-            this.btnShiftL.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnShiftL.HoverImage = null;
-            this.btnShiftL.id = 0;
-            this.btnShiftL.IsSmall = false;
-            this.btnShiftL.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnShiftL.Location = new System.Drawing.Point(24, 314);
             this.btnShiftL.Name = "btnShiftL";
-            this.btnShiftL.NormalImage = null;
             this.btnShiftL.Size = new System.Drawing.Size(92, 40);
             this.btnShiftL.TabIndex = 73;
-            this.btnShiftL.TabStop = false;
-            this.btnShiftL.Tag = "121";
             this.btnShiftL.Text = "Shift";
             this.btnShiftL.value = 0xB1;
             this.btnShiftL.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnShiftL_MouseDown);
@@ -1850,21 +1146,10 @@ namespace MG400
             // btnZ
             // 
             this.btnZ.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnZ.DownImage = null;
-            this.btnZ.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnZ.ForeColor = System.Drawing.Color.White;
-            this.btnZ.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnZ.HoverImage = null;
-            this.btnZ.id = 0;
-            this.btnZ.IsSmall = true;
-            this.btnZ.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnZ.Location = new System.Drawing.Point(120, 314);
             this.btnZ.Name = "btnZ";
-            this.btnZ.NormalImage = null;
             this.btnZ.Size = new System.Drawing.Size(40, 40);
             this.btnZ.TabIndex = 74;
-            this.btnZ.TabStop = false;
-            this.btnZ.Tag = "29";
             this.btnZ.Text = "Z";
             this.btnZ.value = 0x1D;
             this.btnZ.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1872,21 +1157,10 @@ namespace MG400
             // btnX
             // 
             this.btnX.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnX.DownImage = null;
-            this.btnX.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnX.ForeColor = System.Drawing.Color.White;
-            this.btnX.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnX.HoverImage = null;
-            this.btnX.id = 0;
-            this.btnX.IsSmall = true;
-            this.btnX.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnX.Location = new System.Drawing.Point(164, 314);
             this.btnX.Name = "btnX";
-            this.btnX.NormalImage = null;
             this.btnX.Size = new System.Drawing.Size(40, 40);
             this.btnX.TabIndex = 75;
-            this.btnX.TabStop = false;
-            this.btnX.Tag = "27";
             this.btnX.Text = "X";
             this.btnX.value = 0x1B;
             this.btnX.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1894,21 +1168,10 @@ namespace MG400
             // btnC
             // 
             this.btnC.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnC.DownImage = null;
-            this.btnC.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnC.ForeColor = System.Drawing.Color.White;
-            this.btnC.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnC.HoverImage = null;
-            this.btnC.id = 0;
-            this.btnC.IsSmall = true;
-            this.btnC.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnC.Location = new System.Drawing.Point(208, 314);
             this.btnC.Name = "btnC";
-            this.btnC.NormalImage = null;
             this.btnC.Size = new System.Drawing.Size(40, 40);
             this.btnC.TabIndex = 76;
-            this.btnC.TabStop = false;
-            this.btnC.Tag = "6";
             this.btnC.Text = "C";
             this.btnC.value = 0x06;
             this.btnC.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1916,21 +1179,10 @@ namespace MG400
             // btnV
             // 
             this.btnV.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnV.DownImage = null;
-            this.btnV.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnV.ForeColor = System.Drawing.Color.White;
-            this.btnV.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnV.HoverImage = null;
-            this.btnV.id = 0;
-            this.btnV.IsSmall = true;
-            this.btnV.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnV.Location = new System.Drawing.Point(252, 314);
             this.btnV.Name = "btnV";
-            this.btnV.NormalImage = null;
             this.btnV.Size = new System.Drawing.Size(40, 40);
             this.btnV.TabIndex = 77;
-            this.btnV.TabStop = false;
-            this.btnV.Tag = "25";
             this.btnV.Text = "V";
             this.btnV.value = 0x19;
             this.btnV.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1938,21 +1190,10 @@ namespace MG400
             // btnB
             // 
             this.btnB.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnB.DownImage = null;
-            this.btnB.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnB.ForeColor = System.Drawing.Color.White;
-            this.btnB.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnB.HoverImage = null;
-            this.btnB.id = 0;
-            this.btnB.IsSmall = true;
-            this.btnB.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnB.Location = new System.Drawing.Point(296, 314);
             this.btnB.Name = "btnB";
-            this.btnB.NormalImage = null;
             this.btnB.Size = new System.Drawing.Size(40, 40);
             this.btnB.TabIndex = 78;
-            this.btnB.TabStop = false;
-            this.btnB.Tag = "5";
             this.btnB.Text = "B";
             this.btnB.value = 0x05;
             this.btnB.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1960,21 +1201,10 @@ namespace MG400
             // btnN
             // 
             this.btnN.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnN.DownImage = null;
-            this.btnN.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnN.ForeColor = System.Drawing.Color.White;
-            this.btnN.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnN.HoverImage = null;
-            this.btnN.id = 0;
-            this.btnN.IsSmall = true;
-            this.btnN.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnN.Location = new System.Drawing.Point(340, 314);
             this.btnN.Name = "btnN";
-            this.btnN.NormalImage = null;
             this.btnN.Size = new System.Drawing.Size(40, 40);
             this.btnN.TabIndex = 79;
-            this.btnN.TabStop = false;
-            this.btnN.Tag = "17";
             this.btnN.Text = "N";
             this.btnN.value = 0x11;
             this.btnN.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -1982,21 +1212,10 @@ namespace MG400
             // btnM
             // 
             this.btnM.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnM.DownImage = null;
-            this.btnM.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnM.ForeColor = System.Drawing.Color.White;
-            this.btnM.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnM.HoverImage = null;
-            this.btnM.id = 0;
-            this.btnM.IsSmall = true;
-            this.btnM.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnM.Location = new System.Drawing.Point(384, 314);
             this.btnM.Name = "btnM";
-            this.btnM.NormalImage = null;
             this.btnM.Size = new System.Drawing.Size(40, 40);
             this.btnM.TabIndex = 80;
-            this.btnM.TabStop = false;
-            this.btnM.Tag = "16";
             this.btnM.Text = "M";
             this.btnM.value = 0x10;
             this.btnM.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2004,21 +1223,10 @@ namespace MG400
             // btnComma
             // 
             this.btnComma.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnComma.DownImage = null;
-            this.btnComma.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnComma.ForeColor = System.Drawing.Color.White;
-            this.btnComma.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnComma.HoverImage = null;
-            this.btnComma.id = 0;
-            this.btnComma.IsSmall = true;
-            this.btnComma.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnComma.Location = new System.Drawing.Point(428, 314);
             this.btnComma.Name = "btnComma";
-            this.btnComma.NormalImage = null;
             this.btnComma.Size = new System.Drawing.Size(40, 40);
             this.btnComma.TabIndex = 81;
-            this.btnComma.TabStop = false;
-            this.btnComma.Tag = "54";
             this.btnComma.Text = ",";
             this.btnComma.value = 0x36;
             this.btnComma.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2026,21 +1234,10 @@ namespace MG400
             // btndowndot
             // 
             this.btndowndot.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btndowndot.DownImage = null;
-            this.btndowndot.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btndowndot.ForeColor = System.Drawing.Color.White;
-            this.btndowndot.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btndowndot.HoverImage = null;
-            this.btndowndot.id = 0;
-            this.btndowndot.IsSmall = true;
-            this.btndowndot.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btndowndot.Location = new System.Drawing.Point(472, 314);
             this.btndowndot.Name = "btndowndot";
-            this.btndowndot.NormalImage = null;
             this.btndowndot.Size = new System.Drawing.Size(40, 40);
             this.btndowndot.TabIndex = 82;
-            this.btndowndot.TabStop = false;
-            this.btndowndot.Tag = "55";
             this.btndowndot.Text = ".";
             this.btndowndot.value = 0x37;
             this.btndowndot.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2048,21 +1245,10 @@ namespace MG400
             // btnQI
             // 
             this.btnQI.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnQI.DownImage = null;
-            this.btnQI.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnQI.ForeColor = System.Drawing.Color.White;
-            this.btnQI.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnQI.HoverImage = null;
-            this.btnQI.id = 0;
-            this.btnQI.IsSmall = true;
-            this.btnQI.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnQI.Location = new System.Drawing.Point(516, 314);
             this.btnQI.Name = "btnQI";
-            this.btnQI.NormalImage = null;
             this.btnQI.Size = new System.Drawing.Size(40, 40);
             this.btnQI.TabIndex = 83;
-            this.btnQI.TabStop = false;
-            this.btnQI.Tag = "56";
             this.btnQI.Text = "/";
             this.btnQI.value = 0x38;
             this.btnQI.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2070,21 +1256,10 @@ namespace MG400
             // btnShiftR
             // 
             this.btnShiftR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnShiftR.DownImage = null;
-            this.btnShiftR.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnShiftR.ForeColor = System.Drawing.Color.White;
-            this.btnShiftR.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnShiftR.HoverImage = null;
-            this.btnShiftR.id = 0;
-            this.btnShiftR.IsSmall = false;
-            this.btnShiftR.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnShiftR.Location = new System.Drawing.Point(560, 314);
             this.btnShiftR.Name = "btnShiftR";
-            this.btnShiftR.NormalImage = null;
             this.btnShiftR.Size = new System.Drawing.Size(114, 40);
             this.btnShiftR.TabIndex = 84;
-            this.btnShiftR.TabStop = false;
-            this.btnShiftR.Tag = "125";
             this.btnShiftR.Text = "Shift";
             this.btnShiftR.value = 0xB5;
             this.btnShiftR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2092,21 +1267,10 @@ namespace MG400
             // btndadUp
             // 
             this.btndadUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btndadUp.DownImage = null;
-            this.btndadUp.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btndadUp.ForeColor = System.Drawing.Color.White;
-            this.btndadUp.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btndadUp.HoverImage = null;
-            this.btndadUp.id = 0;
-            this.btndadUp.IsSmall = true;
-            this.btndadUp.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btndadUp.Location = new System.Drawing.Point(740, 314);
             this.btndadUp.Name = "btndadUp";
-            this.btndadUp.NormalImage = null;
             this.btndadUp.Size = new System.Drawing.Size(40, 40);
             this.btndadUp.TabIndex = 85;
-            this.btndadUp.TabStop = false;
-            this.btndadUp.Tag = "82";
             this.btndadUp.Text = "↑";
             this.btndadUp.value = 0x52;
             this.btndadUp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2114,21 +1278,10 @@ namespace MG400
             // btnCtrlL
             // 
             this.btnCtrlL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnCtrlL.DownImage = null;
-            this.btnCtrlL.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnCtrlL.ForeColor = System.Drawing.Color.White;
-            this.btnCtrlL.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnCtrlL.HoverImage = null;
-            this.btnCtrlL.id = 0;
-            this.btnCtrlL.IsSmall = false;
-            this.btnCtrlL.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnCtrlL.Location = new System.Drawing.Point(24, 358);
             this.btnCtrlL.Name = "btnCtrlL";
-            this.btnCtrlL.NormalImage = null;
             this.btnCtrlL.Size = new System.Drawing.Size(62, 40);
             this.btnCtrlL.TabIndex = 86;
-            this.btnCtrlL.TabStop = false;
-            this.btnCtrlL.Tag = "120";
             this.btnCtrlL.Text = "Ctrl";
             this.btnCtrlL.value = 0xB0;
             this.btnCtrlL.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2136,21 +1289,10 @@ namespace MG400
             // btnWinL
             // 
             this.btnWinL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnWinL.DownImage = null;
-            this.btnWinL.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnWinL.ForeColor = System.Drawing.Color.White;
-            this.btnWinL.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnWinL.HoverImage = null;
-            this.btnWinL.id = 0;
-            this.btnWinL.IsSmall = false;
-            this.btnWinL.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnWinL.Location = new System.Drawing.Point(90, 358);
             this.btnWinL.Name = "btnWinL";
-            this.btnWinL.NormalImage = null;
             this.btnWinL.Size = new System.Drawing.Size(62, 40);
             this.btnWinL.TabIndex = 87;
-            this.btnWinL.TabStop = false;
-            this.btnWinL.Tag = "123";
             this.btnWinL.Text = "Win";
             this.btnWinL.value = 0xB3;
             this.btnWinL.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2158,21 +1300,10 @@ namespace MG400
             // btnLAlt
             // 
             this.btnLAlt.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnLAlt.DownImage = null;
-            this.btnLAlt.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnLAlt.ForeColor = System.Drawing.Color.White;
-            this.btnLAlt.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnLAlt.HoverImage = null;
-            this.btnLAlt.id = 0;
-            this.btnLAlt.IsSmall = false;
-            this.btnLAlt.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnLAlt.Location = new System.Drawing.Point(156, 358);
             this.btnLAlt.Name = "btnLAlt";
-            this.btnLAlt.NormalImage = null;
             this.btnLAlt.Size = new System.Drawing.Size(62, 40);
             this.btnLAlt.TabIndex = 88;
-            this.btnLAlt.TabStop = false;
-            this.btnLAlt.Tag = "122";
             this.btnLAlt.Text = "Alt";
             this.btnLAlt.value = 0xB2;
             this.btnLAlt.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2180,21 +1311,10 @@ namespace MG400
             // btnSpace
             // 
             this.btnSpace.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnSpace.DownImage = null;
-            this.btnSpace.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnSpace.ForeColor = System.Drawing.Color.White;
-            this.btnSpace.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnSpace.HoverImage = null;
-            this.btnSpace.id = 0;
-            this.btnSpace.IsSmall = false;
-            this.btnSpace.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnSpace.Location = new System.Drawing.Point(222, 358);
             this.btnSpace.Name = "btnSpace";
-            this.btnSpace.NormalImage = null;
             this.btnSpace.Size = new System.Drawing.Size(254, 40);
             this.btnSpace.TabIndex = 89;
-            this.btnSpace.TabStop = false;
-            this.btnSpace.Tag = "44";
             this.btnSpace.Text = "Space";
             this.btnSpace.value = 0x2C;
             this.btnSpace.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnSpace_MouseDown);
@@ -2202,21 +1322,10 @@ namespace MG400
             // btnAltR
             // 
             this.btnAltR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnAltR.DownImage = null;
-            this.btnAltR.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnAltR.ForeColor = System.Drawing.Color.White;
-            this.btnAltR.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnAltR.HoverImage = null;
-            this.btnAltR.id = 0;
-            this.btnAltR.IsSmall = false;
-            this.btnAltR.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnAltR.Location = new System.Drawing.Point(480, 358);
             this.btnAltR.Name = "btnAltR";
-            this.btnAltR.NormalImage = null;
             this.btnAltR.Size = new System.Drawing.Size(62, 40);
             this.btnAltR.TabIndex = 90;
-            this.btnAltR.TabStop = false;
-            this.btnAltR.Tag = "126";
             this.btnAltR.Text = "Alt";
             this.btnAltR.value = 0xB6;
             this.btnAltR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2224,21 +1333,10 @@ namespace MG400
             // btnApp
             // 
             this.btnApp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnApp.DownImage = null;
-            this.btnApp.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnApp.ForeColor = System.Drawing.Color.White;
-            this.btnApp.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnApp.HoverImage = null;
-            this.btnApp.id = 0;
-            this.btnApp.IsSmall = false;
-            this.btnApp.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnApp.Location = new System.Drawing.Point(546, 358);
             this.btnApp.Name = "btnApp";
-            this.btnApp.NormalImage = null;
             this.btnApp.Size = new System.Drawing.Size(62, 40);
             this.btnApp.TabIndex = 91;
-            this.btnApp.TabStop = false;
-            this.btnApp.Tag = "101";
             this.btnApp.Text = "App";
             this.btnApp.value = 0x65;
             this.btnApp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2246,21 +1344,10 @@ namespace MG400
             // btnCtrlR
             // 
             this.btnCtrlR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnCtrlR.DownImage = null;
-            this.btnCtrlR.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnCtrlR.ForeColor = System.Drawing.Color.White;
-            this.btnCtrlR.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnCtrlR.HoverImage = null;
-            this.btnCtrlR.id = 0;
-            this.btnCtrlR.IsSmall = false;
-            this.btnCtrlR.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnCtrlR.Location = new System.Drawing.Point(612, 358);
             this.btnCtrlR.Name = "btnCtrlR";
-            this.btnCtrlR.NormalImage = null;
             this.btnCtrlR.Size = new System.Drawing.Size(62, 40);
             this.btnCtrlR.TabIndex = 92;
-            this.btnCtrlR.TabStop = false;
-            this.btnCtrlR.Tag = "124";
             this.btnCtrlR.Text = "Ctrl";
             this.btnCtrlR.value = 0xB4;
             this.btnCtrlR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2268,21 +1355,10 @@ namespace MG400
             // btnLeft
             // 
             this.btnLeft.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnLeft.DownImage = null;
-            this.btnLeft.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnLeft.ForeColor = System.Drawing.Color.White;
-            this.btnLeft.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnLeft.HoverImage = null;
-            this.btnLeft.id = 0;
-            this.btnLeft.IsSmall = true;
-            this.btnLeft.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnLeft.Location = new System.Drawing.Point(696, 358);
             this.btnLeft.Name = "btnLeft";
-            this.btnLeft.NormalImage = null;
             this.btnLeft.Size = new System.Drawing.Size(40, 40);
             this.btnLeft.TabIndex = 93;
-            this.btnLeft.TabStop = false;
-            this.btnLeft.Tag = "80";
             this.btnLeft.Text = "←";
             this.btnLeft.value = 0x50;
             this.btnLeft.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2290,21 +1366,10 @@ namespace MG400
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnDown.DownImage = null;
-            this.btnDown.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnDown.ForeColor = System.Drawing.Color.White;
-            this.btnDown.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnDown.HoverImage = null;
-            this.btnDown.id = 0;
-            this.btnDown.IsSmall = true;
-            this.btnDown.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnDown.Location = new System.Drawing.Point(740, 358);
             this.btnDown.Name = "btnDown";
-            this.btnDown.NormalImage = null;
             this.btnDown.Size = new System.Drawing.Size(40, 40);
             this.btnDown.TabIndex = 94;
-            this.btnDown.TabStop = false;
-            this.btnDown.Tag = "81";
             this.btnDown.Text = "↓";
             this.btnDown.value = 0x51;
             this.btnDown.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -2312,21 +1377,10 @@ namespace MG400
             // btnRight
             // 
             this.btnRight.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnRight.DownImage = null;
-            this.btnRight.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnRight.ForeColor = System.Drawing.Color.White;
-            this.btnRight.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(74)))), ((int)(((byte)(84)))));
-            this.btnRight.HoverImage = null;
-            this.btnRight.id = 0;
-            this.btnRight.IsSmall = true;
-            this.btnRight.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
             this.btnRight.Location = new System.Drawing.Point(784, 358);
             this.btnRight.Name = "btnRight";
-            this.btnRight.NormalImage = null;
             this.btnRight.Size = new System.Drawing.Size(40, 40);
             this.btnRight.TabIndex = 95;
-            this.btnRight.TabStop = false;
-            this.btnRight.Tag = "79";
             this.btnRight.Text = "→";
             this.btnRight.value = 0x4F;
             this.btnRight.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
@@ -3029,6 +2083,8 @@ namespace MG400
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(36)))), ((int)(((byte)(42)))));
             this.BackgroundImage = global::MG400.Properties.Resources.KeyBoardMain_bg;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.ForeColor = System.Drawing.Color.White;
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnMin);
             this.Controls.Add(this.BtnUpadte);

@@ -27,6 +27,20 @@ namespace MG400.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
             Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_STATE", Path.Combine(Root, "state.txt"));
             Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_RECORD", Path.Combine(Root, "reports.log"));
+            // The program reads DataFile beside its start path, which under the test host is the
+            // host's folder: lay the built DataFile there.
+            string data = Path.Combine(Application.StartupPath, "DataFile");
+            if (Directory.Exists(data))
+            {
+                Directory.Delete(data, true);
+            }
+            string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataFile");
+            foreach (string file in Directory.GetFiles(built, "*", SearchOption.AllDirectories))
+            {
+                string target = data + file.Substring(built.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
         }
 
         public static string Profile { get { return DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie; } }
@@ -43,8 +57,35 @@ namespace MG400.Tests
             Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_MODE", mode);
             StandInKeyboard.Unplug();
             ManualResetEvent shown = new ManualResetEvent(false);
+            Exception failure = null;
             Thread ui = new Thread(() =>
             {
+                try
+                {
+                    Start(shown);
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                    shown.Set();
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            shown.WaitOne(20000);
+            if (failure != null)
+            {
+                throw new Exception("start failed", failure);
+            }
+            if (plugged)
+            {
+                WaitFor(() => Form.keyBoardPage.Get<Label>("labFW").Text.StartsWith("F/W") && File.Exists(Profile));
+            }
+        }
+
+        private void Start(ManualResetEvent shown)
+        {
                 DeviceInfo.LinkList.Clear();
                 DeviceInfo.InitFile();
                 DeviceInfo.LoadLinkList();
@@ -54,15 +95,6 @@ namespace MG400.Tests
                 answer.Tick += (s, e) => AnswerDialogs();
                 answer.Start();
                 Application.Run(Form);
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            shown.WaitOne(20000);
-            if (plugged)
-            {
-                WaitFor(() => Form.keyBoardPage.Get<Label>("labFW").Text.StartsWith("F/W") && File.Exists(Profile));
-            }
         }
 
         /// <summary>Clicks OK (or Answer) on the program's message boxes, and types FileName into a file dialog.</summary>
