@@ -80,7 +80,7 @@ namespace MG400.Tests
             }
             if (plugged)
             {
-                WaitFor(() => Form.keyBoardPage.Get<Label>("labFW").Text.StartsWith("F/W") && File.Exists(Profile));
+                WaitFor(() => Form.keyBoardPage.Get<Label>("labFW").Text.Length > 4 && File.Exists(Profile));
             }
         }
 
@@ -106,9 +106,9 @@ namespace MG400.Tests
                 {
                     open.DialogResult = Answer;
                 }
-                else if (open.GetType().Name.Contains("FileDialog") && FileName != null)
+                else if (open.GetType().Name == "DialogForm" && FileName != null)
                 {
-                    Control box = All(open).First(c => c is ComboBox && c.Visible);
+                    Control box = All(open).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                     box.Text = FileName;
                     FileName = null;
                     All(open).OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();

@@ -49,7 +49,7 @@ namespace MG400.Tests
 
                 host.FileName = file;
                 host.Ui(() => page.Get<ImageButton>("btnProflieIn").UserClick());
-                ProgramHost.WaitFor(() => StandInKeyboard.Instance.Table.SequenceEqual(table), 40);
+                ProgramHost.WaitFor(() => StandInKeyboard.Instance.Table.SequenceEqual(table) && ProgramHost.Reports.Any(r => r.StartsWith("06 07 03")), 40);
                 Assert.Equal(macros, string.Join("|", StandInKeyboard.Instance.Macros.Select(m => m.Key + ":" + string.Join(",", m.Value))));
                 ProgramHost.WaitFor(() => !page.Get<ImageButton>("btnQ").Marked() && MacroNameList.myMacroName.Count == 2);
             }
