@@ -237,6 +237,7 @@ namespace MG400
             System.IO.StreamReader sr = new System.IO.StreamReader(stream, Encoding.Default);
             //读取网站的返回值
             string strRegion = sr.ReadToEnd();
+            sr.Close();
 
             string myIp = "";
 
@@ -323,6 +324,7 @@ namespace MG400
                 try
                 {
                     System.Net.HttpWebResponse res = req.GetResponse() as System.Net.HttpWebResponse;
+                    res.Close();
                     if (res.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                         result = true;

@@ -24,6 +24,9 @@ namespace MG400.Tests
 
         static ProgramHost()
         {
+            // Mono keeps a connection slot for each refused request to the update server, and every
+            // start of the program makes two while no server runs: room for all the tests' starts.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 1000;
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
             Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_STATE", Path.Combine(Root, "state.txt"));
             Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_RECORD", Path.Combine(Root, "reports.log"));
@@ -158,7 +161,10 @@ namespace MG400.Tests
 
         public void Dispose()
         {
-            try { Ui(() => Form.Close()); } catch (Exception) { }
+            foreach (Form open in Application.OpenForms.Cast<Form>().OrderBy(f => f is MainForm).ToArray())
+            {
+                try { open.BeginInvoke((Action)open.Close); } catch (Exception) { }
+            }
         }
     }
 
