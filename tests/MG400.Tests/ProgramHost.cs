@@ -59,45 +59,59 @@ namespace MG400.Tests
             Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_UNPLUGGED", plugged ? null : "1");
             Environment.SetEnvironmentVariable("STANDIN_KEYBOARD_MODE", mode);
             StandInKeyboard.Unplug();
+            current = this;
             ManualResetEvent shown = new ManualResetEvent(false);
-            Exception failure = null;
-            Thread ui = new Thread(() =>
+            Keeper.Invoke((Action)(() =>
             {
-                try
-                {
-                    Start(shown);
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                    shown.Set();
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
+                DeviceInfo.LinkList.Clear();
+                DeviceInfo.InitFile();
+                DeviceInfo.LoadLinkList();
+                Form = new MainForm();
+                Form.Shown += (s, e) => shown.Set();
+                Form.Show();
+            }));
             shown.WaitOne(20000);
-            if (failure != null)
-            {
-                throw new Exception("start failed", failure);
-            }
             if (plugged)
             {
                 WaitFor(() => Form.keyBoardPage.Get<Label>("labFW").Text.Length > 4 && File.Exists(Profile));
             }
         }
 
-        private void Start(ManualResetEvent shown)
+        private static ProgramHost current;
+        /// <summary>An exception the program's UI thread met, which the tests report.</summary>
+        public static Exception UiFailure;
+        private static Form keeper;
+
+        /// <summary>
+        /// One UI thread for every start in the test run, as the program has one: Mono's WinForms
+        /// posts its completions to the first UI thread it met.
+        /// </summary>
+        public static Form Keeper
         {
-                DeviceInfo.LinkList.Clear();
-                DeviceInfo.InitFile();
-                DeviceInfo.LoadLinkList();
-                Form = new MainForm();
-                Form.Shown += (s, e) => shown.Set();
-                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
-                answer.Tick += (s, e) => AnswerDialogs();
-                answer.Start();
-                Application.Run(Form);
+            get
+            {
+                if (keeper == null)
+                {
+                    ManualResetEvent ready = new ManualResetEvent(false);
+                    Thread ui = new Thread(() =>
+                    {
+                        Application.ThreadException += (s, e) => UiFailure = e.Exception;
+                        keeper = new Form();
+                        keeper.CreateControl();
+                        IntPtr handle = keeper.Handle;
+                        System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
+                        answer.Tick += (s, e) => { if (current != null) current.AnswerDialogs(); };
+                        answer.Start();
+                        ready.Set();
+                        Application.Run();
+                    });
+                    ui.SetApartmentState(ApartmentState.STA);
+                    ui.IsBackground = true;
+                    ui.Start();
+                    ready.WaitOne();
+                }
+                return keeper;
+            }
         }
 
         /// <summary>Clicks OK (or Answer) on the program's message boxes, and types FileName into a file dialog.</summary>
@@ -116,7 +130,7 @@ namespace MG400.Tests
                     FileName = null;
                     All(open).OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
                 }
-                else if (open.Modal && OnDialog != null && !(open is MainForm))
+                else if (open.Modal && OnDialog != null)
                 {
                     Action<Form> act = OnDialog;
                     OnDialog = null;
@@ -149,6 +163,7 @@ namespace MG400.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!Safe(condition))
             {
+                if (UiFailure != null) throw new Exception("the UI thread failed", UiFailure);
                 if (DateTime.Now > end) throw new TimeoutException("condition not met");
                 Thread.Sleep(50);
             }
@@ -161,10 +176,13 @@ namespace MG400.Tests
 
         public void Dispose()
         {
-            foreach (Form open in Application.OpenForms.Cast<Form>().OrderBy(f => f is MainForm).ToArray())
+            Keeper.Invoke((Action)(() =>
             {
-                try { open.BeginInvoke((Action)open.Close); } catch (Exception) { }
-            }
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != keeper).ToArray())
+                {
+                    open.Close();
+                }
+            }));
         }
     }
 
