@@ -356,9 +356,8 @@ namespace MG400
                 lastBtn.id = 0;
                 lastBtn.Paint -= new PaintEventHandler(DrawUsing);
                 lastBtn.Paint += new PaintEventHandler(DrawUsing);
-                // The entity is stored at its KeyBoradIndex in _CommEntitys1, whatever the current
-                // keyboard mode is.
-                _CommEntitys1[Com.KeyBoradIndex] = Com;
+                // The entity is stored at its KeyBoradIndex in the list of the current keyboard mode.
+                new[] { _CommEntitys1, _CommEntitys2, _CommEntitys3, _CommEntitys4, _CommEntitys5 }[DeviceInfo._findHidBll._myHid.KeyBoardMode - 1][Com.KeyBoradIndex] = Com;
             }
             this.Invalidate();//让界面感觉到按键功能参数发生改变,重绘界面
         }
@@ -915,6 +914,11 @@ namespace MG400
             myComTypeBox.Invalidate();
             myFunctoinBox.SelectedIndex = keyType;
             myFunctoinBox.Invalidate();
+            // The key-setting dialog, while it is open, shows the key picked here.
+            if (_KeyFunForm != null && _KeyFunForm.Visible)
+            {
+                _KeyFunForm.ShowCominformation();
+            }
             // An unassigned key clears IsSelectFromMain, which was set by the click handlers.
             if (type == 0)
             {

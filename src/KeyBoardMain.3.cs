@@ -182,6 +182,7 @@ namespace MG400
                 if (_ProFileFrom == null)
                 {
                     _ProFileFrom = new ProfileFrom();
+                    _ProFileFrom.Profile_Event += new ProfileFrom.SendProfile(SendProfile);
                 }
                 MainPoint = new Point(DeviceInfo.MainX, DeviceInfo.MainY);
                 int x = MainPoint.X - 293;
@@ -826,9 +827,8 @@ namespace MG400
         #endregion 重置
         #region 导入
         /// <summary>
-        /// Import: confirm, pick an XML profile, and only if it is a keyboard profile copy it over
-        /// the current profile. Then clear the device and the in-memory macro lists, and download
-        /// the macros followed by the key relations.
+        /// Import: confirm, pick an XML profile and send it (SendProfile, which copies it over the
+        /// current profile).
         /// </summary>
         private void btnProflieIn_Click(object sender, EventArgs e)
         {
@@ -837,83 +837,89 @@ namespace MG400
             Msgtitle msg = new Msgtitle(mag,falg);
             if (msg.ShowDialog() == DialogResult.OK)
             {
-                // Removing before adding keeps one subscription per event however often the import
-                // runs. Removing a handler that is not attached has no effect.
-                DeviceInfo._findHidBll._myHid.Power_event -= new HIDCommonClass.GetPower(CanSendMacro);
-                DeviceInfo._findHidBll._myHid.down_event -= new HIDCommonClass.MacroDown(CanSendMacro);
-                Thread.Sleep(100);
-                issend = true;
-                DeviceInfo._findHidBll._myHid.MacroSend = true;
-                string source = string.Empty;
-                string dest = string.Empty;
-                string fname = string.Empty;
-                string fileurl = string.Empty;
                 OpenFileDialog filedlg = new OpenFileDialog();
                 filedlg.Filter =DeviceInfo.liCurrentLan[125]+"(*.xml)|*.xml";
                 filedlg.RestoreDirectory = true;
-                MacroCount = 0;
-                DeviceInfo._findHidBll._myHid.Power_event += new HIDCommonClass.GetPower(CanSendMacro);
-                DeviceInfo._findHidBll._myHid.down_event += new HIDCommonClass.MacroDown(CanSendMacro);
                 if (filedlg.ShowDialog() == DialogResult.OK)
                 {
-                    fileurl = filedlg.FileName;
-                    fname = Path.GetFileName(fileurl);
-                    source = Path.GetFileNameWithoutExtension(fileurl);
-                    // A file that is not a keyboard profile returns here, before the copy and
-                    // before any report is sent. The handlers and issend set above stay as they
-                    // are.
-                    bool IsKeyboard = MyXML.ReadIsKeyboardProflie(fileurl);
-                    if (IsKeyboard)
-                    {
-                        System.IO.File.Copy(fileurl, DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, true);
-                    }
-                    else { return; }
-                    // Sends 06 08 02, then 06 08 01 100 ms later. The same buffer is reused with
-                    // only byte 2 changed.
-                    byte[] temp2 = new byte[64];
-                    temp2[0] = 0x06;
-                    temp2[1] = 0x08;
-                    temp2[2] = 0x02;
-                    DeviceInfo._findHidBll._myHid.SendToDevice64(temp2, false, 0);
-                    Thread.Sleep(100);
-                    temp2[2] = 0x01;
-                    DeviceInfo._findHidBll._myHid.SendToDevice64(temp2, false, 0);
-                    MacroNameList.myInfoData.Clear();
-                    MacroNameList.myMacroData.Clear();
-                    MacroNameList.myMacroName.Clear();
-                    
-                    KeyboardRelationList.Clear();
-                    KeyboardDatalist.Clear();
-                    MacroCount = 0;
-                    int type1 = 0;
-                    string mytype = string.Empty;
-                    MyXML.ReadMouseConfigure(fileurl, ref KeyboardRelationList, ref KeyboardDatalist, ref mytype, ref type1);
-                    // CanSend starts false, so the worker sends nothing until a Power_event or
-                    // down_event arrives.
-                    CanSend = false;
-                    if (mytype == "Keyboard")
-                    {
-                        if (KeyboardDatalist.Count != 0)
-                        {
-                            // With macros present, the relations go out from the worker only after
-                            // the last macro. Without macros they are sent directly below.
-                            myKeyboardsave= new Thread(new ThreadStart(DownMacro));
-                            myKeyboardsave.IsBackground = true;
-                            myKeyboardsave.Start();
-                            Thread.Sleep(300);
-                            GetMacroAllow();
-                        }
-                        if(KeyboardDatalist.Count == 0)
-                        { 
-                            Thread.Sleep(200);
-                            sendRelationData(KeyboardRelationList);
-                        }
-                    }
-                    else
-                    {
-                        myKeyboardsave.Abort();
-                    }
-                }       
+                    SendProfile(filedlg.FileName, true);
+                }
+            }
+        }
+        /// <summary>
+        /// Only if the file is a keyboard profile: with copy (the import) copy it over the current
+        /// profile; the profile dialog sends the profile it has just made the current one. Then
+        /// clear the device and the in-memory macro lists, and download the macros followed by the
+        /// key relations.
+        /// </summary>
+        public void SendProfile(string fileurl, bool copy)
+        {
+            // Removing before adding keeps one subscription per event however often the import
+            // runs. Removing a handler that is not attached has no effect.
+            DeviceInfo._findHidBll._myHid.Power_event -= new HIDCommonClass.GetPower(CanSendMacro);
+            DeviceInfo._findHidBll._myHid.down_event -= new HIDCommonClass.MacroDown(CanSendMacro);
+            Thread.Sleep(100);
+            issend = true;
+            DeviceInfo._findHidBll._myHid.MacroSend = true;
+            MacroCount = 0;
+            DeviceInfo._findHidBll._myHid.Power_event += new HIDCommonClass.GetPower(CanSendMacro);
+            DeviceInfo._findHidBll._myHid.down_event += new HIDCommonClass.MacroDown(CanSendMacro);
+            // A file that is not a keyboard profile returns here, before the copy and
+            // before any report is sent. The handlers and issend set above stay as they
+            // are.
+            bool IsKeyboard = MyXML.ReadIsKeyboardProflie(fileurl);
+            if (IsKeyboard)
+            {
+                if (copy)
+                {
+                    System.IO.File.Copy(fileurl, DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, true);
+                }
+            }
+            else { return; }
+            // Sends 06 08 02, then 06 08 01 100 ms later. The same buffer is reused with
+            // only byte 2 changed.
+            byte[] temp2 = new byte[64];
+            temp2[0] = 0x06;
+            temp2[1] = 0x08;
+            temp2[2] = 0x02;
+            DeviceInfo._findHidBll._myHid.SendToDevice64(temp2, false, 0);
+            Thread.Sleep(100);
+            temp2[2] = 0x01;
+            DeviceInfo._findHidBll._myHid.SendToDevice64(temp2, false, 0);
+            MacroNameList.myInfoData.Clear();
+            MacroNameList.myMacroData.Clear();
+            MacroNameList.myMacroName.Clear();
+            
+            KeyboardRelationList.Clear();
+            KeyboardDatalist.Clear();
+            MacroCount = 0;
+            int type1 = 0;
+            string mytype = string.Empty;
+            MyXML.ReadMouseConfigure(fileurl, ref KeyboardRelationList, ref KeyboardDatalist, ref mytype, ref type1);
+            // CanSend starts false, so the worker sends nothing until a Power_event or
+            // down_event arrives.
+            CanSend = false;
+            if (mytype == "Keyboard")
+            {
+                if (KeyboardDatalist.Count != 0)
+                {
+                    // With macros present, the relations go out from the worker only after
+                    // the last macro. Without macros they are sent directly below.
+                    myKeyboardsave= new Thread(new ThreadStart(DownMacro));
+                    myKeyboardsave.IsBackground = true;
+                    myKeyboardsave.Start();
+                    Thread.Sleep(300);
+                    GetMacroAllow();
+                }
+                if(KeyboardDatalist.Count == 0)
+                { 
+                    Thread.Sleep(200);
+                    sendRelationData(KeyboardRelationList);
+                }
+            }
+            else
+            {
+                myKeyboardsave.Abort();
             }
         }
         /// <summary>

@@ -362,7 +362,7 @@ namespace MG400
             this.labVer.Name = "labVer";
             this.labVer.Size = new System.Drawing.Size(300, 24);
             this.labVer.TabIndex = 5;
-            this.labVer.Text = "MG400 Gaming Keyboard";
+            this.labVer.Text = "Gaming Keyboard";
             // 
             // picMain
             // 

@@ -19,7 +19,7 @@ namespace MG400
         {
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "SM681";
+            Text = "Gaming keyboard";
             Control page;
             if (DeviceInfo._findHidBll.FindTheHid())
             {

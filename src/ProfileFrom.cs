@@ -9,6 +9,9 @@ namespace MG400
     /// </summary>
     public partial class ProfileFrom : Form
     {
+        public delegate void SendProfile(string file, bool copy);
+        /// <summary>把选中的配置送到键盘（KeyBoardMain.SendProfile）</summary>
+        public event SendProfile Profile_Event;
         /// <summary>正在填列表，选中项的变化不是用户选的</summary>
         private bool Filling = false;
 
@@ -49,6 +52,11 @@ namespace MG400
             {
                 DeviceInfo.UsingProFlie = name;
                 MyXML.WriteSetting("UsingProfile", name);
+                // 键盘存的就是正在使用的配置
+                if (Profile_Event != null)
+                {
+                    Profile_Event(DeviceInfo.ProfilePath + "\\" + name, false);
+                }
             }
         }
 

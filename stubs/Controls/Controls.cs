@@ -9,6 +9,16 @@ namespace KangCtrl
         {
             DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         }
+
+        /// <summary>
+        /// A user's click raises MouseClick after MouseUp, as the Windows control does; Mono's
+        /// ComboBox raises MouseDown, MouseUp and Click for it, but not MouseClick.
+        /// </summary>
+        protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            OnMouseClick(e);
+        }
     }
 }
 

@@ -1,4 +1,4 @@
-# A stand-in for the update and news server that the SM681Driver tool talks to
+# A stand-in for the update and news server that the keyboard tool talks to
 # (MyUpdateCommon: CheckNewSoftVersion, CheckNews, GetCustomInfro). Test use only.
 #
 # Python 3 standard library only. Listens on 127.0.0.1.

@@ -64,12 +64,19 @@ namespace MG400.Tests
                 string program = Path.Combine(ProgramHost.Root, "game.sh");
                 File.WriteAllText(program, "");
                 host.FileName = program;
+                MyComboBox box = page.Get<MyComboBox>("myFunctoinBox");
                 host.Ui(() =>
                 {
                     page.Get<ImageButton>("btnT").UserClick();
                     page.Get<MyComboBox>("myComTypeBox").SelectedIndex = 2;
-                    page.Get<MyComboBox>("myFunctoinBox").Raise("OnMouseClick", new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 1, 1, 0));
-                    page.Get<MyComboBox>("myFunctoinBox").SelectedIndex = 17;
+                });
+                // The user clicks the function box (its MouseClick lets the row ask for the file), then picks the row.
+                box.RealClick();
+                ProgramHost.WaitFor(() => !DeviceInfo.IsKeydownOnMain);
+                host.Ui(() =>
+                {
+                    box.DroppedDown = false;
+                    box.SelectedIndex = 17;
                     page.Get<ImageButton>("BtnSendDate").UserClick();
                 });
                 Assert.Contains(ProgramHost.Reports, r => r.StartsWith("06 04 01 17 C0 17"));
@@ -78,6 +85,18 @@ namespace MG400.Tests
             using (ProgramHost host = new ProgramHost(fresh: false))
             {
                 Assert.Equal(Path.Combine(ProgramHost.Root, "game.sh"), DeviceInfo.myprogramList[0x17]);
+            }
+        }
+
+        [Fact]
+        public void AKeySetInMode2IsKeptInTheMode2Table()
+        {
+            using (ProgramHost host = new ProgramHost(mode: "2"))
+            {
+                Send(host, "btnG", 1, 0);
+                Assert.Contains(ProgramHost.Reports, r => r.StartsWith("06 04 01 0A B0 00"));
+                string[] table = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(ProgramHost.Profile), "<Table>(.*)</Table>").Groups[1].Value.Split(',');
+                Assert.Equal(new[] { "0", "0", "176", "0" }, new[] { table[20], table[21], table[256 + 20], table[256 + 21] });
             }
         }
 

@@ -5,9 +5,25 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CyUSB;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: Xunit.TestFramework("MG400.Tests.TestFolders", "MG400.Tests")]
 
 namespace MG400.Tests
 {
+    /// <summary>
+    /// Lays the tests' own user folder and data before any test class runs, so nothing reaches
+    /// DeviceInfo (whose user paths are fixed when it is first touched) before them.
+    /// </summary>
+    public class TestFolders : XunitTestFramework
+    {
+        public TestFolders(IMessageSink sink) : base(sink)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ProgramHost).TypeHandle);
+        }
+    }
+
     /// <summary>
     /// Starts the program as Program.Main joins it (InitFile, LoadLinkList, MainForm) on a UI thread
     /// of its own, with a fresh user folder and a fresh stand-in keyboard, and answers its message
@@ -206,6 +222,13 @@ namespace MG400.Tests
         public static void Raise(this Control control, string onMethod, EventArgs e)
         {
             control.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Clicks the middle of the control with the real mouse (xdotool on the X display).</summary>
+        public static void RealClick(this Control control)
+        {
+            System.Drawing.Point p = (System.Drawing.Point)control.Invoke((Func<System.Drawing.Point>)(() => control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2))));
+            System.Diagnostics.Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
         }
 
         public static void UserClick(this Control control)
