@@ -359,7 +359,7 @@ namespace MG400
                 // The entity is stored at its KeyBoradIndex in the list of the current keyboard mode.
                 new[] { _CommEntitys1, _CommEntitys2, _CommEntitys3, _CommEntitys4, _CommEntitys5 }[DeviceInfo._findHidBll._myHid.KeyBoardMode - 1][Com.KeyBoradIndex] = Com;
             }
-            this.Invalidate();//让界面感觉到按键功能参数发生改变,重绘界面
+            this.Invalidate(true);//让界面感觉到按键功能参数发生改变,重绘界面
         }
 
         /// <summary>
@@ -1018,7 +1018,7 @@ namespace MG400
             GetKeyboardData();
             DeleMacroInEnity(MacroID);
             MyXML.ResetKeyborad(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, DeviceInfo.KeyboardReatonDateList);
-            this.Invalidate();//让界面感觉到宏文本删除,返还初值
+            this.Invalidate(true);//让界面感觉到宏文本删除,返还初值
         }
     }
 }

@@ -133,6 +133,7 @@ namespace MG400
         {
             UpDateFrom up = new UpDateFrom();
             up.ShowDialog();
+            up.Dispose();
         }
         private void BtnLight_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {

@@ -297,6 +297,7 @@ namespace MG400
         {
            // The wheel image is scaled to the panel's size so that mouse coordinates in the panel
            // index the bitmap pixel for pixel. GetRGBInSepu relies on this.
+           if (bmp != null) bmp.Dispose();
            bmp = new Bitmap(panelsepu.BackgroundImage, panelsepu.Size);
             if (MyXML.LoadMycolor() == "")
             {

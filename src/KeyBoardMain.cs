@@ -386,6 +386,18 @@ namespace MG400
                                 SetModeData(entity);
                             }
                             break;
+                        case 4:
+                            foreach (CommonEntity entity in _CommEntitys4)
+                            {
+                                SetModeData(entity);
+                            }
+                            break;
+                        case 5:
+                            foreach (CommonEntity entity in _CommEntitys5)
+                            {
+                                SetModeData(entity);
+                            }
+                            break;
                     }
                     // A nonzero value is taken to mean a key button is chosen. Its entry is then
                     // refreshed with that button's code and label.
@@ -423,7 +435,7 @@ namespace MG400
                         lastBtn.NormalImage = null;
                     }
                     // Repaints the control so the DrawUsing marks follow the new assignments.
-                    Invalidate();
+                    Invalidate(true);
                 });
 
             }

@@ -336,6 +336,7 @@ namespace MG400
                     try
                     {
                         result = !((ex.Response as System.Net.HttpWebResponse).StatusCode == System.Net.HttpStatusCode.NotFound);
+                        ex.Response.Close();
                     }
                     catch
                     {
@@ -366,6 +367,8 @@ namespace MG400
                     break;
                 }
             }
+            queryCollection.Dispose();
+            query.Dispose();
             return mac;
         }
         #endregion
@@ -378,7 +381,7 @@ namespace MG400
         {
             OperatingSystem os = Environment.OSVersion;
             Version vs = os.Version;
-            if (vs.Major >= 6 && vs.Minor >1)
+            if (vs.Major > 6 || vs.Major == 6 && vs.Minor > 1)
                 return 3;//win7以上
             else if (vs.Major >= 6 && vs.Minor == 1 )
                 return 1;//win7

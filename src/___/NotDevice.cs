@@ -76,6 +76,7 @@ namespace MG400.主界面
         {
             UpDateFrom updata = new UpDateFrom();
             updata.ShowDialog();
+            updata.Dispose();
         }
         /// <summary>
         /// 主界面最小化

@@ -61,6 +61,8 @@ namespace MG400.Tests
                 ProgramHost.WaitFor(() => page.Get<ImageButton>("btnF1").Marked());
                 StandInKeyboard.Instance.SetMode(3);
                 ProgramHost.WaitFor(() => page.Get<ImageButton>("btnF3").Marked() && !page.Get<ImageButton>("btnF1").Marked());
+                StandInKeyboard.Instance.SetMode(4);
+                ProgramHost.WaitFor(() => !page.Get<ImageButton>("btnF3").Marked());
             }
         }
     }
