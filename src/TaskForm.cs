@@ -41,7 +41,7 @@ namespace MG400
     }
 
     /// <summary>
-    /// 两个消息窗口共用的小方法
+    /// 两个消息窗口共用的小方法；NormalizeLines 升级窗口也用
     /// </summary>
     internal static class TaskFormHelper
     {

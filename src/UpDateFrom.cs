@@ -127,7 +127,7 @@ namespace MG400
                     lblNewVersion.Text = "最新版本：" + server.driver_version;
                     lblNewVersion.Visible = true;
                     lblMemoTitle.Visible = true;
-                    txtMemo.Text = NormalizeLines(server.driver_Memo);
+                    txtMemo.Text = TaskFormHelper.NormalizeLines(server.driver_Memo);
                     txtMemo.Visible = true;
                     _downUrl = server.down_Url ?? string.Empty;
                     linkDown.Text = string.IsNullOrEmpty(_downUrl) ? "（服务器未提供下载地址）" : _downUrl;
@@ -146,14 +146,6 @@ namespace MG400
                     lblStatus.ForeColor = Color.FromArgb(255, 110, 110);
                     break;
             }
-        }
-
-        private static string NormalizeLines(string text)
-        {
-            //服务器的说明文字可能只有 \n，TextBox 需要 \r\n 才换行
-            if (string.IsNullOrEmpty(text))
-                return string.Empty;
-            return text.Replace("\r\n", "\n").Replace("\n", "\r\n");
         }
 
         private void linkDown_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
