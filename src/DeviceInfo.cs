@@ -95,11 +95,11 @@ namespace MG400
             }
             return LinkList;
         }
-        public static string UsingProFlie=string.Empty;
+        public static string UsingProfile=string.Empty;
         public static string ProfilePath = string.Empty;
         public static string defaultProfile = string.Empty;
         public static List<ArrayList> SaveMacroDatalist = new List<ArrayList>();
-        public static ArrayList KeyboardReatonDateList = new ArrayList();
+        public static ArrayList KeyboardRelationDataList = new ArrayList();
         public static bool IsKeydownOnMain = false;
 
         public static string[] myprogramList = new string[128];

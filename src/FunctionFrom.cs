@@ -12,11 +12,11 @@ namespace MG400
     public partial class FunctionFrom : Form
     {
         public delegate void FunctionFlag(CommonEntity com);
-        public delegate ArrayList GetMacroDate();
+        public delegate ArrayList GetMacroData();
         /// <summary>发送后通知主界面更新按键标记（KeyBoardMain.MSG）</summary>
         public event FunctionFlag Function_Event;
         /// <summary>取得要保存的按键表（KeyBoardMain.GetKeyboardData）</summary>
-        public event GetMacroDate ReadMacro_event;
+        public event GetMacroData ReadMacro_event;
 
         // 数据为本键序号（热键第 17 行：运行程序）
         private const int KeyIndex = -1;
@@ -159,7 +159,7 @@ namespace MG400
                 OpenFileDialog filedlg = new OpenFileDialog();
                 if (filedlg.ShowDialog() == DialogResult.OK)
                 {
-                    DeviceInfo.myprogramList[KeyBoardMain.KeyCom.KeyBoradIndex] = filedlg.FileName;
+                    DeviceInfo.myprogramList[KeyBoardMain.KeyCom.KeyBoardIndex] = filedlg.FileName;
                 }
             }
         }
@@ -178,7 +178,7 @@ namespace MG400
             }
             byte[] com1 = new byte[64];
             com1[0] = 6; com1[1] = 4; com1[2] = 1;
-            com1[3] = key.KeyBoradIndex;
+            com1[3] = key.KeyBoardIndex;
             if (type == 5)
             {
                 com1[4] = (byte)HookCodes[Math.Max(0, comboHook.SelectedIndex)];
@@ -187,7 +187,7 @@ namespace MG400
             else if (type != 0)
             {
                 com1[4] = (byte)Codes[type][row];
-                com1[5] = Datas[type][row] == KeyIndex ? key.KeyBoradIndex : (byte)Datas[type][row];
+                com1[5] = Datas[type][row] == KeyIndex ? key.KeyBoardIndex : (byte)Datas[type][row];
             }
             DeviceInfo._findHidBll._myHid.SendToDevice64(com1, true, 0);
             key.UsingID = com1[4];
@@ -204,7 +204,7 @@ namespace MG400
             if (ReadMacro_event != null)
             {
                 ArrayList list = ReadMacro_event();
-                MyXML.ResetKeyborad(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, list, DeviceInfo.myprogramList);
+                MyXML.ResetKeyboard(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile, list, DeviceInfo.myprogramList);
             }
             DeviceInfo.IsApply = true;
         }

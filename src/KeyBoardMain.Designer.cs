@@ -12,8 +12,8 @@ namespace MG400
         {
             this.btnClose = new Common.PictureBoxEx();
             this.btnMin = new Common.PictureBoxEx();
-            this.BtnUpadte = new Common.ImageButton();
-            this.BtnVison = new System.Windows.Forms.LinkLabel();
+            this.BtnUpdate = new Common.ImageButton();
+            this.BtnVersion = new System.Windows.Forms.LinkLabel();
             this.labFW = new System.Windows.Forms.Label();
             this.labVer = new System.Windows.Forms.Label();
             this.picMain = new System.Windows.Forms.PictureBox();
@@ -52,7 +52,7 @@ namespace MG400
             this.btnBack = new Common.ImageButton();
             this.btnIns = new Common.ImageButton();
             this.btnHome = new Common.ImageButton();
-            this.btnUp = new Common.ImageButton();
+            this.btnPgUp = new Common.ImageButton();
             this.btnTab = new Common.ImageButton();
             this.btnQ = new Common.ImageButton();
             this.btnW = new Common.ImageButton();
@@ -65,7 +65,7 @@ namespace MG400
             this.btnO = new Common.ImageButton();
             this.btnP = new Common.ImageButton();
             this.btnBracketL = new Common.ImageButton();
-            this.btnAn = new Common.ImageButton();
+            this.btnBracketR = new Common.ImageButton();
             this.btnSlashR = new Common.ImageButton();
             this.btnDelete = new Common.ImageButton();
             this.btnEnd = new Common.ImageButton();
@@ -93,9 +93,9 @@ namespace MG400
             this.btnM = new Common.ImageButton();
             this.btnComma = new Common.ImageButton();
             this.btndowndot = new Common.ImageButton();
-            this.btnQI = new Common.ImageButton();
+            this.btnSlash = new Common.ImageButton();
             this.btnShiftR = new Common.ImageButton();
-            this.btndadUp = new Common.ImageButton();
+            this.btnUp = new Common.ImageButton();
             this.btnCtrlL = new Common.ImageButton();
             this.btnWinL = new Common.ImageButton();
             this.btnLAlt = new Common.ImageButton();
@@ -111,9 +111,9 @@ namespace MG400
             this.label3 = new System.Windows.Forms.Label();
             this.myComTypeBox = new KangCtrl.MyComboBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.myFunctoinBox = new KangCtrl.MyComboBox();
+            this.myFunctionBox = new KangCtrl.MyComboBox();
             this.myHookTypeBox = new KangCtrl.MyComboBox();
-            this.BtnSendDate = new Common.ImageButton();
+            this.BtnSendData = new Common.ImageButton();
             this.linkLabelSend = new System.Windows.Forms.LinkLabel();
             this.labelMacro = new System.Windows.Forms.Label();
             this.btnKeyboardHook = new Common.ImageButton();
@@ -136,22 +136,22 @@ namespace MG400
             this.panelMycolor = new System.Windows.Forms.Panel();
             this.label6 = new System.Windows.Forms.Label();
             this.trackBarRed = new CSharpWin.TrackBarEx();
-            this.labeRed = new System.Windows.Forms.Label();
+            this.labelRed = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.trackBarGreen = new CSharpWin.TrackBarEx();
             this.labelGreen = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.trackBarBlue = new CSharpWin.TrackBarEx();
             this.labelBlue = new System.Windows.Forms.Label();
-            this.btnProflieOut = new Common.ImageButton();
-            this.btnProflieIn = new Common.ImageButton();
+            this.btnProfileOut = new Common.ImageButton();
+            this.btnProfileIn = new Common.ImageButton();
             this.linkLabelReset = new System.Windows.Forms.LinkLabel();
             this.BtnReset = new Common.ImageButton();
             this.BTNOK = new Common.ImageButton();
             this.label1 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.btnClose)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnMin)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BtnUpadte)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnUpdate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picMain)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnKeySetting)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnProfile)).BeginInit();
@@ -188,7 +188,7 @@ namespace MG400
             ((System.ComponentModel.ISupportInitialize)(this.btnBack)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnIns)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnHome)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnUp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPgUp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnTab)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnQ)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnW)).BeginInit();
@@ -201,7 +201,7 @@ namespace MG400
             ((System.ComponentModel.ISupportInitialize)(this.btnO)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnP)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnBracketL)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnAn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnBracketR)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnSlashR)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnDelete)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnEnd)).BeginInit();
@@ -229,9 +229,9 @@ namespace MG400
             ((System.ComponentModel.ISupportInitialize)(this.btnM)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnComma)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btndowndot)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnQI)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSlash)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnShiftR)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btndadUp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnUp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnCtrlL)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnWinL)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnLAlt)).BeginInit();
@@ -242,7 +242,7 @@ namespace MG400
             ((System.ComponentModel.ISupportInitialize)(this.btnLeft)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnRight)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BtnSendDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSendData)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnKeyboardHook)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnLight1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnLight2)).BeginInit();
@@ -255,8 +255,8 @@ namespace MG400
             ((System.ComponentModel.ISupportInitialize)(this.trackBarRed)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarGreen)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarBlue)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnProflieOut)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnProflieIn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnProfileOut)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnProfileIn)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnReset)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BTNOK)).BeginInit();
             this.panelLightLv.SuspendLayout();
@@ -301,44 +301,44 @@ namespace MG400
             this.btnMin.ToolTipText = null;
             this.btnMin.Click += new System.EventHandler(this.btnMin_Click);
             // 
-            // BtnUpadte
+            // BtnUpdate
             // 
-            this.BtnUpadte.BackColor = System.Drawing.Color.Transparent;
-            this.BtnUpadte.DownImage = null;
-            this.BtnUpadte.ForeColor = System.Drawing.Color.White;
-            this.BtnUpadte.HoverBackColor = System.Drawing.Color.Empty;
-            this.BtnUpadte.HoverImage = global::MG400.Properties.Resources.btn_update_hover;
-            this.BtnUpadte.id = 0;
-            this.BtnUpadte.Image = global::MG400.Properties.Resources.btn_update;
-            this.BtnUpadte.IsSmall = false;
-            this.BtnUpadte.LeaveBackColor = System.Drawing.Color.Empty;
-            this.BtnUpadte.Location = new System.Drawing.Point(986, 14);
-            this.BtnUpadte.Name = "BtnUpadte";
-            this.BtnUpadte.NormalImage = global::MG400.Properties.Resources.btn_update;
-            this.BtnUpadte.Size = new System.Drawing.Size(22, 21);
-            this.BtnUpadte.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.BtnUpadte.TabIndex = 2;
-            this.BtnUpadte.TabStop = false;
-            this.BtnUpadte.Text = "";
-            this.BtnUpadte.ToolTipText = "固件升级";
-            this.BtnUpadte.value = 0;
-            this.BtnUpadte.Click += new System.EventHandler(this.BtnUpadte_Click);
+            this.BtnUpdate.BackColor = System.Drawing.Color.Transparent;
+            this.BtnUpdate.DownImage = null;
+            this.BtnUpdate.ForeColor = System.Drawing.Color.White;
+            this.BtnUpdate.HoverBackColor = System.Drawing.Color.Empty;
+            this.BtnUpdate.HoverImage = global::MG400.Properties.Resources.btn_update_hover;
+            this.BtnUpdate.id = 0;
+            this.BtnUpdate.Image = global::MG400.Properties.Resources.btn_update;
+            this.BtnUpdate.IsSmall = false;
+            this.BtnUpdate.LeaveBackColor = System.Drawing.Color.Empty;
+            this.BtnUpdate.Location = new System.Drawing.Point(986, 14);
+            this.BtnUpdate.Name = "BtnUpdate";
+            this.BtnUpdate.NormalImage = global::MG400.Properties.Resources.btn_update;
+            this.BtnUpdate.Size = new System.Drawing.Size(22, 21);
+            this.BtnUpdate.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.BtnUpdate.TabIndex = 2;
+            this.BtnUpdate.TabStop = false;
+            this.BtnUpdate.Text = "";
+            this.BtnUpdate.ToolTipText = "固件升级";
+            this.BtnUpdate.value = 0;
+            this.BtnUpdate.Click += new System.EventHandler(this.BtnUpdate_Click);
             // 
-            // BtnVison
+            // BtnVersion
             // 
-            this.BtnVison.ActiveLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(188)))), ((int)(((byte)(0)))));
-            this.BtnVison.AutoSize = true;
-            this.BtnVison.BackColor = System.Drawing.Color.Transparent;
-            this.BtnVison.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.BtnVison.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-            this.BtnVison.LinkColor = System.Drawing.Color.Silver;
-            this.BtnVison.Location = new System.Drawing.Point(900, 17);
-            this.BtnVison.Name = "BtnVison";
-            this.BtnVison.Size = new System.Drawing.Size(70, 17);
-            this.BtnVison.TabIndex = 3;
-            this.BtnVison.TabStop = true;
-            this.BtnVison.Text = "V1.0.0";
-            this.BtnVison.Click += new System.EventHandler(this.BtnVison_Click);
+            this.BtnVersion.ActiveLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(188)))), ((int)(((byte)(0)))));
+            this.BtnVersion.AutoSize = true;
+            this.BtnVersion.BackColor = System.Drawing.Color.Transparent;
+            this.BtnVersion.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BtnVersion.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+            this.BtnVersion.LinkColor = System.Drawing.Color.Silver;
+            this.BtnVersion.Location = new System.Drawing.Point(900, 17);
+            this.BtnVersion.Name = "BtnVersion";
+            this.BtnVersion.Size = new System.Drawing.Size(70, 17);
+            this.BtnVersion.TabIndex = 3;
+            this.BtnVersion.TabStop = true;
+            this.BtnVersion.Text = "V1.0.0";
+            this.BtnVersion.Click += new System.EventHandler(this.BtnVersion_Click);
             // 
             // labFW
             // 
@@ -791,16 +791,16 @@ namespace MG400
             this.btnHome.value = 0x4A;
             this.btnHome.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
             // 
-            // btnUp
+            // btnPgUp
             // 
-            this.btnUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnUp.Location = new System.Drawing.Point(784, 182);
-            this.btnUp.Name = "btnUp";
-            this.btnUp.Size = new System.Drawing.Size(40, 40);
-            this.btnUp.TabIndex = 42;
-            this.btnUp.Text = "PgUp";
-            this.btnUp.value = 0x4B;
-            this.btnUp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            this.btnPgUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnPgUp.Location = new System.Drawing.Point(784, 182);
+            this.btnPgUp.Name = "btnPgUp";
+            this.btnPgUp.Size = new System.Drawing.Size(40, 40);
+            this.btnPgUp.TabIndex = 42;
+            this.btnPgUp.Text = "PgUp";
+            this.btnPgUp.value = 0x4B;
+            this.btnPgUp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
             // 
             // btnTab
             // 
@@ -934,16 +934,16 @@ namespace MG400
             this.btnBracketL.value = 0x2F;
             this.btnBracketL.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
             // 
-            // btnAn
+            // btnBracketR
             // 
-            this.btnAn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnAn.Location = new System.Drawing.Point(572, 226);
-            this.btnAn.Name = "btnAn";
-            this.btnAn.Size = new System.Drawing.Size(40, 40);
-            this.btnAn.TabIndex = 55;
-            this.btnAn.Text = "]";
-            this.btnAn.value = 0x30;
-            this.btnAn.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            this.btnBracketR.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnBracketR.Location = new System.Drawing.Point(572, 226);
+            this.btnBracketR.Name = "btnBracketR";
+            this.btnBracketR.Size = new System.Drawing.Size(40, 40);
+            this.btnBracketR.TabIndex = 55;
+            this.btnBracketR.Text = "]";
+            this.btnBracketR.value = 0x30;
+            this.btnBracketR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
             // 
             // btnSlashR
             // 
@@ -1242,16 +1242,16 @@ namespace MG400
             this.btndowndot.value = 0x37;
             this.btndowndot.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
             // 
-            // btnQI
+            // btnSlash
             // 
-            this.btnQI.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btnQI.Location = new System.Drawing.Point(516, 314);
-            this.btnQI.Name = "btnQI";
-            this.btnQI.Size = new System.Drawing.Size(40, 40);
-            this.btnQI.TabIndex = 83;
-            this.btnQI.Text = "/";
-            this.btnQI.value = 0x38;
-            this.btnQI.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            this.btnSlash.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnSlash.Location = new System.Drawing.Point(516, 314);
+            this.btnSlash.Name = "btnSlash";
+            this.btnSlash.Size = new System.Drawing.Size(40, 40);
+            this.btnSlash.TabIndex = 83;
+            this.btnSlash.Text = "/";
+            this.btnSlash.value = 0x38;
+            this.btnSlash.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
             // 
             // btnShiftR
             // 
@@ -1264,16 +1264,16 @@ namespace MG400
             this.btnShiftR.value = 0xB5;
             this.btnShiftR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
             // 
-            // btndadUp
+            // btnUp
             // 
-            this.btndadUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.btndadUp.Location = new System.Drawing.Point(740, 314);
-            this.btndadUp.Name = "btndadUp";
-            this.btndadUp.Size = new System.Drawing.Size(40, 40);
-            this.btndadUp.TabIndex = 85;
-            this.btndadUp.Text = "↑";
-            this.btndadUp.value = 0x52;
-            this.btndadUp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            this.btnUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.btnUp.Location = new System.Drawing.Point(740, 314);
+            this.btnUp.Name = "btnUp";
+            this.btnUp.Size = new System.Drawing.Size(40, 40);
+            this.btnUp.TabIndex = 85;
+            this.btnUp.Text = "↑";
+            this.btnUp.value = 0x52;
+            this.btnUp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
             // 
             // btnCtrlL
             // 
@@ -1449,20 +1449,20 @@ namespace MG400
             this.label4.Text = "功能";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // myFunctoinBox
+            // myFunctionBox
             // 
-            this.myFunctoinBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
-            this.myFunctoinBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.myFunctoinBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.myFunctoinBox.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.myFunctoinBox.ForeColor = System.Drawing.Color.White;
-            this.myFunctoinBox.FormattingEnabled = true;
-            this.myFunctoinBox.Location = new System.Drawing.Point(518, 440);
-            this.myFunctoinBox.Name = "myFunctoinBox";
-            this.myFunctoinBox.Size = new System.Drawing.Size(170, 25);
-            this.myFunctoinBox.TabIndex = 101;
-            this.myFunctoinBox.SelectedIndexChanged += new System.EventHandler(this.myFunctoinBox_SelectedIndexChanged);
-            this.myFunctoinBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.myFunctoinBox_MouseClick);
+            this.myFunctionBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(48)))), ((int)(((byte)(56)))));
+            this.myFunctionBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.myFunctionBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.myFunctionBox.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.myFunctionBox.ForeColor = System.Drawing.Color.White;
+            this.myFunctionBox.FormattingEnabled = true;
+            this.myFunctionBox.Location = new System.Drawing.Point(518, 440);
+            this.myFunctionBox.Name = "myFunctionBox";
+            this.myFunctionBox.Size = new System.Drawing.Size(170, 25);
+            this.myFunctionBox.TabIndex = 101;
+            this.myFunctionBox.SelectedIndexChanged += new System.EventHandler(this.myFunctionBox_SelectedIndexChanged);
+            this.myFunctionBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.myFunctionBox_MouseClick);
             // 
             // myHookTypeBox
             // 
@@ -1479,26 +1479,26 @@ namespace MG400
             this.myHookTypeBox.Visible = false;
             this.myHookTypeBox.SelectedIndexChanged += new System.EventHandler(this.myHookTypeBox_SelectedIndexChanged);
             // 
-            // BtnSendDate
+            // BtnSendData
             // 
-            this.BtnSendDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
-            this.BtnSendDate.DownImage = null;
-            this.BtnSendDate.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.BtnSendDate.ForeColor = System.Drawing.Color.White;
-            this.BtnSendDate.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(188)))), ((int)(((byte)(0)))));
-            this.BtnSendDate.HoverImage = null;
-            this.BtnSendDate.id = 0;
-            this.BtnSendDate.IsSmall = false;
-            this.BtnSendDate.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
-            this.BtnSendDate.Location = new System.Drawing.Point(76, 488);
-            this.BtnSendDate.Name = "BtnSendDate";
-            this.BtnSendDate.NormalImage = null;
-            this.BtnSendDate.Size = new System.Drawing.Size(90, 28);
-            this.BtnSendDate.TabIndex = 103;
-            this.BtnSendDate.TabStop = false;
-            this.BtnSendDate.Text = "发送";
-            this.BtnSendDate.value = 0;
-            this.BtnSendDate.Click += new System.EventHandler(this.BtnSendDate_Click);
+            this.BtnSendData.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
+            this.BtnSendData.DownImage = null;
+            this.BtnSendData.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.BtnSendData.ForeColor = System.Drawing.Color.White;
+            this.BtnSendData.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(188)))), ((int)(((byte)(0)))));
+            this.BtnSendData.HoverImage = null;
+            this.BtnSendData.id = 0;
+            this.BtnSendData.IsSmall = false;
+            this.BtnSendData.LeaveBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(161)))), ((int)(((byte)(0)))));
+            this.BtnSendData.Location = new System.Drawing.Point(76, 488);
+            this.BtnSendData.Name = "BtnSendData";
+            this.BtnSendData.NormalImage = null;
+            this.BtnSendData.Size = new System.Drawing.Size(90, 28);
+            this.BtnSendData.TabIndex = 103;
+            this.BtnSendData.TabStop = false;
+            this.BtnSendData.Text = "发送";
+            this.BtnSendData.value = 0;
+            this.BtnSendData.Click += new System.EventHandler(this.BtnSendData_Click);
             // 
             // linkLabelSend
             // 
@@ -1870,17 +1870,17 @@ namespace MG400
             this.trackBarRed.TickStyle = System.Windows.Forms.TickStyle.None;
             this.trackBarRed.ValueChanged += new System.EventHandler(this.trackBarBlue_ValueChanged);
             // 
-            // labeRed
+            // labelRed
             // 
-            this.labeRed.BackColor = System.Drawing.Color.Transparent;
-            this.labeRed.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labeRed.ForeColor = System.Drawing.Color.White;
-            this.labeRed.Location = new System.Drawing.Point(1022, 392);
-            this.labeRed.Name = "labeRed";
-            this.labeRed.Size = new System.Drawing.Size(38, 20);
-            this.labeRed.TabIndex = 124;
-            this.labeRed.Text = "0";
-            this.labeRed.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.labelRed.BackColor = System.Drawing.Color.Transparent;
+            this.labelRed.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labelRed.ForeColor = System.Drawing.Color.White;
+            this.labelRed.Location = new System.Drawing.Point(1022, 392);
+            this.labelRed.Name = "labelRed";
+            this.labelRed.Size = new System.Drawing.Size(38, 20);
+            this.labelRed.TabIndex = 124;
+            this.labelRed.Text = "0";
+            this.labelRed.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label7
             // 
@@ -1958,49 +1958,49 @@ namespace MG400
             this.labelBlue.Text = "0";
             this.labelBlue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // btnProflieOut
+            // btnProfileOut
             // 
-            this.btnProflieOut.BackColor = System.Drawing.Color.Transparent;
-            this.btnProflieOut.DownImage = null;
-            this.btnProflieOut.ForeColor = System.Drawing.Color.White;
-            this.btnProflieOut.HoverBackColor = System.Drawing.Color.Empty;
-            this.btnProflieOut.HoverImage = null;
-            this.btnProflieOut.id = 0;
-            this.btnProflieOut.Image = global::MG400.Properties.Resources.NEWbtn_mini;
-            this.btnProflieOut.IsSmall = false;
-            this.btnProflieOut.LeaveBackColor = System.Drawing.Color.Empty;
-            this.btnProflieOut.Location = new System.Drawing.Point(24, 640);
-            this.btnProflieOut.Name = "btnProflieOut";
-            this.btnProflieOut.NormalImage = global::MG400.Properties.Resources.NEWbtn_mini;
-            this.btnProflieOut.Size = new System.Drawing.Size(90, 28);
-            this.btnProflieOut.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.btnProflieOut.TabIndex = 131;
-            this.btnProflieOut.TabStop = false;
-            this.btnProflieOut.Text = "导出配置";
-            this.btnProflieOut.value = 0;
-            this.btnProflieOut.Click += new System.EventHandler(this.btnProflieOut_Click);
+            this.btnProfileOut.BackColor = System.Drawing.Color.Transparent;
+            this.btnProfileOut.DownImage = null;
+            this.btnProfileOut.ForeColor = System.Drawing.Color.White;
+            this.btnProfileOut.HoverBackColor = System.Drawing.Color.Empty;
+            this.btnProfileOut.HoverImage = null;
+            this.btnProfileOut.id = 0;
+            this.btnProfileOut.Image = global::MG400.Properties.Resources.NEWbtn_mini;
+            this.btnProfileOut.IsSmall = false;
+            this.btnProfileOut.LeaveBackColor = System.Drawing.Color.Empty;
+            this.btnProfileOut.Location = new System.Drawing.Point(24, 640);
+            this.btnProfileOut.Name = "btnProfileOut";
+            this.btnProfileOut.NormalImage = global::MG400.Properties.Resources.NEWbtn_mini;
+            this.btnProfileOut.Size = new System.Drawing.Size(90, 28);
+            this.btnProfileOut.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.btnProfileOut.TabIndex = 131;
+            this.btnProfileOut.TabStop = false;
+            this.btnProfileOut.Text = "导出配置";
+            this.btnProfileOut.value = 0;
+            this.btnProfileOut.Click += new System.EventHandler(this.btnProfileOut_Click);
             // 
-            // btnProflieIn
+            // btnProfileIn
             // 
-            this.btnProflieIn.BackColor = System.Drawing.Color.Transparent;
-            this.btnProflieIn.DownImage = null;
-            this.btnProflieIn.ForeColor = System.Drawing.Color.White;
-            this.btnProflieIn.HoverBackColor = System.Drawing.Color.Empty;
-            this.btnProflieIn.HoverImage = null;
-            this.btnProflieIn.id = 0;
-            this.btnProflieIn.Image = global::MG400.Properties.Resources.NEWbtn_mini;
-            this.btnProflieIn.IsSmall = false;
-            this.btnProflieIn.LeaveBackColor = System.Drawing.Color.Empty;
-            this.btnProflieIn.Location = new System.Drawing.Point(124, 640);
-            this.btnProflieIn.Name = "btnProflieIn";
-            this.btnProflieIn.NormalImage = global::MG400.Properties.Resources.NEWbtn_mini;
-            this.btnProflieIn.Size = new System.Drawing.Size(90, 28);
-            this.btnProflieIn.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.btnProflieIn.TabIndex = 132;
-            this.btnProflieIn.TabStop = false;
-            this.btnProflieIn.Text = "导入配置";
-            this.btnProflieIn.value = 0;
-            this.btnProflieIn.Click += new System.EventHandler(this.btnProflieIn_Click);
+            this.btnProfileIn.BackColor = System.Drawing.Color.Transparent;
+            this.btnProfileIn.DownImage = null;
+            this.btnProfileIn.ForeColor = System.Drawing.Color.White;
+            this.btnProfileIn.HoverBackColor = System.Drawing.Color.Empty;
+            this.btnProfileIn.HoverImage = null;
+            this.btnProfileIn.id = 0;
+            this.btnProfileIn.Image = global::MG400.Properties.Resources.NEWbtn_mini;
+            this.btnProfileIn.IsSmall = false;
+            this.btnProfileIn.LeaveBackColor = System.Drawing.Color.Empty;
+            this.btnProfileIn.Location = new System.Drawing.Point(124, 640);
+            this.btnProfileIn.Name = "btnProfileIn";
+            this.btnProfileIn.NormalImage = global::MG400.Properties.Resources.NEWbtn_mini;
+            this.btnProfileIn.Size = new System.Drawing.Size(90, 28);
+            this.btnProfileIn.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.btnProfileIn.TabIndex = 132;
+            this.btnProfileIn.TabStop = false;
+            this.btnProfileIn.Text = "导入配置";
+            this.btnProfileIn.value = 0;
+            this.btnProfileIn.Click += new System.EventHandler(this.btnProfileIn_Click);
             // 
             // linkLabelReset
             // 
@@ -2016,7 +2016,7 @@ namespace MG400
             this.linkLabelReset.TabIndex = 133;
             this.linkLabelReset.TabStop = true;
             this.linkLabelReset.Text = "恢复默认";
-            this.linkLabelReset.Click += new System.EventHandler(this.linkLabel1_Click);
+            this.linkLabelReset.Click += new System.EventHandler(this.linkLabelReset_Click);
             // 
             // BtnReset
             // 
@@ -2087,8 +2087,8 @@ namespace MG400
             this.ForeColor = System.Drawing.Color.White;
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnMin);
-            this.Controls.Add(this.BtnUpadte);
-            this.Controls.Add(this.BtnVison);
+            this.Controls.Add(this.BtnUpdate);
+            this.Controls.Add(this.BtnVersion);
             this.Controls.Add(this.labFW);
             this.Controls.Add(this.labVer);
             this.Controls.Add(this.BtnKeySetting);
@@ -2126,7 +2126,7 @@ namespace MG400
             this.Controls.Add(this.btnBack);
             this.Controls.Add(this.btnIns);
             this.Controls.Add(this.btnHome);
-            this.Controls.Add(this.btnUp);
+            this.Controls.Add(this.btnPgUp);
             this.Controls.Add(this.btnTab);
             this.Controls.Add(this.btnQ);
             this.Controls.Add(this.btnW);
@@ -2139,7 +2139,7 @@ namespace MG400
             this.Controls.Add(this.btnO);
             this.Controls.Add(this.btnP);
             this.Controls.Add(this.btnBracketL);
-            this.Controls.Add(this.btnAn);
+            this.Controls.Add(this.btnBracketR);
             this.Controls.Add(this.btnSlashR);
             this.Controls.Add(this.btnDelete);
             this.Controls.Add(this.btnEnd);
@@ -2167,9 +2167,9 @@ namespace MG400
             this.Controls.Add(this.btnM);
             this.Controls.Add(this.btnComma);
             this.Controls.Add(this.btndowndot);
-            this.Controls.Add(this.btnQI);
+            this.Controls.Add(this.btnSlash);
             this.Controls.Add(this.btnShiftR);
-            this.Controls.Add(this.btndadUp);
+            this.Controls.Add(this.btnUp);
             this.Controls.Add(this.btnCtrlL);
             this.Controls.Add(this.btnWinL);
             this.Controls.Add(this.btnLAlt);
@@ -2185,9 +2185,9 @@ namespace MG400
             this.Controls.Add(this.label3);
             this.Controls.Add(this.myComTypeBox);
             this.Controls.Add(this.label4);
-            this.Controls.Add(this.myFunctoinBox);
+            this.Controls.Add(this.myFunctionBox);
             this.Controls.Add(this.myHookTypeBox);
-            this.Controls.Add(this.BtnSendDate);
+            this.Controls.Add(this.BtnSendData);
             this.Controls.Add(this.linkLabelSend);
             this.Controls.Add(this.labelMacro);
             this.Controls.Add(this.btnKeyboardHook);
@@ -2202,15 +2202,15 @@ namespace MG400
             this.Controls.Add(this.panelMycolor);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.trackBarRed);
-            this.Controls.Add(this.labeRed);
+            this.Controls.Add(this.labelRed);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.trackBarGreen);
             this.Controls.Add(this.labelGreen);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.trackBarBlue);
             this.Controls.Add(this.labelBlue);
-            this.Controls.Add(this.btnProflieOut);
-            this.Controls.Add(this.btnProflieIn);
+            this.Controls.Add(this.btnProfileOut);
+            this.Controls.Add(this.btnProfileIn);
             this.Controls.Add(this.linkLabelReset);
             this.Controls.Add(this.BtnReset);
             this.Controls.Add(this.BTNOK);
@@ -2222,7 +2222,7 @@ namespace MG400
             this.Load += new System.EventHandler(this.KeyBoardMain_Load);
             ((System.ComponentModel.ISupportInitialize)(this.btnClose)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnMin)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BtnUpadte)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnUpdate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picMain)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnKeySetting)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnProfile)).EndInit();
@@ -2259,7 +2259,7 @@ namespace MG400
             ((System.ComponentModel.ISupportInitialize)(this.btnBack)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnIns)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnHome)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnUp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPgUp)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnTab)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnQ)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnW)).EndInit();
@@ -2272,7 +2272,7 @@ namespace MG400
             ((System.ComponentModel.ISupportInitialize)(this.btnO)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnP)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnBracketL)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnAn)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnBracketR)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnSlashR)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnDelete)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnEnd)).EndInit();
@@ -2300,9 +2300,9 @@ namespace MG400
             ((System.ComponentModel.ISupportInitialize)(this.btnM)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnComma)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btndowndot)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnQI)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSlash)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnShiftR)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btndadUp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnUp)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnCtrlL)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnWinL)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnLAlt)).EndInit();
@@ -2313,7 +2313,7 @@ namespace MG400
             ((System.ComponentModel.ISupportInitialize)(this.btnLeft)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnRight)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BtnSendDate)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnSendData)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnKeyboardHook)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnLight1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnLight2)).EndInit();
@@ -2326,8 +2326,8 @@ namespace MG400
             ((System.ComponentModel.ISupportInitialize)(this.trackBarRed)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarGreen)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarBlue)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnProflieOut)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnProflieIn)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnProfileOut)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnProfileIn)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BtnReset)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BTNOK)).EndInit();
             this.panelLightLv.ResumeLayout(false);

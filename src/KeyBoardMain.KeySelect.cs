@@ -214,7 +214,7 @@ namespace MG400
                         g.DrawImage(Resources.select_right_小右, rectangle20);
                         return;
                     }
-                // These six values all go to DrawSpicleKey, so they share one bracket spacing:
+                // These six values all go to DrawSpecialKey, so they share one bracket spacing:
                 // left at -6, right at 30.
                 case 0xb0:
                 case 0x65:
@@ -223,7 +223,7 @@ namespace MG400
                 case 0xb3:
                 case 180:
                     {
-                        DrawSpicleKey(e);
+                        DrawSpecialKey(e);
                         return;
                     }
                 case 0xb1:
@@ -255,7 +255,7 @@ namespace MG400
         /// Draws the shared bracket pair for the special keys. It only uses e.Graphics, so any
         /// caller's paint arguments work.
         /// </summary>
-        public void DrawSpicleKey(PaintEventArgs e)
+        public void DrawSpecialKey(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
             Rectangle rectangle = new Rectangle(new System.Drawing.Point(-6, -6), new System.Drawing.Size(0x12, 0x2b));
@@ -356,8 +356,8 @@ namespace MG400
                 lastBtn.id = 0;
                 lastBtn.Paint -= new PaintEventHandler(DrawUsing);
                 lastBtn.Paint += new PaintEventHandler(DrawUsing);
-                // The entity is stored at its KeyBoradIndex in the list of the current keyboard mode.
-                new[] { _CommEntitys1, _CommEntitys2, _CommEntitys3, _CommEntitys4, _CommEntitys5 }[DeviceInfo._findHidBll._myHid.KeyBoardMode - 1][Com.KeyBoradIndex] = Com;
+                // The entity is stored at its KeyBoardIndex in the list of the current keyboard mode.
+                new[] { _CommEntitys1, _CommEntitys2, _CommEntitys3, _CommEntitys4, _CommEntitys5 }[DeviceInfo._findHidBll._myHid.KeyBoardMode - 1][Com.KeyBoardIndex] = Com;
             }
             this.Invalidate(true);//让界面感觉到按键功能参数发生改变,重绘界面
         }
@@ -404,8 +404,8 @@ namespace MG400
                 isKeyDown = true;
                 DeviceInfo.IsKeydownOnMain = true;
                 Com.KeyBoardCode = i.value;
-                // KeyBoradIndex is a byte, so the result of CodeToIndex is truncated to 0-255.
-                Com.KeyBoradIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
+                // KeyBoardIndex is a byte, so the result of CodeToIndex is truncated to 0-255.
+                Com.KeyBoardIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
                 Com.UsingText = USBGetoneKeyText(Com.UsingID, Com);
                 lastBtn.NormalImage = null;
                 i.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -459,7 +459,7 @@ namespace MG400
                         break;
                 }
                 com.KeyBoardCode = i.value;
-                com.KeyBoradIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
+                com.KeyBoardIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
                 com.UsingText = USBGetoneKeyText(com.UsingID, com);
                 lastBtn.NormalImage = null;
                 com.originalText = i.Text;
@@ -506,7 +506,7 @@ namespace MG400
                         break;
                 }
                 com.KeyBoardCode = i.value;
-                com.KeyBoradIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
+                com.KeyBoardIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
                 com.UsingText = USBGetoneKeyText(com.UsingID, com);
                 lastBtn.NormalImage = null;
                 com.originalText = i.Text;
@@ -552,7 +552,7 @@ namespace MG400
                         break;
                 }
                 com.KeyBoardCode = i.value;
-                com.KeyBoradIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
+                com.KeyBoardIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
 
                 com.UsingText = USBGetoneKeyText(com.UsingID, com);
 
@@ -603,7 +603,7 @@ namespace MG400
                 isKeyDown = true;
                 DeviceInfo.IsKeydownOnMain = true;
                 Com.KeyBoardCode = i.value;
-                Com.KeyBoradIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
+                Com.KeyBoardIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
                 Com.UsingText = USBGetoneKeyText(Com.UsingID, Com);
                 Com.originalText = i.Text;
                 lastBtn.NormalImage = null;
@@ -650,7 +650,7 @@ namespace MG400
                 isKeyDown = true;
                 DeviceInfo.IsKeydownOnMain = true;
                 com.KeyBoardCode = i.value;
-                com.KeyBoradIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
+                com.KeyBoardIndex = (Byte)KeyCodeIndex.CodeToIndex((byte)i.value);
                 com.UsingText = USBGetoneKeyText(com.UsingID, com);
                 lastBtn.NormalImage = null;
                 lastBtn = i;
@@ -672,7 +672,7 @@ namespace MG400
         {
             // Maps the entity to two combo indexes: type selects the row in myComTypeBox (0 none,
             // 1 mouse, 2 keyboard, 3 macro, 4 special, 5 macro hook) and keyType selects the row
-            // in myFunctoinBox. An ID that matches no case leaves keyType at 0, which selects the
+            // in myFunctionBox. An ID that matches no case leaves keyType at 0, which selects the
             // first entry.
             BtnkeyText.Text = KeyCom.originalText;
             int type = 0;
@@ -912,8 +912,8 @@ namespace MG400
             }
             myComTypeBox.SelectedIndex = type;
             myComTypeBox.Invalidate();
-            myFunctoinBox.SelectedIndex = keyType;
-            myFunctoinBox.Invalidate();
+            myFunctionBox.SelectedIndex = keyType;
+            myFunctionBox.Invalidate();
             // The key-setting dialog, while it is open, shows the key picked here.
             if (_KeyFunForm != null && _KeyFunForm.Visible)
             {
@@ -1013,11 +1013,11 @@ namespace MG400
                 }
             }
             // The buttons are cleared first, then the data is reloaded, the macro is removed from
-            // the entities, and the profile is rewritten from KeyboardReatonDateList, so the saved
+            // the entities, and the profile is rewritten from KeyboardRelationDataList, so the saved
             // file no longer refers to the deleted macro.
             GetKeyboardData();
-            DeleMacroInEnity(MacroID);
-            MyXML.ResetKeyborad(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, DeviceInfo.KeyboardReatonDateList);
+            DeleteMacroInEntity(MacroID);
+            MyXML.ResetKeyboard(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile, DeviceInfo.KeyboardRelationDataList);
             this.Invalidate(true);//让界面感觉到宏文本删除,返还初值
         }
     }

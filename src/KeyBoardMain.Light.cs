@@ -26,7 +26,7 @@ namespace MG400
             DeviceInfo._findHidBll.MacroPower(sendPower, 0);
         }
         //另存配置
-        private void btnProflieOut_Click(object sender, EventArgs e)
+        private void btnProfileOut_Click(object sender, EventArgs e)
         {
             string RecPath = string.Empty;
             string RecFileName = string.Empty;
@@ -43,7 +43,7 @@ namespace MG400
                 RecName = System.IO.Path.GetFileNameWithoutExtension(RecPath); //文件名,不带扩展名
                 // Exports by copying the active profile file as it is. An existing file at the
                 // chosen path is overwritten.
-                System.IO.File.Copy(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, RecPath, true);
+                System.IO.File.Copy(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile, RecPath, true);
             }
         }
         public void SendOrNot()
@@ -102,7 +102,7 @@ namespace MG400
                 }
             }
         }
-        private void BtnUpadte_Click(object sender, EventArgs e)
+        private void BtnUpdate_Click(object sender, EventArgs e)
         {
             UpDateFrom frm = new UpDateFrom();
             frm.ShowDialog();
@@ -140,10 +140,10 @@ namespace MG400
                         MyLightSend[8] = (byte)DeviceInfo._findHidBll._myHid.KeyboardlightMode1Color;
                         // Type 2 sends the custom colour at 4-bit precision in bytes 6-8, so (200,
                         // 100, 255) goes out as 12, 6, 15. It also saves the full 0-255 values as
-                        // "R,G,B" for ColorIntiLoad.
-                        MyLightSend[6] = (byte)SetColorVaule(panelMycolor.BackColor.R);
-                        MyLightSend[7] = (byte)SetColorVaule(panelMycolor.BackColor.G);
-                        MyLightSend[8] = (byte)SetColorVaule(panelMycolor.BackColor.B);
+                        // "R,G,B" for ColorInitLoad.
+                        MyLightSend[6] = (byte)SetColorValue(panelMycolor.BackColor.R);
+                        MyLightSend[7] = (byte)SetColorValue(panelMycolor.BackColor.G);
+                        MyLightSend[8] = (byte)SetColorValue(panelMycolor.BackColor.B);
                         string ColorValue = panelMycolor.BackColor.R + "," + panelMycolor.BackColor.G + "," + panelMycolor.BackColor.B;
                         MyXML.WriteColor(ColorValue);
                         break;
@@ -161,7 +161,7 @@ namespace MG400
                 DeviceInfo._findHidBll._myHid.SendToDevice64(MyLightSend,true,0);
             }
         }
-        public int SetColorVaule(int ColorValue)
+        public int SetColorValue(int ColorValue)
         {
             int num = 0;
             // Maps 0-255 to the device's 0-15 by integer division. 255 gives 15, 200 gives 12 and
@@ -175,13 +175,13 @@ namespace MG400
             ImageButton myBtn = sender as ImageButton;
             // The button's Tag holds its level, 0 to 3.
             mylightLv = Convert.ToInt32(myBtn.Tag);
-            ShowLigthLV(mylightLv);
+            ShowLightLV(mylightLv);
         }
         /// <summary>
         /// Levels 0-3 highlight the first lv + 1 buttons. Any other value leaves the images as they
         /// are.
         /// </summary>
-        public void ShowLigthLV(int lv)
+        public void ShowLightLV(int lv)
         {
             switch (lv)
             {
@@ -247,34 +247,34 @@ namespace MG400
                     break;
             }
         }
-        public void GetLightType(int _type, int _speed, int _ligthLV)
+        public void GetLightType(int _type, int _speed, int _lightLV)
         {
-            MyLightType = _type;myspeed = _speed;mylightLv = _ligthLV;
+            MyLightType = _type;myspeed = _speed;mylightLv = _lightLV;
             // Type 0 disables both brightness and speed, and types 1-3 disable only speed. All
             // others enable both.
             if (_type == 0x01 || _type == 0x02 || _type == 0x03) 
             {
-                SetSpeedLVEnable(); SetLightLVable();
+                SetSpeedLVDisable(); SetLightLVEnable();
             }
             else if (_type == 0x00)
             {
-                SetLightLVEnable(); SetSpeedLVEnable();
+                SetLightLVDisable(); SetSpeedLVDisable();
             }
             else
             {
-                SetLightLVable(); SetSpeedLVable();
+                SetLightLVEnable(); SetSpeedLVEnable();
             }
             switch (_type)
             {
                 case 0x00:
                     break;
                 case 0x01:
-                    SetSpeedLVEnable();
+                    SetSpeedLVDisable();
                     break;
                 case 0x02:
                     break;
                 case 0x03:
-                    SetSpeedLVEnable();
+                    SetSpeedLVDisable();
                     break;
                 case 0x04:
                     break;
@@ -291,9 +291,9 @@ namespace MG400
             // changes, and that handler also disables speed for type 7. _type must be a valid
             // index of the combo box.
             myComboBoxColorType.SelectedIndex = _type;
-            ColorIntiLoad();
+            ColorInitLoad();
         }
-        public void ColorIntiLoad()
+        public void ColorInitLoad()
         {
            // The wheel image is scaled to the panel's size so that mouse coordinates in the panel
            // index the bitmap pixel for pixel. GetRGBInSepu relies on this.
@@ -309,11 +309,11 @@ namespace MG400
             {
                 // The saved string must be three comma-separated integers from 0 to 255, as
                 // SendLight writes them. Anything else throws here.
-                string[] strarraryMincolor = MyXML.LoadMycolor().Split(',');
-                panelMycolor.BackColor = Color.FromArgb(Convert.ToInt32(strarraryMincolor[0]), Convert.ToInt32(strarraryMincolor[1]), Convert.ToInt32(strarraryMincolor[2]));
+                string[] strarrayMycolor = MyXML.LoadMycolor().Split(',');
+                panelMycolor.BackColor = Color.FromArgb(Convert.ToInt32(strarrayMycolor[0]), Convert.ToInt32(strarrayMycolor[1]), Convert.ToInt32(strarrayMycolor[2]));
             }
             MyC = panelMycolor.BackColor;
-            labeRed.Text = MyC.R.ToString(); labelGreen.Text = MyC.G.ToString(); labelBlue.Text = MyC.B.ToString();
+            labelRed.Text = MyC.R.ToString(); labelGreen.Text = MyC.G.ToString(); labelBlue.Text = MyC.B.ToString();
             // Each assignment fires trackBarBlue_ValueChanged, which rebuilds the panel colour
             // from all three bars. Only after the blue bar is set does the panel match MyC again.
             trackBarRed.Value = MyC.R; trackBarGreen.Value = MyC.G; trackBarBlue.Value = MyC.B;
@@ -321,7 +321,7 @@ namespace MG400
         /// <summary>
         /// Greys out all four speed buttons and disables their panel.
         /// </summary>
-        public void SetSpeedLVEnable()
+        public void SetSpeedLVDisable()
         {
             BtnSpeed1.NormalImage = Resources.speed_btn_re;
             BtnSpeed2.NormalImage = Resources.speed_btn_re;
@@ -332,7 +332,7 @@ namespace MG400
         /// <summary>
         /// Greys out all four brightness buttons and disables their panel.
         /// </summary>
-        public void SetLightLVEnable()
+        public void SetLightLVDisable()
         {
             BtnLight1.NormalImage = Resources.light_btn_re;
             BtnLight2.NormalImage = Resources.light_btn_re;
@@ -344,11 +344,11 @@ namespace MG400
         /// <summary>
         /// Re-enables the panel and redraws the buttons from the stored level.
         /// </summary>
-        public void SetLightLVable()
+        public void SetLightLVEnable()
         {
-            panelLightLv.Enabled = true; ShowLigthLV(mylightLv);
+            panelLightLv.Enabled = true; ShowLightLV(mylightLv);
         }
-        public void SetSpeedLVable()
+        public void SetSpeedLVEnable()
         {
             panelSpeedLv.Enabled = true; ShowSpeedLV(myspeed);
         }
@@ -360,17 +360,17 @@ namespace MG400
             // both.
             if (MyLightType == 0x01 || MyLightType == 0x02 || MyLightType == 0x03 || MyLightType == 0x07)
             {
-                SetSpeedLVEnable(); SetLightLVable();
+                SetSpeedLVDisable(); SetLightLVEnable();
             }
             else if (MyLightType == 0x00)
             {
-                SetSpeedLVEnable();
-                SetLightLVEnable();
+                SetSpeedLVDisable();
+                SetLightLVDisable();
             }
             else
             {
-                SetSpeedLVable();
-                SetLightLVable();
+                SetSpeedLVEnable();
+                SetLightLVEnable();
             }
             label1.Focus();
         }
@@ -382,7 +382,7 @@ namespace MG400
             switch (Convert.ToInt32(myTrackBar.Tag))
             {
                 case 1:
-                    labeRed.Text = myTrackBar.Value.ToString();
+                    labelRed.Text = myTrackBar.Value.ToString();
                     break;
                 case 2:
                     labelGreen.Text = myTrackBar.Value.ToString();
@@ -438,7 +438,7 @@ namespace MG400
                 }
                 else
                 {
-                    labeRed.Text = MyC.R.ToString(); labelGreen.Text = MyC.G.ToString(); labelBlue.Text = MyC.B.ToString();
+                    labelRed.Text = MyC.R.ToString(); labelGreen.Text = MyC.G.ToString(); labelBlue.Text = MyC.B.ToString();
                     // The bar events repaint the panel with partly updated values. The next line
                     // then sets the exact sampled colour.
                     trackBarRed.Value = MyC.R; trackBarGreen.Value = MyC.G; trackBarBlue.Value = MyC.B;
@@ -447,7 +447,7 @@ namespace MG400
             }
         }
 
-        private void myFunctoinBox_MouseClick(object sender, MouseEventArgs e)
+        private void myFunctionBox_MouseClick(object sender, MouseEventArgs e)
         {
             DeviceInfo.IsKeydownOnMain = false;
         }

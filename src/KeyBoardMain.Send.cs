@@ -28,7 +28,7 @@ namespace MG400
         /// 删除宏后将所有包含删除宏的按键全部设为空
         /// </summary>
         /// <param name="MacroID"></param>
-        public void DeleMacroInEnity(int MacroID)
+        public void DeleteMacroInEntity(int MacroID)
         { 
             // A key is bound to a macro when UsingID is 255 (the 0xFF code written for hook type
             // 0) and UsingData is the macro ID. 0/0 is the unassigned state. All five key tables
@@ -108,12 +108,12 @@ namespace MG400
         /// Appends two items per key, UsingID then UsingData, to the list passed in, and returns
         /// that same list. For example, 3 keys add 6 items.
         /// </summary>
-        public ArrayList PackRelatonData(ArrayList alldatalist, List<CommonEntity> _keyboadentity)
+        public ArrayList PackRelationData(ArrayList alldatalist, List<CommonEntity> _keyboardentity)
         { 
-            for(int i= 0;i<_keyboadentity.Count;i ++)
+            for(int i= 0;i<_keyboardentity.Count;i ++)
             {
-                alldatalist.Add(_keyboadentity[i].UsingID);
-                alldatalist.Add(_keyboadentity[i].UsingData);
+                alldatalist.Add(_keyboardentity[i].UsingID);
+                alldatalist.Add(_keyboardentity[i].UsingData);
             }
             return alldatalist;
         }
@@ -129,7 +129,7 @@ namespace MG400
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BtnVison_Click(object sender, System.EventArgs e)
+        private void BtnVersion_Click(object sender, System.EventArgs e)
         {
             UpDateFrom up = new UpDateFrom();
             up.ShowDialog();
@@ -265,7 +265,7 @@ namespace MG400
                 {
                     _KeyFunForm = new FunctionFrom(com);
                     _KeyFunForm.Function_Event += new FunctionFrom.FunctionFlag(MSG);
-                    _KeyFunForm.ReadMacro_event += new FunctionFrom.GetMacroDate(GetKeyboardData);
+                    _KeyFunForm.ReadMacro_event += new FunctionFrom.GetMacroData(GetKeyboardData);
                 }
                 if (_KeyFunForm != null)
                 {
@@ -303,9 +303,9 @@ namespace MG400
         }
         private void ReSet_Click(object sender, EventArgs e)
         {
-            string falg = DeviceInfo.liCurrentLan[10];
-            string mag = DeviceInfo.liCurrentLan[117];
-            MsgReset msg = new MsgReset(mag,falg);
+            string title = DeviceInfo.liCurrentLan[10];
+            string message = DeviceInfo.liCurrentLan[117];
+            MsgReset msg = new MsgReset(message,title);
             if (msg.ShowDialog() == DialogResult.OK)
             {
                 // Two reports from one buffer: 06 08 01, then 06 07 03 200 ms later. Byte 0 stays
@@ -324,12 +324,12 @@ namespace MG400
                 DeviceInfo._findHidBll._myHid.isKeyboardManage = true;
                 //宏删除后资源释放
                 DeviceInfo.myprogramList = new string[128];
-                for (int i = 0; i < DeviceInfo.KeyboardReatonDateList.Count; i++)
+                for (int i = 0; i < DeviceInfo.KeyboardRelationDataList.Count; i++)
                 {
-                    DeviceInfo.KeyboardReatonDateList[i] = 0;
+                    DeviceInfo.KeyboardRelationDataList[i] = 0;
                 }
                 // The profile is rewritten with the zeroed relation list.
-                MyXML.ResetKeyborad(DeviceInfo.ProfilePath+"\\"+DeviceInfo.UsingProFlie, DeviceInfo.KeyboardReatonDateList);
+                MyXML.ResetKeyboard(DeviceInfo.ProfilePath+"\\"+DeviceInfo.UsingProfile, DeviceInfo.KeyboardRelationDataList);
             }
         }
         public void setlan()
@@ -338,11 +338,11 @@ namespace MG400
             BtnProfile.Text = DeviceInfo.liCurrentLan[4];
             BtnLight.Text = DeviceInfo.liCurrentLan[5];
             btnKeyboardHook.Text = "配置";
-            btnProflieOut.Text = DeviceInfo.liCurrentLan[90];
-            btnProflieIn.Text = DeviceInfo.liCurrentLan[91];
+            btnProfileOut.Text = DeviceInfo.liCurrentLan[90];
+            btnProfileIn.Text = DeviceInfo.liCurrentLan[91];
             linkLabelReset.Text = DeviceInfo.liCurrentLan[7];
             BTNOK.Text = DeviceInfo.liCurrentLan[8];
-            BtnSendDate.Text = "发送";
+            BtnSendData.Text = "发送";
             linkLabelSend.Text = "应用设置";
             SetFont();
         }
@@ -370,30 +370,30 @@ namespace MG400
         /// </summary>
         private void myComTypeBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            this.myFunctoinBox.Items.Clear();
+            this.myFunctionBox.Items.Clear();
             int s = this.myComTypeBox.SelectedIndex;
             myHookTypeBox.Visible = false;
-            myFunctoinBox.Enabled = true;
+            myFunctionBox.Enabled = true;
             switch (s)
             {
                 case 0:
-                    this.myFunctoinBox.Items.Clear();
-                    myFunctoinBox.Enabled = false;
+                    this.myFunctionBox.Items.Clear();
+                    myFunctionBox.Enabled = false;
                     break;
                 case 1:
-                    this.myFunctoinBox.Items.AddRange(MouseItem);
+                    this.myFunctionBox.Items.AddRange(MouseItem);
                     break;
                 case 2:
-                    this.myFunctoinBox.Items.AddRange(HotKeyItem);
+                    this.myFunctionBox.Items.AddRange(HotKeyItem);
                     break;
                 case 3:
-                    this.myFunctoinBox.Items.AddRange(WebItem);
+                    this.myFunctionBox.Items.AddRange(WebItem);
                     break;
                 case 4:
-                    this.myFunctoinBox.Items.AddRange(MediaItem);
+                    this.myFunctionBox.Items.AddRange(MediaItem);
                     break;
                 case 5:
-                    this.myFunctoinBox.Items.AddRange(GetMacroName());
+                    this.myFunctionBox.Items.AddRange(GetMacroName());
                     myHookTypeBox.Visible = true;
                     break;
             
@@ -401,7 +401,7 @@ namespace MG400
             this.label1.Focus();
         }
 
-        private void myFunctoinBox_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void myFunctionBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // Nothing happens until a key has been chosen.
             if (BtnkeyText.Text == "")
@@ -413,7 +413,7 @@ namespace MG400
                 // Entry 17, when not triggered from a key press on the main window, asks for a
                 // file and stores its full path under the current key's index. myprogramList has
                 // 128 slots after a reset.
-                if (myFunctoinBox.SelectedIndex == 17 && !DeviceInfo.IsKeydownOnMain)
+                if (myFunctionBox.SelectedIndex == 17 && !DeviceInfo.IsKeydownOnMain)
                 {
                     OpenFileDialog filedlg = new OpenFileDialog();
                     if (filedlg.ShowDialog() == DialogResult.OK)
@@ -424,7 +424,7 @@ namespace MG400
                         string fileurl = string.Empty;
                         fileurl = filedlg.FileName;
                         fname = Path.GetFileName(fileurl);
-                        DeviceInfo.myprogramList[(int)KeyCom.KeyBoradIndex] = fileurl;
+                        DeviceInfo.myprogramList[(int)KeyCom.KeyBoardIndex] = fileurl;
                     }
                 }
                 this.label1.Focus();
@@ -448,26 +448,26 @@ namespace MG400
         public object[] GetMacroName()
         {
             MacroNameList.IDList.Clear();
-            Object[] mygrounp = new string[MacroNameList.myMacroName.Count];
+            Object[] mygroup = new string[MacroNameList.myMacroName.Count];
             if (MacroNameList.myMacroName.Count == 0)
             {
                 string[] str = new string[0];
-                mygrounp = str;
+                mygroup = str;
                 return str;
             }
             else
             {
                 for (int i = 0; i < MacroNameList.myMacroName.Count; i++)
                 {
-                    mygrounp[i] = MacroNameList.myMacroName[i].Name;
+                    mygroup[i] = MacroNameList.myMacroName[i].Name;
                     MacroNameList.IDList.Add(MacroNameList.myMacroName[i].MacroID);
                 }
-                return mygrounp;
+                return mygroup;
             }
         }
         #endregion 编写宏名
         #region 单个发送
-        private void BtnSendDate_Click(object sender, EventArgs e)
+        private void BtnSendData_Click(object sender, EventArgs e)
         {
             SendKeyCommon();
         }
@@ -486,7 +486,7 @@ namespace MG400
                     com1[0] = 6;
                     com1[1] = 4;
                     com1[2] = 1;
-                    com1[3] = KeyCom.KeyBoradIndex;
+                    com1[3] = KeyCom.KeyBoardIndex;
                     com1[4] = 0;
                     DeviceInfo._findHidBll._myHid.SendToDevice64(com1, true, 0);
                     KeyCom.UsingID = 0;
@@ -496,12 +496,12 @@ namespace MG400
                 }
                 else
                 {
-                    if (myComTypeBox.SelectedIndex != -1 && myFunctoinBox.SelectedIndex != -1)
+                    if (myComTypeBox.SelectedIndex != -1 && myFunctionBox.SelectedIndex != -1)
                     {
                         int ComType = myComTypeBox.SelectedIndex;
-                        int Com = myFunctoinBox.SelectedIndex;
+                        int Com = myFunctionBox.SelectedIndex;
                         SendComToKeyBoard(ComType, Com,KeyCom);
-                        MyXML.ResetKeyborad(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, GetKeyboardData(), DeviceInfo.myprogramList);
+                        MyXML.ResetKeyboard(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile, GetKeyboardData(), DeviceInfo.myprogramList);
 
                         DeviceInfo.IsApply = true;
 
@@ -525,7 +525,7 @@ namespace MG400
             com1[0] = 6;
             com1[1] = 4;
             com1[2] = 1;
-            com1[3] = _KeyEntity.KeyBoradIndex;
+            com1[3] = _KeyEntity.KeyBoardIndex;
             switch (_type)
             {
                 #region 鼠标定义
@@ -647,10 +647,10 @@ namespace MG400
                        
                         #region    导出宏
                         // Byte 5 holds the key's own index, the same slot under which
-                        // myFunctoinBox_SelectedIndexChanged stores the chosen file path.
+                        // myFunctionBox_SelectedIndexChanged stores the chosen file path.
                         case 17:
                             com1[4] = 0xc0;
-                            com1[5] = _KeyEntity.KeyBoradIndex;
+                            com1[5] = _KeyEntity.KeyBoardIndex;
                             break;
                         #endregion
                         case 18:
@@ -775,7 +775,7 @@ namespace MG400
                         }
                         // Relies on IDList having been filled by GetMacroName in the same order as
                         // the box items. Convert.ToByte throws for an ID above 255.
-                        com1[5] =Convert.ToByte(MacroNameList.IDList[this.myFunctoinBox.SelectedIndex]);
+                        com1[5] =Convert.ToByte(MacroNameList.IDList[this.myFunctionBox.SelectedIndex]);
 
                         KeyCom.ComType = (CommonType)5;
                     break;
@@ -787,17 +787,17 @@ namespace MG400
             KeyCom.UsingData = com1[5];
             KeyCom.UsingID = com1[4];
             KeyCom.UsingData = com1[5];
-            KeyCom.UsingText = myFunctoinBox.Text;
+            KeyCom.UsingText = myFunctionBox.Text;
             DeviceInfo._findHidBll._myHid.SendToDevice64(com1, true, 0);
             MSG(KeyCom);
         }
         #endregion 单个发送
         #region 重置
-        private void linkLabel1_Click(object sender, EventArgs e)
+        private void linkLabelReset_Click(object sender, EventArgs e)
         {
-            string falg = DeviceInfo.liCurrentLan[10];
-            string mag = DeviceInfo.liCurrentLan[117];
-            MsgReset msg = new MsgReset(mag, falg);
+            string title = DeviceInfo.liCurrentLan[10];
+            string message = DeviceInfo.liCurrentLan[117];
+            MsgReset msg = new MsgReset(message, title);
             if (msg.ShowDialog() == DialogResult.OK)
             {
                 byte[] temp = new byte[64];
@@ -815,13 +815,13 @@ namespace MG400
                 DeviceInfo._findHidBll._myHid.isKeyboardManage = true;
                 //宏删除后资源释放
                 DeviceInfo.myprogramList = new string[128];
-                for (int i = 0; i < DeviceInfo.KeyboardReatonDateList.Count; i++)
+                for (int i = 0; i < DeviceInfo.KeyboardRelationDataList.Count; i++)
                 {
-                    DeviceInfo.KeyboardReatonDateList[i] = 0;
+                    DeviceInfo.KeyboardRelationDataList[i] = 0;
                 }
                 // Unlike ReSet_Click, the profile is written from GetKeyboardData() rather than
                 // from the zeroed relation list.
-                MyXML.ResetKeyborad(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, GetKeyboardData());
+                MyXML.ResetKeyboard(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile, GetKeyboardData());
                  
             }
         }
@@ -831,11 +831,11 @@ namespace MG400
         /// Import: confirm, pick an XML profile and send it (SendProfile, which copies it over the
         /// current profile).
         /// </summary>
-        private void btnProflieIn_Click(object sender, EventArgs e)
+        private void btnProfileIn_Click(object sender, EventArgs e)
         {
-            string falg = "提示";
-            string mag = "导入后当前内容会被覆盖。";
-            Msgtitle msg = new Msgtitle(mag,falg);
+            string title = "提示";
+            string message = "导入后当前内容会被覆盖。";
+            Msgtitle msg = new Msgtitle(message,title);
             if (msg.ShowDialog() == DialogResult.OK)
             {
                 OpenFileDialog filedlg = new OpenFileDialog();
@@ -868,12 +868,12 @@ namespace MG400
             // A file that is not a keyboard profile returns here, before the copy and
             // before any report is sent. The handlers and issend set above stay as they
             // are.
-            bool IsKeyboard = MyXML.ReadIsKeyboardProflie(fileurl);
+            bool IsKeyboard = MyXML.ReadIsKeyboardProfile(fileurl);
             if (IsKeyboard)
             {
                 if (copy)
                 {
-                    System.IO.File.Copy(fileurl, DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, true);
+                    System.IO.File.Copy(fileurl, DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile, true);
                 }
             }
             else { return; }
@@ -973,7 +973,7 @@ namespace MG400
                                 k++;
                             }
                         }
-                        string name = ByteTOWore(namebyte);
+                        string name = ByteToWord(namebyte);
                         if (offset == 0)
                         {
                             rec_addr = DeviceInfo._findHidBll._myHid.DataAccess;
@@ -1061,7 +1061,7 @@ namespace MG400
         /// so 'A'. Pairs that are both zero are dropped wherever they appear, and an odd last byte
         /// is ignored.
         /// </summary>
-        public string ByteTOWore(byte[] namebyte)
+        public string ByteToWord(byte[] namebyte)
         {
             ArrayList namebyte1 = new ArrayList();
             string sNamebyte1 = "";

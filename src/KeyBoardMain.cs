@@ -69,7 +69,7 @@ namespace MG400
         /// <summary>
         /// DriverVer
         /// </summary>
-        public string DrverVer = string.Empty;
+        public string DriverVer = string.Empty;
               
         /// <summary>
         /// DriverVer
@@ -169,7 +169,7 @@ namespace MG400
         private Common.ImageButton btnBack;
         private Common.ImageButton btnIns;
         private Common.ImageButton btnHome;
-        private Common.ImageButton btnUp;
+        private Common.ImageButton btnPgUp;
         private Common.ImageButton btnW;
         private Common.ImageButton btnE;
         private Common.ImageButton btnR;
@@ -180,7 +180,7 @@ namespace MG400
         private Common.ImageButton btnI;
         private Common.ImageButton btnO;
         private Common.ImageButton btnP;
-        private Common.ImageButton btnAn;
+        private Common.ImageButton btnBracketR;
         private Common.ImageButton btnBracketL;
         private Common.ImageButton btnDelete;
         private Common.ImageButton btnPgDn;
@@ -205,12 +205,12 @@ namespace MG400
         private Common.ImageButton btnM;
         private Common.ImageButton btnComma;
         private Common.ImageButton btndowndot;
-        private Common.ImageButton btnQI;
+        private Common.ImageButton btnSlash;
         private Common.ImageButton btnWinL;
         private Common.ImageButton btnLAlt;
         private Common.ImageButton btnAltR;
         private Common.ImageButton btnApp;
-        private Common.ImageButton btndadUp;
+        private Common.ImageButton btnUp;
         private Common.ImageButton btnLeft;
         private Common.ImageButton btnDown;
         private Common.ImageButton btnRight;
@@ -230,17 +230,17 @@ namespace MG400
         private Common.ImageButton BTNOK;
         private Label labFW;
         private Label label1;
-        private LinkLabel BtnVison;
+        private LinkLabel BtnVersion;
         private KangCtrl.MyComboBox myComTypeBox;
-        private KangCtrl.MyComboBox myFunctoinBox;
+        private KangCtrl.MyComboBox myFunctionBox;
         private KangCtrl.MyComboBox myHookTypeBox;
         private Label BtnkeyText;
-        private Common.ImageButton BtnSendDate;
+        private Common.ImageButton BtnSendData;
         private LinkLabel linkLabelReset;
         private KangCtrl.MyComboBox myComboBoxColorType;
-        private Common.ImageButton btnProflieIn;
-        private Common.ImageButton btnProflieOut;
-        private Common.ImageButton BtnUpadte;
+        private Common.ImageButton btnProfileIn;
+        private Common.ImageButton btnProfileOut;
+        private Common.ImageButton BtnUpdate;
         private Label labelMacro;
         private Label label2;
         private LinkLabel linkLabelSend;
@@ -263,7 +263,7 @@ namespace MG400
         private CSharpWin.TrackBarEx trackBarRed;
         private Label labelBlue;
         private Label labelGreen;
-        private Label labeRed;
+        private Label labelRed;
         private Label label5;
         private Label label6;
         private Label label7;
@@ -279,8 +279,8 @@ namespace MG400
         public void SetImage()
         {
             BitmapRegion.CreateControlRegion(btnKeyboardHook, new Bitmap(Resources.NEWbtn_mini));
-            BitmapRegion.CreateControlRegion(btnProflieOut, new Bitmap(Resources.NEWbtn_mini));
-            BitmapRegion.CreateControlRegion(btnProflieIn, new Bitmap(Resources.NEWbtn_mini));
+            BitmapRegion.CreateControlRegion(btnProfileOut, new Bitmap(Resources.NEWbtn_mini));
+            BitmapRegion.CreateControlRegion(btnProfileIn, new Bitmap(Resources.NEWbtn_mini));
         }
         /// <summary>
         /// 初始化键盘
@@ -288,11 +288,11 @@ namespace MG400
         public void InitKeyBoard()
         {
             //初始化配置数据
-            DeviceInfo._findHidBll._myHid.KeyRead_event -= new HIDCommonClass.KeyBordRead(LoadKey);
+            DeviceInfo._findHidBll._myHid.KeyRead_event -= new HIDCommonClass.KeyBoardRead(LoadKey);
             // Removing first means repeated calls leave LoadKey subscribed only once.
-            DeviceInfo._findHidBll._myHid.KeyRead_event += new HIDCommonClass.KeyBordRead(LoadKey);
-            DeviceInfo._findHidBll._myHid.MacroData_event -= new HIDCommonClass.KeyBordRead(SendOrNot);
-            DeviceInfo._findHidBll._myHid.MacroData_event += new HIDCommonClass.KeyBordRead(SendOrNot);
+            DeviceInfo._findHidBll._myHid.KeyRead_event += new HIDCommonClass.KeyBoardRead(LoadKey);
+            DeviceInfo._findHidBll._myHid.MacroData_event -= new HIDCommonClass.KeyBoardRead(SendOrNot);
+            DeviceInfo._findHidBll._myHid.MacroData_event += new HIDCommonClass.KeyBoardRead(SendOrNot);
         }
       
         #region FunctionItem
@@ -407,31 +407,31 @@ namespace MG400
                         // list position, which matches the key index because SetEntity appends in
                         // index order.
                         Index = Convert.ToInt32(lastBtn.Tag);
-                        CommonEntity GlobalEntitys = new CommonEntity();
+                        CommonEntity keyEntity = new CommonEntity();
                         switch (DeviceInfo._findHidBll._myHid.KeyBoardMode)
                         {
                             case 1:
-                                GlobalEntitys = _CommEntitys1[Index];
+                                keyEntity = _CommEntitys1[Index];
                                 break;
                             case 2:
-                                GlobalEntitys = _CommEntitys2[Index];
+                                keyEntity = _CommEntitys2[Index];
                                 break;
                             case 3:
-                                GlobalEntitys = _CommEntitys3[Index];
+                                keyEntity = _CommEntitys3[Index];
                                 break;
                             case 4:
-                                GlobalEntitys = _CommEntitys4[Index];
+                                keyEntity = _CommEntitys4[Index];
                                 break;
                             case 5:
-                                GlobalEntitys = _CommEntitys5[Index];
+                                keyEntity = _CommEntitys5[Index];
                                 break;
                         }
-                        GlobalEntitys.KeyBoardCode = lastBtn.value;
+                        keyEntity.KeyBoardCode = lastBtn.value;
                         // The cast keeps only the low byte of the button value.
-                        GlobalEntitys.KeyBoradIndex = KeyCodeIndex.CodeToIndex((byte)lastBtn.value);
+                        keyEntity.KeyBoardIndex = KeyCodeIndex.CodeToIndex((byte)lastBtn.value);
                         // USBGetoneKeyText can also write NormalKey or SpecialKey on the entity,
                         // not only return text.
-                        GlobalEntitys.UsingText = USBGetoneKeyText(GlobalEntitys.UsingID, GlobalEntitys);
+                        keyEntity.UsingText = USBGetoneKeyText(keyEntity.UsingID, keyEntity);
                         lastBtn.NormalImage = null;
                     }
                     // Repaints the control so the DrawUsing marks follow the new assignments.
@@ -457,26 +457,26 @@ namespace MG400
                 switch (i)
                 {
                     case 1:
-                        PackRelatonData(list, _CommEntitys1);
+                        PackRelationData(list, _CommEntitys1);
                         break;
                     case 2:
-                        PackRelatonData(list, _CommEntitys2);
+                        PackRelationData(list, _CommEntitys2);
                         break;
                     case 3:
-                        PackRelatonData(list, _CommEntitys3);
+                        PackRelationData(list, _CommEntitys3);
                         break;
                     case 4:
-                        PackRelatonData(list, _CommEntitys4);
+                        PackRelationData(list, _CommEntitys4);
                         break;
                     case 5:
-                        PackRelatonData(list, _CommEntitys5);
+                        PackRelationData(list, _CommEntitys5);
                         break;
                 }
 
             }
             // The same list object is also kept in DeviceInfo, so later changes to it show there
             // too.
-            DeviceInfo.KeyboardReatonDateList = list;
+            DeviceInfo.KeyboardRelationDataList = list;
 
             return list;
 
@@ -504,9 +504,9 @@ namespace MG400
                     // Buttons are matched by converting their key code to an index, not by Tag, so
                     // this works before any Tag has been set.
                     myID = KeyCodeIndex.CodeToIndex((byte)myBtn.value);
-                    if (myID == entity.KeyBoradIndex)
+                    if (myID == entity.KeyBoardIndex)
                     {
-                        myBtn.Tag = entity.KeyBoradIndex;
+                        myBtn.Tag = entity.KeyBoardIndex;
                         if (entity.UsingID != 0)
                         {
                             myBtn.Paint -= new PaintEventHandler(DrawUsing);
@@ -696,7 +696,7 @@ namespace MG400
                 {
                     entity.ComType = CommonType.Mouse;                    
                 }
-                entity.KeyBoradIndex = (byte)Index;
+                entity.KeyBoardIndex = (byte)Index;
                 // Entries are appended in pair order, so position N in each list holds key index
                 // N. Mode picks an entry by list position and depends on this.
                 _CommEntitys1.Add(entity);
@@ -730,7 +730,7 @@ namespace MG400
                     entity.UsingData = Data.buff2;
                 }
                 // Key index is the pair number minus the profile base, 128 × (profile − 1).
-                entity.KeyBoradIndex = (byte)(Index - 128);
+                entity.KeyBoardIndex = (byte)(Index - 128);
                 _CommEntitys2.Add(entity);
             }
             if (Index >= 256 && Index < 384)
@@ -758,7 +758,7 @@ namespace MG400
                     entity.SpecialKey = (byte)Data.buff2;
                     entity.UsingData = Data.buff2;
                 }
-                entity.KeyBoradIndex = (byte)(Index - 256);
+                entity.KeyBoardIndex = (byte)(Index - 256);
                 _CommEntitys3.Add(entity);
             }
             if (Index >= 384 && Index < 512)
@@ -786,7 +786,7 @@ namespace MG400
                     entity.SpecialKey = (byte)Data.buff2;
                     entity.UsingData = (byte)Data.buff2;
                 }
-                entity.KeyBoradIndex = (byte)(Index - 384);
+                entity.KeyBoardIndex = (byte)(Index - 384);
                 _CommEntitys4.Add(entity);
             }
             if (Index >= 512 && Index < 640)
@@ -813,7 +813,7 @@ namespace MG400
                     entity.SpecialKey = (byte)Data.buff2;
                     entity.UsingData = (byte)Data.buff2;
                 }
-                entity.KeyBoradIndex = (byte)(Index - 512);
+                entity.KeyBoardIndex = (byte)(Index - 512);
                 _CommEntitys5.Add(entity);
             }
         }
@@ -1039,7 +1039,7 @@ namespace MG400
             SaveDatalist = new List<ArrayList>();
             loadMouseAllMacroData();
             DeviceInfo.SaveMacroDatalist = SaveDatalist;
-            MyXML.ResetKeyborad(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, GetKeyboardData(), DeviceInfo.myprogramList);
+            MyXML.ResetKeyboard(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile, GetKeyboardData(), DeviceInfo.myprogramList);
             Invoke((EventHandler)delegate
             {
                 // The first three decimal digits of MouseVersion become the three version parts.

@@ -242,21 +242,21 @@ namespace MG400
             string myIp = "";
 
             //定位ip字符串
-            int futrueBegin = strRegion.IndexOf("<body>", StringComparison.OrdinalIgnoreCase);
-            int futrueEnd = strRegion.IndexOf("</body>", StringComparison.OrdinalIgnoreCase);
-            strRegion = strRegion.Substring(futrueBegin, futrueEnd - futrueBegin);
+            int indexBegin = strRegion.IndexOf("<body>", StringComparison.OrdinalIgnoreCase);
+            int indexEnd = strRegion.IndexOf("</body>", StringComparison.OrdinalIgnoreCase);
+            strRegion = strRegion.Substring(indexBegin, indexEnd - indexBegin);
 
 
             //定位公网Ip地址
-            futrueBegin = strRegion.IndexOf("[") + 1;
-            futrueEnd = strRegion.IndexOf("]");
-            myIp = strRegion.Substring(futrueBegin, futrueEnd - futrueBegin);
+            indexBegin = strRegion.IndexOf("[") + 1;
+            indexEnd = strRegion.IndexOf("]");
+            myIp = strRegion.Substring(indexBegin, indexEnd - indexBegin);
 
 
-            futrueBegin = strRegion.IndexOf("来自：") + 3;
-            futrueEnd = strRegion.IndexOf(" ", futrueBegin) ;
+            indexBegin = strRegion.IndexOf("来自：") + 3;
+            indexEnd = strRegion.IndexOf(" ", indexBegin) ;
 
-            string CityName = strRegion.Substring(futrueBegin, futrueEnd - futrueBegin);
+            string CityName = strRegion.Substring(indexBegin, indexEnd - indexBegin);
 
 
 

@@ -103,7 +103,7 @@ namespace MG400
 
         public static void loadTheUsingProFileName()
         {
-            DeviceInfo.UsingProFlie = ReadSetting("UsingProfile");
+            DeviceInfo.UsingProfile = ReadSetting("UsingProfile");
         }
 
         public static void getProfilePath()
@@ -117,7 +117,7 @@ namespace MG400
         public static void GetDefaultProfile()
         {
             DeviceInfo.defaultProfile = ReadSetting("DefaultProfile");
-            string usingProfile = DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie;
+            string usingProfile = DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile;
             if (!File.Exists(usingProfile))
             {
                 File.Copy(DeviceInfo.ProfilePath + "\\" + DeviceInfo.defaultProfile, usingProfile);
@@ -141,15 +141,15 @@ namespace MG400
         #endregion
 
         #region 配置文件
-        public static void ResetKeyborad(string path, ArrayList list)
+        public static void ResetKeyboard(string path, ArrayList list)
         {
-            ResetKeyborad(path, list, DeviceInfo.myprogramList);
+            ResetKeyboard(path, list, DeviceInfo.myprogramList);
         }
 
         /// <summary>
         /// 写配置文件：类型、按键表、程序路径和宏（DeviceInfo.SaveMacroDatalist）
         /// </summary>
-        public static void ResetKeyborad(string path, ArrayList list, string[] programs)
+        public static void ResetKeyboard(string path, ArrayList list, string[] programs)
         {
             XmlDocument xmlDoc = new XmlDocument();
             XmlElement root = xmlDoc.CreateElement("Profile");
@@ -195,7 +195,7 @@ namespace MG400
             return list;
         }
 
-        public static bool ReadIsKeyboardProflie(string path)
+        public static bool ReadIsKeyboardProfile(string path)
         {
             try
             {

@@ -37,7 +37,7 @@ namespace MG400
                     listProfile.Items.Add(Path.GetFileName(file));
                 }
             }
-            listProfile.SelectedIndex = listProfile.Items.IndexOf(DeviceInfo.UsingProFlie);
+            listProfile.SelectedIndex = listProfile.Items.IndexOf(DeviceInfo.UsingProfile);
             Filling = false;
         }
 
@@ -48,9 +48,9 @@ namespace MG400
                 return;
             }
             string name = listProfile.SelectedItem.ToString();
-            if (name != DeviceInfo.UsingProFlie)
+            if (name != DeviceInfo.UsingProfile)
             {
-                DeviceInfo.UsingProFlie = name;
+                DeviceInfo.UsingProfile = name;
                 MyXML.WriteSetting("UsingProfile", name);
                 // 键盘存的就是正在使用的配置
                 if (Profile_Event != null)

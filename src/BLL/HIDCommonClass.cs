@@ -12,13 +12,13 @@ namespace MG400BLL
     /// </summary>
     public class HIDCommonClass
     {
-        public delegate void KeyBordRead();
+        public delegate void KeyBoardRead();
         public delegate void SetModeData();
         public delegate void GetPower();
         public delegate void MacroDown();
 
         /// <summary>按键表读完</summary>
-        public event KeyBordRead KeyRead_event;
+        public event KeyBoardRead KeyRead_event;
         /// <summary>键盘报告了当前模式</summary>
         public event SetModeData Mode_event;
         /// <summary>键盘给了宏的起始地址（DataAccess）</summary>
@@ -26,7 +26,7 @@ namespace MG400BLL
         /// <summary>键盘收下一段宏数据（LastAccess）</summary>
         public event MacroDown down_event;
         /// <summary>一个宏的数据读完（MacroNameList.myMacroData）</summary>
-        public event KeyBordRead MacroData_event;
+        public event KeyBoardRead MacroData_event;
 
         public int KeyBoardMode;
         public int MouseVersion;

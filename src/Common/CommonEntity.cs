@@ -84,7 +84,7 @@ namespace Common
         public int UsingData;
         public CommonType ComType;
         public int KeyBoardCode;
-        public byte KeyBoradIndex;
+        public byte KeyBoardIndex;
         public string UsingText = string.Empty;
         public string originalText = string.Empty;
         public byte NormalKey;

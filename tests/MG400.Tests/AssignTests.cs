@@ -16,8 +16,8 @@ namespace MG400.Tests
             {
                 page.Get<ImageButton>(key).UserClick();
                 page.Get<MyComboBox>("myComTypeBox").SelectedIndex = type;
-                if (row >= 0) page.Get<MyComboBox>("myFunctoinBox").SelectedIndex = row;
-                page.Get<ImageButton>("BtnSendDate").UserClick();
+                if (row >= 0) page.Get<MyComboBox>("myFunctionBox").SelectedIndex = row;
+                page.Get<ImageButton>("BtnSendData").UserClick();
             });
         }
 
@@ -44,7 +44,7 @@ namespace MG400.Tests
                 // The key that was just set shows the row it was set to.
                 host.Ui(() => page.Get<ImageButton>("btnW").UserClick());
                 Assert.Equal(2, host.Ui(() => page.Get<MyComboBox>("myComTypeBox").SelectedIndex));
-                Assert.Equal(0, host.Ui(() => page.Get<MyComboBox>("myFunctoinBox").SelectedIndex));
+                Assert.Equal(0, host.Ui(() => page.Get<MyComboBox>("myFunctionBox").SelectedIndex));
                 Assert.Contains(",185,0,", File.ReadAllText(ProgramHost.Profile));
             }
             using (ProgramHost host = new ProgramHost(fresh: false))
@@ -64,7 +64,7 @@ namespace MG400.Tests
                 string program = Path.Combine(ProgramHost.Root, "game.sh");
                 File.WriteAllText(program, "");
                 host.FileName = program;
-                MyComboBox box = page.Get<MyComboBox>("myFunctoinBox");
+                MyComboBox box = page.Get<MyComboBox>("myFunctionBox");
                 host.Ui(() =>
                 {
                     page.Get<ImageButton>("btnT").UserClick();
@@ -77,7 +77,7 @@ namespace MG400.Tests
                 {
                     box.DroppedDown = false;
                     box.SelectedIndex = 17;
-                    page.Get<ImageButton>("BtnSendDate").UserClick();
+                    page.Get<ImageButton>("BtnSendData").UserClick();
                 });
                 Assert.Contains(ProgramHost.Reports, r => r.StartsWith("06 04 01 17 C0 17"));
                 Assert.Contains(program, File.ReadAllText(ProgramHost.Profile));
@@ -107,12 +107,12 @@ namespace MG400.Tests
             {
                 KeyBoardMain page = host.Form.keyBoardPage;
                 int before = ProgramHost.Reports.Length;
-                host.Ui(() => page.Get<ImageButton>("BtnSendDate").UserClick());
+                host.Ui(() => page.Get<ImageButton>("BtnSendData").UserClick());
                 host.Ui(() =>
                 {
                     page.Get<ImageButton>("btnY").UserClick();
                     page.Get<MyComboBox>("myComTypeBox").SelectedIndex = 2;
-                    page.Get<ImageButton>("BtnSendDate").UserClick();
+                    page.Get<ImageButton>("BtnSendData").UserClick();
                 });
                 Assert.Equal(before, ProgramHost.Reports.Length);
             }

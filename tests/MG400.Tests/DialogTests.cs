@@ -65,7 +65,7 @@ namespace MG400.Tests
             }
             using (ProgramHost host = new ProgramHost(fresh: false))
             {
-                Assert.Equal("Game.xml", DeviceInfo.UsingProFlie);
+                Assert.Equal("Game.xml", DeviceInfo.UsingProfile);
                 Assert.Equal(game, File.ReadAllText(ProgramHost.Profile));
             }
         }

@@ -62,7 +62,7 @@ namespace MG400.Tests
             }
         }
 
-        public static string Profile { get { return DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie; } }
+        public static string Profile { get { return DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile; } }
 
         public static string[] Reports { get { return File.ReadAllLines(Path.Combine(Root, "reports.log")); } }
 

@@ -38,7 +38,7 @@ namespace MG400.Tests
                 KeyBoardMain page = host.Form.keyBoardPage;
                 string file = Path.Combine(ProgramHost.Root, "export.xml");
                 host.FileName = file;
-                host.Ui(() => page.Get<ImageButton>("btnProflieOut").UserClick());
+                host.Ui(() => page.Get<ImageButton>("btnProfileOut").UserClick());
                 byte[] table = (byte[])StandInKeyboard.Instance.Table.Clone();
                 string macros = string.Join("|", StandInKeyboard.Instance.Macros.Select(m => m.Key + ":" + string.Join(",", m.Value)));
 
@@ -48,7 +48,7 @@ namespace MG400.Tests
                 Assert.Single(StandInKeyboard.Instance.Macros);
 
                 host.FileName = file;
-                host.Ui(() => page.Get<ImageButton>("btnProflieIn").UserClick());
+                host.Ui(() => page.Get<ImageButton>("btnProfileIn").UserClick());
                 ProgramHost.WaitFor(() => StandInKeyboard.Instance.Table.SequenceEqual(table) && ProgramHost.Reports.Any(r => r.StartsWith("06 07 03")), 40);
                 Assert.Equal(macros, string.Join("|", StandInKeyboard.Instance.Macros.Select(m => m.Key + ":" + string.Join(",", m.Value))));
                 ProgramHost.WaitFor(() => !page.Get<ImageButton>("btnQ").Marked() && MacroNameList.myMacroName.Count == 2);
@@ -66,7 +66,7 @@ namespace MG400.Tests
                 string profile = File.ReadAllText(ProgramHost.Profile);
                 int before = ProgramHost.Reports.Length;
                 host.FileName = file;
-                host.Ui(() => page.Get<ImageButton>("btnProflieIn").UserClick());
+                host.Ui(() => page.Get<ImageButton>("btnProfileIn").UserClick());
                 Assert.Equal(before, ProgramHost.Reports.Length);
                 Assert.Equal(profile, File.ReadAllText(ProgramHost.Profile));
             }

@@ -24,8 +24,8 @@ namespace MG400.Tests
         {
             FindHIDBLL bll = new FindHIDBLL();
             KeyBoardMain page = (KeyBoardMain)ProgramHost.Keeper.Invoke((System.Func<KeyBoardMain>)(() => new KeyBoardMain()));
-            Assert.Equal("宏A1", page.ByteTOWore(bll.Changecode("宏A1")));
-            Assert.Equal("ABCDEFGHIJKLMNO", page.ByteTOWore(bll.Changecode("ABCDEFGHIJKLMNOP")));
+            Assert.Equal("宏A1", page.ByteToWord(bll.Changecode("宏A1")));
+            Assert.Equal("ABCDEFGHIJKLMNO", page.ByteToWord(bll.Changecode("ABCDEFGHIJKLMNOP")));
             Assert.Equal("Ctrl + X", bll.CombinedkeyToText(new CommonEntity { UsingID = KeyCodeIndex.CodeToIndex(0x1B) + 1, SpecialKey = 1 }, 0));
             Assert.Equal("PrtSc", bll.CombinedkeyToText(new CommonEntity { UsingID = 0xFE, NormalKey = 0x46 }, 0));
         }
@@ -38,14 +38,14 @@ namespace MG400.Tests
             DeviceInfo.SaveMacroDatalist = new List<ArrayList> { new ArrayList { 3, 1, 2, 0, 65, 7, 8 } };
             string[] programs = new string[128];
             programs[9] = "/usr/bin/game";
-            MyXML.ResetKeyborad(profile, new ArrayList { 0, 0, 176, 0 }, programs);
+            MyXML.ResetKeyboard(profile, new ArrayList { 0, 0, 176, 0 }, programs);
             DeviceInfo.SaveMacroDatalist = new List<ArrayList>();
 
             ArrayList table = new ArrayList();
             List<ArrayList> macros = new List<ArrayList>();
             string type = string.Empty;
             int count = 0;
-            Assert.True(MyXML.ReadIsKeyboardProflie(profile));
+            Assert.True(MyXML.ReadIsKeyboardProfile(profile));
             MyXML.ReadMouseConfigure(profile, ref table, ref macros, ref type, ref count);
             Assert.Equal("Keyboard", type);
             Assert.Equal(new object[] { 0, 0, 176, 0 }, table.ToArray());
@@ -53,9 +53,9 @@ namespace MG400.Tests
             Assert.Equal("/usr/bin/game", DeviceInfo.myprogramList[9]);
 
             File.WriteAllText(profile, "not xml");
-            Assert.False(MyXML.ReadIsKeyboardProflie(profile));
+            Assert.False(MyXML.ReadIsKeyboardProfile(profile));
             File.WriteAllText(profile, "<Profile Type=\"Mouse\"/>");
-            Assert.False(MyXML.ReadIsKeyboardProflie(profile));
+            Assert.False(MyXML.ReadIsKeyboardProfile(profile));
         }
     }
 }
