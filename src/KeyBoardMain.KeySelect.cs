@@ -27,105 +27,88 @@ namespace MG400
             {
                 case 0x28:
                     {
-                        Rectangle rectangle4 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle4);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0x29:
                     {
-                        Rectangle rectangle9 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle9);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0x2a:
                     {
-                        Rectangle rectangle6 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle6);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0x2b:
                     {
-                        Rectangle rectangle2 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle2);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0x2c:
                     {
-                        Rectangle rectangle5 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle5);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0x39:
                     {
-                        Rectangle rectangle3 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle3);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0x57:
                     {
-                        Rectangle rectangle7 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle7);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0x58:
                     {
-                        Rectangle rectangle8 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle8);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0x87:
                     {
-                        Rectangle rectangle = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0xb0:
                     {
-                        Rectangle rectangle12 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle12);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0xb1:
                     {
-                        Rectangle rectangle13 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle13);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0xb2:
                     {
-                        Rectangle rectangle14 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle14);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0xb3:
                     {
-                        Rectangle rectangle15 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle15);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0x62:
                     {
-                        Rectangle rectangle17 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle17);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 180:
                     {
-                        Rectangle rectangle18 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle18);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
                 case 0xb5:
                     {
-                        Rectangle rectangle19 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-                        g.DrawImage(MG400.Properties.Resources.already, rectangle19);
+                        g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
                         return;
                     }
             }
             // Any key value not listed above ends up here and gets the same marker, so no key is
             // ever left unmarked by this handler.
-            Rectangle rectangle16 = new Rectangle(new System.Drawing.Point(1, 0x10), new System.Drawing.Size(0x12, 0x12));
-            g.DrawImage(MG400.Properties.Resources.already, rectangle16);
+            g.DrawImage(MG400.Properties.Resources.already, new Rectangle(1, 0x10, 0x12, 0x12));
         }
 
         /// <summary>
@@ -142,76 +125,58 @@ namespace MG400
                 // x=0x44 (68), so they span from -6 to 86.
                 case 40:
                     {
-                        Rectangle rectangle14 = new Rectangle(new System.Drawing.Point(-6, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_left_小左, rectangle14);
-                        Rectangle rectangle15 = new Rectangle(new System.Drawing.Point(0x44, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_right_小右, rectangle15);
+                        g.DrawImage(Resources.select_left_小左, new Rectangle(-6, -6, 0x12, 0x2b));
+                        g.DrawImage(Resources.select_right_小右, new Rectangle(0x44, -6, 0x12, 0x2b));
                         return;
                     }
                 case 0x2a:
                     {
-                        Rectangle rectangle6 = new Rectangle(new System.Drawing.Point(-2, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_left_小左, rectangle6);
-                        Rectangle rectangle7 = new Rectangle(new System.Drawing.Point(60, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_right_小右, rectangle7);
+                        g.DrawImage(Resources.select_left_小左, new Rectangle(-2, -6, 0x12, 0x2b));
+                        g.DrawImage(Resources.select_right_小右, new Rectangle(60, -6, 0x12, 0x2b));
                         return;
                     }
                 case 0x2b:
                     {
-                        Rectangle rectangle3 = new Rectangle(new System.Drawing.Point(-5, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_left_小左, rectangle3);
-                        Rectangle rectangle4 = new Rectangle(new System.Drawing.Point(0x23, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_right_小右, rectangle4);
+                        g.DrawImage(Resources.select_left_小左, new Rectangle(-5, -6, 0x12, 0x2b));
+                        g.DrawImage(Resources.select_right_小右, new Rectangle(0x23, -6, 0x12, 0x2b));
                         return;
                     }
                 case 0x2c:
                     {
-                        Rectangle rectangle8 = new Rectangle(new System.Drawing.Point(-6, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_left_小左, rectangle8);
-                        Rectangle rectangle11 = new Rectangle(new System.Drawing.Point(235, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_right_小右, rectangle11);
+                        g.DrawImage(Resources.select_left_小左, new Rectangle(-6, -6, 0x12, 0x2b));
+                        g.DrawImage(Resources.select_right_小右, new Rectangle(235, -6, 0x12, 0x2b));
                         return;
                     }
                 case 0x31:
                     {
-                        Rectangle rectangle = new Rectangle(new System.Drawing.Point(1, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_left_小左, rectangle);
-                        Rectangle rectangle2 = new Rectangle(new System.Drawing.Point(0x2b, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_right_小右, rectangle2);
+                        g.DrawImage(Resources.select_left_小左, new Rectangle(1, -6, 0x12, 0x2b));
+                        g.DrawImage(Resources.select_right_小右, new Rectangle(0x2b, -6, 0x12, 0x2b));
                         return;
                     }
                 case 0x39:
                     {
-                        Rectangle rectangle25 = new Rectangle(new System.Drawing.Point(-6, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_left_小左, rectangle25);
-                        Rectangle rectangle26 = new Rectangle(new System.Drawing.Point(0x30, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_right_小右, rectangle26);
+                        g.DrawImage(Resources.select_left_小左, new Rectangle(-6, -6, 0x12, 0x2b));
+                        g.DrawImage(Resources.select_right_小右, new Rectangle(0x30, -6, 0x12, 0x2b));
                         return;
                     }
                 // Tall keys (0x57, 0x58) use the long 27x67 bracket images instead of the small
                 // ones. They differ only in the y offset, 0 here and -6 below.
                 case 0x57:
                     {
-                        Rectangle rectangle13 = new Rectangle(new System.Drawing.Point(2, 0), new System.Drawing.Size(0x1b, 0x43));
-                        g.DrawImage(Resources.TK500_选择框_长左, rectangle13);
-                        Rectangle rectangle16 = new Rectangle(new System.Drawing.Point(5, 0), new System.Drawing.Size(0x1b, 0x43));
-                        g.DrawImage(Resources.TK500_选择框_长右, rectangle16);
+                        g.DrawImage(Resources.TK500_选择框_长左, new Rectangle(2, 0, 0x1b, 0x43));
+                        g.DrawImage(Resources.TK500_选择框_长右, new Rectangle(5, 0, 0x1b, 0x43));
                         return;
                     }
                 case 0x58:
                     {
-                        Rectangle rectangle17 = new Rectangle(new System.Drawing.Point(2, -6), new System.Drawing.Size(0x1b, 0x43));
-                        g.DrawImage(Resources.TK500_选择框_长左, rectangle17);
-                        Rectangle rectangle18 = new Rectangle(new System.Drawing.Point(5, -6), new System.Drawing.Size(0x1b, 0x43));
-                        g.DrawImage(Resources.TK500_选择框_长右, rectangle18);
+                        g.DrawImage(Resources.TK500_选择框_长左, new Rectangle(2, -6, 0x1b, 0x43));
+                        g.DrawImage(Resources.TK500_选择框_长右, new Rectangle(5, -6, 0x1b, 0x43));
                         return;
                     }
                 case 0x62:
                     {
-                        Rectangle rectangle19 = new Rectangle(new System.Drawing.Point(2, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_left_小左, rectangle19);
-                        Rectangle rectangle20 = new Rectangle(new System.Drawing.Point(0x27, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_right_小右, rectangle20);
+                        g.DrawImage(Resources.select_left_小左, new Rectangle(2, -6, 0x12, 0x2b));
+                        g.DrawImage(Resources.select_right_小右, new Rectangle(0x27, -6, 0x12, 0x2b));
                         return;
                     }
                 // These six values all go to DrawSpecialKey, so they share one bracket spacing:
@@ -228,27 +193,21 @@ namespace MG400
                     }
                 case 0xb1:
                     {
-                        Rectangle rectangle21 = new Rectangle(new System.Drawing.Point(-5, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_left_小左, rectangle21);
-                        Rectangle rectangle22 = new Rectangle(new System.Drawing.Point(0x48, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_right_小右, rectangle22);
+                        g.DrawImage(Resources.select_left_小左, new Rectangle(-5, -6, 0x12, 0x2b));
+                        g.DrawImage(Resources.select_right_小右, new Rectangle(0x48, -6, 0x12, 0x2b));
                         return;
                     }
                 case 0xb5:
                     {
-                        Rectangle rectangle23 = new Rectangle(new System.Drawing.Point(-5, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_left_小左, rectangle23);
-                        Rectangle rectangle24 = new Rectangle(new System.Drawing.Point(0x58, -6), new System.Drawing.Size(0x12, 0x2b));
-                        g.DrawImage(Resources.select_right_小右, rectangle24);
+                        g.DrawImage(Resources.select_left_小左, new Rectangle(-5, -6, 0x12, 0x2b));
+                        g.DrawImage(Resources.select_right_小右, new Rectangle(0x58, -6, 0x12, 0x2b));
                         return;
                     }
             }
             // Fallback for normal-width keys: left bracket at x=-6, right bracket at x=0x16 (22),
             // so the brackets span -6 to 40.
-            Rectangle rectangle10 = new Rectangle(new System.Drawing.Point(-6, -6), new System.Drawing.Size(0x12, 0x2b));
-            g.DrawImage(Resources.select_left_小左, rectangle10);
-            Rectangle rectangle12 = new Rectangle(new System.Drawing.Point(0x16, -6), new System.Drawing.Size(0x12, 0x2b));
-            g.DrawImage(Resources.select_right_小右, rectangle12);
+            g.DrawImage(Resources.select_left_小左, new Rectangle(-6, -6, 0x12, 0x2b));
+            g.DrawImage(Resources.select_right_小右, new Rectangle(0x16, -6, 0x12, 0x2b));
         }
 
         /// <summary>
@@ -258,10 +217,8 @@ namespace MG400
         public void DrawSpecialKey(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            Rectangle rectangle = new Rectangle(new System.Drawing.Point(-6, -6), new System.Drawing.Size(0x12, 0x2b));
-            g.DrawImage(Resources.select_left_小左, rectangle);
-            Rectangle rectangle2 = new Rectangle(new System.Drawing.Point(30, -6), new System.Drawing.Size(0x12, 0x2b));
-            g.DrawImage(Resources.select_right_小右, rectangle2);
+            g.DrawImage(Resources.select_left_小左, new Rectangle(-6, -6, 0x12, 0x2b));
+            g.DrawImage(Resources.select_right_小右, new Rectangle(30, -6, 0x12, 0x2b));
         }
 
         #region MouseClick
