@@ -69,7 +69,7 @@ namespace MG400
         public static List<LinkStruct> LoadLinkList()
         {
             MyXML mxml = new MyXML();
-            string oldWorkDir = string.Empty; ;
+            string oldWorkDir = string.Empty;
             if (mxml.IsHighSystemVersion())
             {
                 oldWorkDir = UserHTTPDir;

@@ -29,8 +29,6 @@ namespace MG400
         private void btnProfileOut_Click(object sender, EventArgs e)
         {
             string RecPath = string.Empty;
-            string RecFileName = string.Empty;
-            string RecName = string.Empty;
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.FileName = null;
             sfd.Filter = "(*.xml)|*.xml";
@@ -39,8 +37,6 @@ namespace MG400
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 RecPath = sfd.FileName;                //完整路径
-                RecFileName = System.IO.Path.GetFileName(RecPath);  //文件名,带扩展名
-                RecName = System.IO.Path.GetFileNameWithoutExtension(RecPath); //文件名,不带扩展名
                 // Exports by copying the active profile file as it is. An existing file at the
                 // chosen path is overwritten.
                 System.IO.File.Copy(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile, RecPath, true);
@@ -70,8 +66,7 @@ namespace MG400
                         MyData.Add(Common.MacroNameList.myMacroName[MacroNum - 1].MacroID);
                         MyData.Add(Common.MacroNameList.myMacroName[MacroNum - 1].PowerType);
                         MyData.Add(Common.MacroNameList.myMacroName[MacroNum - 1].Size);
-                        byte[] bytMsg;
-                        bytMsg = DeviceInfo._findHidBll.Changecode(Common.MacroNameList.myMacroName[MacroNum - 1].Name);
+                        byte[] bytMsg = DeviceInfo._findHidBll.Changecode(Common.MacroNameList.myMacroName[MacroNum - 1].Name);
                         for (int l = 0; l < bytMsg.Length; l++)
                         {
                             MyData.Add(bytMsg[l]);
@@ -163,11 +158,9 @@ namespace MG400
         }
         public int SetColorValue(int ColorValue)
         {
-            int num = 0;
             // Maps 0-255 to the device's 0-15 by integer division. 255 gives 15, 200 gives 12 and
             // 15 gives 0.
-            num = ColorValue / 16;
-            return num;
+            return ColorValue / 16;
         }
 
         private void BtnLightLV_MouseDown(object sender, MouseEventArgs e)

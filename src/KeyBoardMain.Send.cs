@@ -241,19 +241,19 @@ namespace MG400
                 switch (DeviceInfo._findHidBll._myHid.KeyBoardMode)
                 { 
                     case 1:
-                            mycom = (CommonEntity)_CommEntitys1[Index];               
+                            mycom = _CommEntitys1[Index];               
                         break;
                     case 2:
-                            mycom = (CommonEntity)_CommEntitys2[Index];               
+                            mycom = _CommEntitys2[Index];               
                         break;
                     case 3:
-                            mycom = (CommonEntity)_CommEntitys3[Index];               
+                            mycom = _CommEntitys3[Index];               
                         break;
                     case 4:
-                            mycom = (CommonEntity)_CommEntitys4[Index];               
+                            mycom = _CommEntitys4[Index];               
                         break;
                     case 5:
-                            mycom = (CommonEntity)_CommEntitys5[Index];               
+                            mycom = _CommEntitys5[Index];               
                         break;
                 }
                 MainPoint = new Point(DeviceInfo.MainX, DeviceInfo.MainY);
@@ -418,13 +418,7 @@ namespace MG400
                     OpenFileDialog filedlg = new OpenFileDialog();
                     if (filedlg.ShowDialog() == DialogResult.OK)
                     {
-                        string source = string.Empty;
-                        string dest = string.Empty;
-                        string fname = string.Empty;
-                        string fileurl = string.Empty;
-                        fileurl = filedlg.FileName;
-                        fname = Path.GetFileName(fileurl);
-                        DeviceInfo.myprogramList[(int)KeyCom.KeyBoardIndex] = fileurl;
+                        DeviceInfo.myprogramList[KeyCom.KeyBoardIndex] = filedlg.FileName;
                     }
                 }
                 this.label1.Focus();
@@ -451,9 +445,7 @@ namespace MG400
             Object[] mygroup = new string[MacroNameList.myMacroName.Count];
             if (MacroNameList.myMacroName.Count == 0)
             {
-                string[] str = new string[0];
-                mygroup = str;
-                return str;
+                return new string[0];
             }
             else
             {
@@ -491,16 +483,14 @@ namespace MG400
                     DeviceInfo._findHidBll._myHid.SendToDevice64(com1, true, 0);
                     KeyCom.UsingID = 0;
                     KeyCom.UsingData = 0;
-                    KeyCom.ComType = 0;
+                    KeyCom.ComType = CommonType.Null;
                     MSG(KeyCom);
                 }
                 else
                 {
                     if (myComTypeBox.SelectedIndex != -1 && myFunctionBox.SelectedIndex != -1)
                     {
-                        int ComType = myComTypeBox.SelectedIndex;
-                        int Com = myFunctionBox.SelectedIndex;
-                        SendComToKeyBoard(ComType, Com,KeyCom);
+                        SendComToKeyBoard(myComTypeBox.SelectedIndex, myFunctionBox.SelectedIndex, KeyCom);
                         MyXML.ResetKeyboard(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile, GetKeyboardData(), DeviceInfo.myprogramList);
 
                         DeviceInfo.IsApply = true;
@@ -535,31 +525,31 @@ namespace MG400
                     switch (_Com)
                     {
                         case 0:
-                            com1[4] = 0xB0;
+                            com1[4] = (byte)Mouses.Left_Key;
                             break;
                         case 1:
-                            com1[4] = 0xB1;
+                            com1[4] = (byte)Mouses.Right_Key;
                             break;
                         case 2:
-                            com1[4] = 0xB2;
+                            com1[4] = (byte)Mouses.Middle_Key;
                             break;
                         case 3:
-                            com1[4] = 0xb9;
+                            com1[4] = (byte)Mouses.Wheel_Middle;
                             break;
                         case 4:
-                            com1[4] = 0xB3;
+                            com1[4] = (byte)Mouses.Wheel_UP;
                             break;
                         case 5:
-                            com1[4] = 0xB4;
+                            com1[4] = (byte)Mouses.Wheel_Down;
                             break;
                         case 6:
-                            com1[4] = 0xB5;
+                            com1[4] = (byte)Mouses.DPI_UP;
                             break;
                         case 7:
-                            com1[4] = 0xB6;
+                            com1[4] = (byte)Mouses.DPI_Down;
                             break;
                     }
-                    KeyCom.ComType = (CommonType)1;
+                    KeyCom.ComType = CommonType.Mouse;
                     break;
 
                 #endregion 鼠标定义
@@ -683,7 +673,7 @@ namespace MG400
                             com1[5] = 0x08;
                             break;
                     }
-                    KeyCom.ComType = (CommonType)2;
+                    KeyCom.ComType = CommonType.KeyBoard;
                     break;
                 #endregion 组合键
                 #region 多媒体
@@ -711,7 +701,7 @@ namespace MG400
                              break;
                        
                     }
-                    KeyCom.ComType = (CommonType)3;
+                    KeyCom.ComType = CommonType.MacroKey;
                     break;
                 #endregion 多媒体
                 #region 网页
@@ -753,7 +743,7 @@ namespace MG400
                        
                    
                     }
-                    KeyCom.ComType = (CommonType)4;
+                    KeyCom.ComType = CommonType.SpecialKey;
                     break;
                 #endregion 网页
                 #region 组合宏
@@ -777,14 +767,12 @@ namespace MG400
                         // the box items. Convert.ToByte throws for an ID above 255.
                         com1[5] =Convert.ToByte(MacroNameList.IDList[this.myFunctionBox.SelectedIndex]);
 
-                        KeyCom.ComType = (CommonType)5;
+                        KeyCom.ComType = CommonType.MacroHookMode;
                     break;
                 #endregion 组合宏
             }
             // The entity keeps what was sent, so the in-memory key table and the saved profile
             // match the device.
-            KeyCom.UsingID = com1[4];
-            KeyCom.UsingData = com1[5];
             KeyCom.UsingID = com1[4];
             KeyCom.UsingData = com1[5];
             KeyCom.UsingText = myFunctionBox.Text;
@@ -1007,7 +995,7 @@ namespace MG400
                         if (wadr == rec_addr)
                         {
                             Thread.Sleep(50);
-                            bool isSend = DeviceInfo._findHidBll._myHid.SendToDevice64(temp, false, 0);
+                            DeviceInfo._findHidBll._myHid.SendToDevice64(temp, false, 0);
 
                             // A zero-length report, sent once every byte is out, is what closes a
                             // macro. Only then is its name entry stored and MacroCount advanced.
@@ -1015,8 +1003,7 @@ namespace MG400
                             {
                                 DeviceInfo._findHidBll._myHid.End = false;
 
-                                MacroNameStruct macroname;
-                                macroname = new MacroNameStruct();
+                                MacroNameStruct macroname = new MacroNameStruct();
                                 //新增加保存宏关系
                                 macroname.MacroID = Convert.ToInt32(KeyboardDatalist[MacroCount][0]);
                                 macroname.PowerType = Convert.ToInt32(KeyboardDatalist[MacroCount][1]);
@@ -1116,7 +1103,7 @@ namespace MG400
                 {
                     size = count - index;
                 }
-                temp[4] = (byte)(size);
+                temp[4] = (byte)size;
                 for (int l = 0; l < size; l++)
                 {
                     // Convert.ToByte throws for values above 255 or below 0, and nothing here
@@ -1124,7 +1111,7 @@ namespace MG400
                     temp[5 + l] = Convert.ToByte(_RelationData[index + l]);
                 }
                 Thread.Sleep(100);
-                bool isSend = DeviceInfo._findHidBll._myHid.SendToDevice64(temp, false, 0);
+                DeviceInfo._findHidBll._myHid.SendToDevice64(temp, false, 0);
                 index = index + size;
                 // The empty report marks the end. After a 1.5 s pause the 06 07 03 report is sent,
                 // the same report that ends a reset.

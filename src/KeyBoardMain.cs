@@ -15,7 +15,6 @@ using CSharpWin;
 
 namespace MG400
 {
-    #region test
     public partial class KeyBoardMain : UserControl
     {
         /// <summary>
@@ -673,14 +672,14 @@ namespace MG400
                 ///子键(组合键)
                 if (entity.UsingID == 254)
                 {
-                    entity.NormalKey = (byte)Data.buff2;
+                    entity.NormalKey = Data.buff2;
                     entity.UsingData = Data.buff2;
                     entity.ComType = CommonType.Key;
                     
                 }
                 if (entity.UsingID == 253)
                 {
-                    entity.SpecialKey = (byte)Data.buff2;
+                    entity.SpecialKey = Data.buff2;
                     entity.UsingData = Data.buff2;
                     entity.ComType = CommonType.Key;
                 }
@@ -721,12 +720,12 @@ namespace MG400
                 }
                 if (entity.UsingID == 254)
                 {
-                    entity.NormalKey = (byte)Data.buff2;
+                    entity.NormalKey = Data.buff2;
                     entity.UsingData = Data.buff2;
                 }
                 if (entity.UsingID == 253)
                 {
-                    entity.SpecialKey = (byte)Data.buff2;
+                    entity.SpecialKey = Data.buff2;
                     entity.UsingData = Data.buff2;
                 }
                 // Key index is the pair number minus the profile base, 128 × (profile − 1).
@@ -750,12 +749,12 @@ namespace MG400
                 }
                 if (entity.UsingID == 254)
                 {
-                    entity.NormalKey = (byte)Data.buff2;
+                    entity.NormalKey = Data.buff2;
                     entity.UsingData = Data.buff2;
                 }
                 if (entity.UsingID == 253)
                 {
-                    entity.SpecialKey = (byte)Data.buff2;
+                    entity.SpecialKey = Data.buff2;
                     entity.UsingData = Data.buff2;
                 }
                 entity.KeyBoardIndex = (byte)(Index - 256);
@@ -778,13 +777,13 @@ namespace MG400
                 }
                 if (entity.UsingID == 254)
                 {
-                    entity.NormalKey = (byte)Data.buff2;
+                    entity.NormalKey = Data.buff2;
                     entity.UsingData = Data.buff2;
                 }
                 if (entity.UsingID == 253)
                 {
-                    entity.SpecialKey = (byte)Data.buff2;
-                    entity.UsingData = (byte)Data.buff2;
+                    entity.SpecialKey = Data.buff2;
+                    entity.UsingData = Data.buff2;
                 }
                 entity.KeyBoardIndex = (byte)(Index - 384);
                 _CommEntitys4.Add(entity);
@@ -805,13 +804,13 @@ namespace MG400
                 }
                 if (entity.UsingID == 254)
                 {
-                    entity.NormalKey = (byte)Data.buff2;
-                    entity.UsingData = (byte)Data.buff2;
+                    entity.NormalKey = Data.buff2;
+                    entity.UsingData = Data.buff2;
                 }
                 if (entity.UsingID == 253)
                 {
-                    entity.SpecialKey = (byte)Data.buff2;
-                    entity.UsingData = (byte)Data.buff2;
+                    entity.SpecialKey = Data.buff2;
+                    entity.UsingData = Data.buff2;
                 }
                 entity.KeyBoardIndex = (byte)(Index - 512);
                 _CommEntitys5.Add(entity);
@@ -984,7 +983,7 @@ namespace MG400
                     // If nothing matches, the fallback text below is used.
                     for (int i = 0; i < DeviceInfo.LinkList.Count; i++)
                     {
-                        if ((int)DeviceInfo.LinkList[i].ID == (int)entity.UsingData)
+                        if (DeviceInfo.LinkList[i].ID == entity.UsingData)
                         {
                             Text = DeviceInfo.LinkList[i].Name;
                             LinkFlag = true;                        
@@ -1033,7 +1032,7 @@ namespace MG400
             // This adds without removing first, so each call adds one more subscription, and Mode
             // runs once per subscription when the event fires.
             DeviceInfo._findHidBll._myHid.Mode_event += new HIDCommonClass.SetModeData(Mode);
-            DeviceInfo._findHidBll.KeyMacroGetInfo((byte)2);
+            DeviceInfo._findHidBll.KeyMacroGetInfo(2);
             // 读出键盘里每个宏的数据，正在使用的配置文件随之保存按键表和宏
             MacroNum = 0;
             SaveDatalist = new List<ArrayList>();
@@ -1065,11 +1064,10 @@ namespace MG400
             // from array creation.
             byte[] mydata = new byte[64];
 
-            mydata[0] = (byte)6;
-            mydata[1] = (byte)7;
-            mydata[2] = (byte)2;
+            mydata[0] = 6;
+            mydata[1] = 7;
+            mydata[2] = 2;
             DeviceInfo._findHidBll._myHid.SendToDevice64(mydata, false, 0);
         }
     }
-    #endregion
 }

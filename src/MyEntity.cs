@@ -225,12 +225,11 @@ namespace MG400
 
 
             //访问Ip地址的接口（可以获取客户的公网IP）
-            string uriString = uriAdd;
-            if (!CheckUrlIsExists(uriString))
+            if (!CheckUrlIsExists(uriAdd))
             {
                 return;
             }
-            Uri url = new Uri(uriString);
+            Uri url = new Uri(uriAdd);
             System.Net.WebRequest req = System.Net.WebRequest.Create(url);
             req.ContentType = "text/html";
             System.IO.Stream stream = req.GetResponse().GetResponseStream();
@@ -291,12 +290,11 @@ namespace MG400
             { }
 
             string sb = BuildXml(customEntity);
-            string url2 = contentPath;
-            if (!CheckUrlIsExists(url2))
+            if (!CheckUrlIsExists(contentPath))
             {
                 return;
             }
-            string str = OpenReadWithHttp(url2, sb, "utf-8");
+            OpenReadWithHttp(contentPath, sb, "utf-8");
 
         }
 
@@ -482,7 +480,6 @@ namespace MG400
             //从请求获得返回值对象.
             using (System.IO.StreamReader sr = new System.IO.StreamReader(myWebResponse.GetResponseStream(), Encoding.GetEncoding(strEncoding)))
             {
-                long total = myWebResponse.ContentLength;
                 return sr.ReadToEnd();
             }
         }
@@ -504,11 +501,9 @@ namespace MG400
              }
             xmlDoc.Load(updateFilePath);
 
-            System.Xml.XmlNode Session = null;
-
             driverInfroList.Add(xmlDoc.SelectSingleNode("//HttpURLAddress").Attributes["URL"].Value);
 
-            Session = xmlDoc.SelectSingleNode("//DriverLocalInfro");
+            System.Xml.XmlNode Session = xmlDoc.SelectSingleNode("//DriverLocalInfro");
             driverInfroList.Add(Session.Attributes["DriverName"].Value);
             driverInfroList.Add(Session.Attributes["DriverVersion"].Value);
             driverInfroList.Add(Session.Attributes["IsHit"].Value);
