@@ -101,6 +101,7 @@ namespace MG400
         {
             UpDateFrom frm = new UpDateFrom();
             frm.ShowDialog();
+            frm.Dispose();
         }
         private void linkLabelSend_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
