@@ -45,7 +45,7 @@ namespace MG400.Tests
                 host.Ui(() => page.Get<ImageButton>("btnW").UserClick());
                 Assert.Equal(2, host.Ui(() => page.Get<MyComboBox>("myComTypeBox").SelectedIndex));
                 Assert.Equal(0, host.Ui(() => page.Get<MyComboBox>("myFunctionBox").SelectedIndex));
-                Assert.Contains(",185,0,", File.ReadAllText(ProgramHost.Profile));
+                Assert.Contains(",185,0,", ProgramHost.Text(ProgramHost.Profile));
             }
             using (ProgramHost host = new ProgramHost(fresh: false))
             {
@@ -80,7 +80,7 @@ namespace MG400.Tests
                     page.Get<ImageButton>("BtnSendData").UserClick();
                 });
                 Assert.Contains(ProgramHost.Reports, r => r.StartsWith("06 04 01 17 C0 17"));
-                Assert.Contains(program, File.ReadAllText(ProgramHost.Profile));
+                Assert.Contains(program, ProgramHost.Text(ProgramHost.Profile));
             }
             using (ProgramHost host = new ProgramHost(fresh: false))
             {
@@ -95,7 +95,7 @@ namespace MG400.Tests
             {
                 Send(host, "btnG", 1, 0);
                 Assert.Contains(ProgramHost.Reports, r => r.StartsWith("06 04 01 0A B0 00"));
-                string[] table = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(ProgramHost.Profile), "<Table>(.*)</Table>").Groups[1].Value.Split(',');
+                string[] table = System.Text.RegularExpressions.Regex.Match(ProgramHost.Text(ProgramHost.Profile), "<Table>(.*)</Table>").Groups[1].Value.Split(',');
                 Assert.Equal(new[] { "0", "0", "176", "0" }, new[] { table[20], table[21], table[256 + 20], table[256 + 21] });
             }
         }

@@ -31,7 +31,7 @@ namespace MG400.Tests
                 });
                 Assert.StartsWith("06 04 01 18 B1 00", ProgramHost.Reports.Last());
                 Assert.True(page.Get<ImageButton>("btnU").Marked());
-                Assert.Contains(",177,0,", File.ReadAllText(ProgramHost.Profile));
+                Assert.Contains(",177,0,", ProgramHost.Text(ProgramHost.Profile));
             }
         }
 
@@ -44,7 +44,7 @@ namespace MG400.Tests
                 KeyBoardMain page = host.Form.keyBoardPage;
                 byte[] table = (byte[])StandInKeyboard.Instance.Table.Clone();
                 File.Copy(ProgramHost.Profile, DeviceInfo.ProfilePath + "\\Game.xml");
-                game = File.ReadAllText(DeviceInfo.ProfilePath + "\\Game.xml");
+                game = ProgramHost.Text(DeviceInfo.ProfilePath + "\\Game.xml");
                 AssignTests.Send(host, "btnESC", 1, 2);
                 host.OnDialog = f => { f.Get<ListBox>("listMacro").SelectedIndex = 1; f.Get<Button>("btnDelete").PerformClick(); f.Close(); };
                 host.Ui(() => page.Get<ImageButton>("btnKeyboardHook").UserClick());
@@ -66,7 +66,7 @@ namespace MG400.Tests
             using (ProgramHost host = new ProgramHost(fresh: false))
             {
                 Assert.Equal("Game.xml", DeviceInfo.UsingProfile);
-                Assert.Equal(game, File.ReadAllText(ProgramHost.Profile));
+                Assert.Equal(game, ProgramHost.Text(ProgramHost.Profile));
             }
         }
 
@@ -76,11 +76,11 @@ namespace MG400.Tests
             using (ProgramHost host = new ProgramHost())
             {
                 KeyBoardMain page = host.Form.keyBoardPage;
-                Assert.Contains(",255,1,", File.ReadAllText(ProgramHost.Profile));
+                Assert.Contains(",255,1,", ProgramHost.Text(ProgramHost.Profile));
                 host.OnDialog = f => { f.Get<ListBox>("listMacro").SelectedIndex = 0; f.Get<Button>("btnDelete").PerformClick(); f.Close(); };
                 host.Ui(() => page.Get<ImageButton>("btnKeyboardHook").UserClick());
                 Assert.False(page.Get<ImageButton>("btnF12").Marked());
-                Assert.DoesNotContain(",255,1,", File.ReadAllText(ProgramHost.Profile));
+                Assert.DoesNotContain(",255,1,", ProgramHost.Text(ProgramHost.Profile));
                 Assert.False(StandInKeyboard.Instance.Macros.ContainsKey(1));
             }
         }

@@ -64,7 +64,19 @@ namespace MG400.Tests
 
         public static string Profile { get { return DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProfile; } }
 
-        public static string[] Reports { get { return File.ReadAllLines(Path.Combine(Root, "reports.log")); } }
+        public static string[] Reports { get { return Text(Path.Combine(Root, "reports.log")).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries); } }
+
+        /// <summary>
+        /// Reads a file that the program or the stand-in keyboard may be writing at that moment:
+        /// Mono keeps share modes, and File.ReadAllText would make their write fail.
+        /// </summary>
+        public static string Text(string path)
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd();
+            }
+        }
 
         public ProgramHost(bool plugged = true, string mode = null, bool fresh = true)
         {

@@ -63,12 +63,12 @@ namespace MG400.Tests
                 KeyBoardMain page = host.Form.keyBoardPage;
                 string file = Path.Combine(ProgramHost.Root, "other.xml");
                 File.WriteAllText(file, "<Other Type=\"Mouse\"/>");
-                string profile = File.ReadAllText(ProgramHost.Profile);
+                string profile = ProgramHost.Text(ProgramHost.Profile);
                 int before = ProgramHost.Reports.Length;
                 host.FileName = file;
                 host.Ui(() => page.Get<ImageButton>("btnProfileIn").UserClick());
                 Assert.Equal(before, ProgramHost.Reports.Length);
-                Assert.Equal(profile, File.ReadAllText(ProgramHost.Profile));
+                Assert.Equal(profile, ProgramHost.Text(ProgramHost.Profile));
             }
         }
     }
